@@ -1410,7 +1410,7 @@ namespace AlteTiaLibrary
                 {
                     // Application.CommonAppDataPath creates that folder when it does not exist
                     // yet, so reading the default has a side effect on the file system.
-                    strProperty = (Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf('\\')) + @"\log files");
+                    strProperty = (Path.GetDirectoryName(Application.CommonAppDataPath) + @"\log files");
                 }
                 return strProperty;
 
@@ -1437,7 +1437,7 @@ namespace AlteTiaLibrary
                             strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
-                                strOldKeyValue = (Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf('\\')) + @"\log files");
+                                strOldKeyValue = (Path.GetDirectoryName(Application.CommonAppDataPath) + @"\log files");
                             }
                         }
                         catch (Exception)

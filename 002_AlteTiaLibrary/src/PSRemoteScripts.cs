@@ -265,7 +265,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     List<string> lstGetFunction;
-                    List<string> lstSetFunction;
+                    string lstSetFunction;
 
                     lstGetFunction = PSFunctionSelector.findPowershellGetFunctionForProperty(recType);
                     lstSetFunction = PSFunctionSelector.findPowershellSetFunctionForProperty(pagingAttributeName, recType);

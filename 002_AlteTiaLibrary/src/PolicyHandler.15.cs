@@ -279,7 +279,7 @@ namespace AlteTiaLibrary
         /// <summary>
         /// The application folder where config, data and key folders are located.
         /// </summary>
-        public static string CommonAppDataPathFolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\"));
+        public static string CommonAppDataPathFolder = Path.GetDirectoryName(Application.CommonAppDataPath);
         /// <summary>
         /// The policies folder in the application folder.
         /// </summary>

@@ -594,7 +594,7 @@ namespace AlteTiaLibrary
                     // Setting Saved fires the event on every set, even when the value is unchanged
                     // or false; handler exceptions are logged, not rethrown.
                     if (savedEventHandler != null)
-                        savedEventHandler(this, EventArgs.Empty);
+                        savedEventHandler();
                 }
                 catch (Exception ee)
                 {

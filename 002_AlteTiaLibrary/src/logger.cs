@@ -57,7 +57,7 @@ namespace AlteTiaLibrary
         /// Default folder is the parent of the common application data path plus "log files";
         /// LoggerInit replaces it with the configured directory when the configuration can be read.
         /// </summary>
-        public static string logfolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf(@"\")) + "\\log files";
+        public static string logfolder = Path.GetDirectoryName(Application.CommonAppDataPath) + "\\log files";
 
 
 
@@ -326,7 +326,7 @@ namespace AlteTiaLibrary
         /// most recent error or warning in DataFileHandler.strCountingError, whether or not logging
         /// is on.
         /// </summary>
-        public static void Log(LogEintragTyp typ, long thread, int code, string source, string meldung, Exception exception)
+        public static void Log(LogEintragTyp typ, long thread, int code, string source, string meldung, Exception exception = null)
         {
             try
             {
