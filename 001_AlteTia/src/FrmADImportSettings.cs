@@ -678,7 +678,7 @@ namespace AlteTia
         private void btnAddProperty_Click(object sender, EventArgs e)
         {
             FrmImportPropertiesAuswahl frm =
-                new FrmImportPropertiesAuswahl(AlteTiaLibrary.DirectionType.AD_zu_AD);
+                new FrmImportPropertiesAuswahl(AlteTiaLibrary.DirectionType.import);
             frm.ShowDialog();
             if (!String.IsNullOrEmpty(frm.selectedProperty))
             {
@@ -727,7 +727,7 @@ namespace AlteTia
                         bool bFound = false;
                         foreach (string item in AlteTiaLibrary.ADProperties.allProperties)
                         {
-                            if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.AD_zu_AD)
+                            if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.import)
                                 && item.ToLower().Equals(property.ToLower()))
                             {
                                 // Both strings take the property list's own casing. "%GIVENNAME%"
@@ -738,7 +738,7 @@ namespace AlteTia
                                 property = item;
                                 bFound = true;
                             }
-                            if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.AD_zu_AzureAD))
+                            if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.importEO))
                             {
                                 string eoItem = AlteTiaLibrary.EOProperties.getEOProperty(item);
                                 if (!String.IsNullOrEmpty(eoItem)

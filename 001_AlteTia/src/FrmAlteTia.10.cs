@@ -372,7 +372,7 @@ namespace AlteTia
                             this.btnBarMainStatus.Visible = false;
                             // The object counter button is shown only for directions that export
                             // to a file.
-                            if ((policy.getDirection().Equals(DirectionType.ADtoFile)) || (policy.getDirection().Equals(DirectionType.EOtoFile)))
+                            if ((policy.getDirection().Equals(DirectionType.export)) || (policy.getDirection().Equals(DirectionType.exportEO)))
                             {
                                 this.btnBarMainObjectCounter.Visible = true;
                             }
@@ -794,13 +794,13 @@ namespace AlteTia
                     Application.DoEvents();
                     rundirection = policy.Direction;
                     Application.DoEvents();
-                    DataFileHandler.iStatus = PolicyStatus.init;
+                    DataFileHandler.iStatus = PolicyStatus.none;
                     timerThreadWatch.Enabled = true;
                     Application.DoEvents();
                     // Directions that read from Exchange Online need a connection first. The
                     // result is passed on, so countObjectsEO decides what to do if the connection
                     // failed.
-                    if (rundirection.Equals(DirectionType.EOtoFile.ToString()) || (rundirection.Equals(DirectionType.EOtoAD.ToString())))
+                    if (rundirection.Equals(DirectionType.exportEO.ToString()) || (rundirection.Equals(DirectionType.importEO.ToString())))
                     {
                         bool bconn = connectToEOForCount(null, null, ref policy2);
                         policy2.countObjectsEO(bconn);
@@ -922,7 +922,7 @@ namespace AlteTia
             #region directionType ADtoFile
             // For export to file, this box means "compress". The extension of the data file name
             // is switched between .xml and .zip to match.
-            if (policy.Direction.StartsWith(DirectionType.ADtoFile.ToString()))
+            if (policy.Direction.StartsWith(DirectionType.export.ToString()))
             {
                 policy.Compress = chkCompressManual.Checked;
                 if (!string.IsNullOrEmpty(txtDataFile.Text))
@@ -960,7 +960,7 @@ namespace AlteTia
             // For import from file, the same box means "import all files in a folder". A folder
             // path and a single .xml/.zip file are swapped between the text box and
             // tempDataFileManual.
-            if (policy.Direction.StartsWith(DirectionType.FileToAD.ToString()))
+            if (policy.Direction.StartsWith(DirectionType.import.ToString()))
             {
                 policy.ImportAllFilesInFolder = chkCompressManual.Checked;
                 if (!string.IsNullOrEmpty(txtDataFile.Text))
@@ -1058,14 +1058,14 @@ namespace AlteTia
         {
             // FTP compression applies only to export to file. For other directions, nothing is
             // changed.
-            if (policy.Direction.StartsWith(DirectionType.ADtoFile.ToString()))
+            if (policy.Direction.StartsWith(DirectionType.export.ToString()))
             {
                 policy.Compress = chkCompressFTP.Checked;
                 #region update lables with filename of datafile
                 {
                     // This check repeats the enclosing condition, so only the first two labels can
                     // be shown.
-                    if (policy.Direction.StartsWith(DirectionType.ADtoFile.ToString()))
+                    if (policy.Direction.StartsWith(DirectionType.export.ToString()))
                     {
                         if (chkCompressFTP.Checked)
                         {

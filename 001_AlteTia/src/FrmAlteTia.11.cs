@@ -52,17 +52,16 @@ namespace AlteTia
 		private DevComponents.DotNetBar.LabelX lblEOUserID;
 		private PolicyHandler policy = null;
 		private ConfigHandler config = null;
-		private string tempDataFileShare = null;
 		private void chkCompressShare_CheckedChanged(object sender, EventArgs e)
 		{
 			// In export mode this box sets compression; in import mode the same box means "import
 			// all files in folder" and the share path swaps with tempDataFileShare.
-			if (this.policy.Direction.StartsWith(DirectionType.exp.ToString()))
+			if (this.policy.Direction.StartsWith(DirectionType.export.ToString()))
 			{
 				this.policy.Compress = this.chkCompressShare.Checked;
 				// This repeats the outer condition, so the else branch below is never reached from
 				// here.
-				if (this.policy.Direction.StartsWith(DirectionType.exp.ToString()))
+				if (this.policy.Direction.StartsWith(DirectionType.export.ToString()))
 				{
 					if (this.chkCompressShare.Checked)
 					{
@@ -86,7 +85,7 @@ namespace AlteTia
 
 			// Export and import are checked separately, not with else, so a direction that starts
 			// with neither prefix changes nothing.
-			if (this.policy.Direction.StartsWith(DirectionType.imp.ToString()))
+			if (this.policy.Direction.StartsWith(DirectionType.import.ToString()))
 			{
 				// The path swap below keeps two values: a folder path (no .xml/.zip ending) used
 				// when the box is checked, and a file path used when it is not. The one not shown

@@ -5,7 +5,6 @@ using System.Resources;
 using AlteTiaLibrary;
 using System.DirectoryServices;
 using System.Drawing;
-using WindowsUtility;
 using System.ServiceProcess;
 using System.Management;
 using Microsoft.Win32;

@@ -26,8 +26,8 @@ namespace AlteTia
         /// Left divider beside advTreeMain; Expandable is false, so it cannot collapse the tree.
         /// </summary>
         public ExpandableSplitter expandableSplitter1;
-        public TabStrip tabControlMain;
-        public TabStrip tabControlDetails;
+        public DevComponents.DotNetBar.TabControl tabControlMain;
+        public DevComponents.DotNetBar.TabControl tabControlDetails;
         public TabItem tabItemDetailsRun;
         public PanelEx pnTestPolicy;
         public TabItem tabItemDetailsTestPolicy;

@@ -17,7 +17,6 @@ using System.Text.RegularExpressions;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.Schedule.Model;
 using System.Linq;
-using AppVersionInfo;
 
 namespace AlteTia
 {

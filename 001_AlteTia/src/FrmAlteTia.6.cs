@@ -407,12 +407,12 @@ namespace AlteTia {
                     case "import":
                         // ShowDialog blocks until the wizard closes. The form is disposed here
                         // because a form shown modally is not disposed when it closes.
-                        FrmWizard fwizard = new FrmWizard(DirectionType.importfrom.ToString(), this.rbExchangeOnlyADPrep.Checked, this.chkExchangeUsingEOforMailing.Checked, this.txtEOUserID.Text, this.txtEOPassword.Text);
+                        FrmWizard fwizard = new FrmWizard(DirectionType.import.ToString(), this.rbExchangeOnlyADPrep.Checked, this.chkExchangeUsingEOforMailing.Checked, this.txtEOUserID.Text, this.txtEOPassword.Text);
                         fwizard.ShowDialog();
                         fwizard.Dispose();
                         break;
                     case "export":
-                        fwizard = new FrmWizard(DirectionType.exportto.ToString(), this.rbExchangeOnlyADPrep.Checked, this.chkExchangeUsingEOforMailing.Checked, this.txtEOUserID.Text, this.txtEOPassword.Text);
+                        fwizard = new FrmWizard(DirectionType.export.ToString(), this.rbExchangeOnlyADPrep.Checked, this.chkExchangeUsingEOforMailing.Checked, this.txtEOUserID.Text, this.txtEOPassword.Text);
                         fwizard.ShowDialog();
                         fwizard.Dispose();
                         break;

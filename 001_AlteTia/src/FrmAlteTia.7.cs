@@ -35,8 +35,8 @@ namespace AlteTia
                     this.chkGeneralEnabled.Checked = this.policy.Enabled;
                     // Credentials apply only to the eae and ead directions. For all other
                     // directions the tab is hidden and setCredentials is not called.
-                    if (this.policy.getDirection().Equals(DirectionType.eae) ||
-                        this.policy.getDirection().Equals(DirectionType.ead))
+                    if (this.policy.getDirection().Equals(DirectionType.exportEO) ||
+                        this.policy.getDirection().Equals(DirectionType.importEO))
                     {
                         this.setCredentials();
                         this.tabItemDetailsCredentials.Visible = true;
@@ -72,7 +72,7 @@ namespace AlteTia
                     }
                     // These two checks compare the Direction string, while the two above compare
                     // getDirection(). If the two ever disagree, the last matching block wins.
-                    if (this.policy.Direction.Equals(DirectionType.eae.ToString()))
+                    if (this.policy.Direction.Equals(DirectionType.exportEO.ToString()))
                     {
                         this.chkSyncModeExport.Checked = false;
                         this.chkSyncModeImport.Checked = false;
@@ -82,7 +82,7 @@ namespace AlteTia
                         this.tabItemDetailsActiveDirectoryExport.Visible = true;
                         this.tabItemDetailsActiveDirectoryImport.Visible = false;
                     }
-                    if (this.policy.Direction.Equals(DirectionType.ead.ToString()))
+                    if (this.policy.Direction.Equals(DirectionType.importEO.ToString()))
                     {
                         this.chkSyncModeExport.Checked = false;
                         this.chkSyncModeImport.Checked = false;
@@ -513,8 +513,8 @@ namespace AlteTia
         /// </summary>
         private void setCredentials()
         {
-            if (this.policy.getDirection().Equals(DirectionType.eae) ||
-                this.policy.getDirection().Equals(DirectionType.ead))
+            if (this.policy.getDirection().Equals(DirectionType.exportEO) ||
+                this.policy.getDirection().Equals(DirectionType.importEO))
             {
                 // The control is found by its Name key. Creating it only when that key is missing
                 // stops a second copy from being added on later loads.
@@ -579,7 +579,7 @@ namespace AlteTia
             {
                 this.setDirectoryExportAD();
             }
-            if (this.policy.getDirection().Equals(DirectionType.eae))
+            if (this.policy.getDirection().Equals(DirectionType.exportEO))
             {
                 this.setDirectoryExportEO();
             }
@@ -643,7 +643,7 @@ namespace AlteTia
             {
                 this.setDirectoryImportAD();
             }
-            if (this.policy.getDirection().Equals(DirectionType.ead))
+            if (this.policy.getDirection().Equals(DirectionType.importEO))
             {
                 this.setDirectoryImportEO();
             }
@@ -774,7 +774,7 @@ namespace AlteTia
                             // eae). If loadPolicy failed quietly and left policy null, this line
                             // throws, and the catch just below skips the rest of this row.
                             if (this.policy.getDirection().Equals(DirectionType.export) ||
-                                this.policy.getDirection().Equals(DirectionType.eae))
+                                this.policy.getDirection().Equals(DirectionType.exportEO))
                             {
                                 this.btnBarMainObjectCounter.Visible = true;
                             }

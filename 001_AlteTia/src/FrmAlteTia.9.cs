@@ -32,7 +32,7 @@ namespace AlteTia
             // the toAD name takes this branch. "toAD" and "fromAD" are not prefixes of each other,
             // so at most one of the two branches runs. A null Direction throws here, before any
             // control is touched.
-            if (policy.Direction.StartsWith(DirectionType.toAD.ToString()))
+            if (policy.Direction.StartsWith(DirectionType.export.ToString()))
             {
                 lblTransferManual02.Text = "Export to a file.";
                 // Every tip in this method takes its image from the lblTransferManual02i resource,
@@ -178,7 +178,7 @@ namespace AlteTia
             }
             // This is a separate if rather than else-if, so a Direction that matches neither
             // prefix leaves the form unchanged instead of falling into the import texts.
-            if (policy.Direction.StartsWith(DirectionType.fromAD.ToString()))
+            if (policy.Direction.StartsWith(DirectionType.import.ToString()))
             {
                 lblTransferManual02.Text = "Import from a file.";
                 superTooltip1.SetSuperTooltip(lblTransferManual02i,

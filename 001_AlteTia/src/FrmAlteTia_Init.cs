@@ -297,7 +297,7 @@ namespace AlteTia
                     btnBarMainRun.Visible = true;
                     btnBarMainTest.Visible = true;
 
-                    if (policy.getDirection() == DirectionType.Both || policy.getDirection() == DirectionType.ExportAlteTia)
+                    if (policy.getDirection() == DirectionType.export || policy.getDirection() == DirectionType.exportEO)
                     {
                         btnBarMainObjectCounter.Visible = true;
                     }

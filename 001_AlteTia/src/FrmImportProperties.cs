@@ -44,11 +44,11 @@ namespace AlteTia
                     try
                     {
                         // sync type: AD to AD or AD to EO
-                        if (directiontype.Equals(AlteTiaLibrary.DirectionType.AD))
+                        if (directiontype.Equals(AlteTiaLibrary.DirectionType.import))
                         {
                             this.listImportChangable.Add(AlteTiaLibrary.ADProperties.importChangable[i]);
                         }
-                        if (directiontype.Equals(AlteTiaLibrary.DirectionType.EO))
+                        if (directiontype.Equals(AlteTiaLibrary.DirectionType.importEO))
                         {
                             // For EO, only properties that have an Exchange counterpart become
                             // changeable. The entry is formatted exactly like the combobox entries
@@ -101,7 +101,7 @@ namespace AlteTia
             cboProperty.Items.Clear();
             
             // default selection from object type
-            if (directiontype.Equals(AlteTiaLibrary.DirectionType.AD))
+            if (directiontype.Equals(AlteTiaLibrary.DirectionType.import))
             {
                 this.chkUser.Checked = true;
                 this.chkContact.Checked = true;
@@ -113,7 +113,7 @@ namespace AlteTia
                 this.chkPublicFolder.Visible = true;
             }
 
-            if (directiontype.Equals(AlteTiaLibrary.DirectionType.EO))
+            if (directiontype.Equals(AlteTiaLibrary.DirectionType.importEO))
             {
                 this.chkUser.Checked = true;
                 this.chkContact.Checked = true;
@@ -126,7 +126,7 @@ namespace AlteTia
             }
 
             // display ldap displayname
-            if (directiontype.Equals(AlteTiaLibrary.DirectionType.AD))
+            if (directiontype.Equals(AlteTiaLibrary.DirectionType.import))
             {
                 foreach (string item in AlteTiaLibrary.ADProperties.exportOptional)
                 {
@@ -140,7 +140,7 @@ namespace AlteTia
                 }
             }
             // display exchange displayname
-            if (directiontype.Equals(AlteTiaLibrary.DirectionType.EO))
+            if (directiontype.Equals(AlteTiaLibrary.DirectionType.importEO))
             {
                 foreach (string item in AlteTiaLibrary.EOProperties.exportOptional)
                 {
@@ -185,7 +185,7 @@ namespace AlteTia
 
                     // The stored rules hold LDAP names. In EO mode they are shown in "ExchangeName
                     // , ldapName" form so that the group names match the combobox entries.
-                    if (directiontype.Equals(AlteTiaLibrary.DirectionType.EO))
+                    if (directiontype.Equals(AlteTiaLibrary.DirectionType.importEO))
                     {
                         // get exchange attribute name from display name, propertyName is LDAP in this case
                         string exchangeProp = AlteTiaLibrary.EOProperties.getEOProperty(propertyName);
@@ -909,7 +909,7 @@ namespace AlteTia
                         bool bValid = false;
                         foreach (string fullname in AlteTiaLibrary.ADProperties.allProperties)
                         {
-                            if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.AD) && fullname.ToLower().Equals(strFragment.ToLower()))
+                            if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.import) && fullname.ToLower().Equals(strFragment.ToLower()))
                             {
                                 // Replace runs on the whole string, so the same text found outside
                                 // a token or inside another token is rewritten as well. The result
@@ -920,7 +920,7 @@ namespace AlteTia
                                 strFragment = fullname;
                                 bValid = true;
                             }
-                            if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.EO))
+                            if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.importEO))
                             {
                                 string ntPropertyName = AlteTiaLibrary.EOProperties.getEOProperty(fullname);
                                 if (!string.IsNullOrEmpty(ntPropertyName) && ntPropertyName.ToLower().Equals(strFragment.ToLower()))
@@ -1232,7 +1232,7 @@ namespace AlteTia
             btnAdd.Visible = false;
 
             // default selection from object type
-            if (directiontype.Equals(AlteTiaLibrary.DirectionType.AD))
+            if (directiontype.Equals(AlteTiaLibrary.DirectionType.import))
             {
                 this.chkUser.Checked = true;
                 this.chkContact.Checked = true;
@@ -1243,7 +1243,7 @@ namespace AlteTia
                 this.chkDynamicDistributionList.Visible = true;
                 this.chkPublicFolder.Visible = true;
             }
-            if (directiontype.Equals(AlteTiaLibrary.DirectionType.EO))
+            if (directiontype.Equals(AlteTiaLibrary.DirectionType.importEO))
             {
                 this.chkUser.Checked = true;
                 this.chkContact.Checked = true;
@@ -1306,11 +1306,11 @@ namespace AlteTia
                 listADPropertyImport.Clear();
                 for (int i = 0; i < listLvItem.Count; i++)
                 {
-                    if (directiontype.Equals(AlteTiaLibrary.DirectionType.AD))
+                    if (directiontype.Equals(AlteTiaLibrary.DirectionType.import))
                     {
                         listADPropertyImport.Add(new AlteTiaLibrary.PolicyHandler.ADPropertyImport(listLvItem[i].SubItems[0].Text, listLvItem[i].SubItems[1].Text, listLvItem[i].SubItems[2].Text, listLvItem[i].SubItems[3].Text, listLvItem[i].SubItems[4].Text, listLvItem[i].SubItems[5].Text));
                     }
-                    if (directiontype.Equals(AlteTiaLibrary.DirectionType.EO))
+                    if (directiontype.Equals(AlteTiaLibrary.DirectionType.importEO))
                     {
 
                         string strExchangeprop = listLvItem[i].SubItems[0].Text;

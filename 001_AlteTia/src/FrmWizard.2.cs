@@ -660,7 +660,7 @@ namespace AlteTia
           if (chkTransferShare.Checked)
           {
             lblStep04.Text = "via network share";
-            policy.TransferTyp = AlteTiaLibrary.TransferType.share.ToString();
+            policy.TransferTyp = AlteTiaLibrary.TransferType.networkshare.ToString();
           }
         }
         else

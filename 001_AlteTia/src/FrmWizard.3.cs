@@ -34,7 +34,7 @@ namespace AlteTia
         {
 
             // ----- SET TEXTE -----
-            if (policy.Direction.StartsWith(DirectionType.Export.ToString()))
+            if (policy.Direction.StartsWith(DirectionType.export.ToString()))
             {
 
                 // The first argument of each tooltip repeats the caption set on the line above it
@@ -141,7 +141,7 @@ namespace AlteTia
 
             // This is a second independent if, not an else. "Export" and "Import" cannot both be
             // prefixes of the same string, so at most one branch runs on any call.
-            if (policy.Direction.StartsWith(DirectionType.Import.ToString()))
+            if (policy.Direction.StartsWith(DirectionType.import.ToString()))
             {
 
                 // This mirrors the export captions with receiving wording. The header and body of

@@ -158,10 +158,10 @@ namespace AlteTia
         /// </summary>
         private void chkCompressShare_CheckedChanged(object sender, EventArgs e)
         {
-            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.LocalToShare.ToString()) == true)
+            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.export.ToString()) == true)
             {
                 policy.Compress = chkCompressShare.Checked;
-                if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.LocalToShare.ToString()) == true)
+                if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.export.ToString()) == true)
                 {
                     if (chkCompressShare.Checked == true)
                     {
@@ -179,7 +179,7 @@ namespace AlteTia
                 chkCompressManual.Checked = policy.Compress;
                 chkCompressFTP.Checked = policy.Compress;
             }
-            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.ShareToLocal.ToString()) == true)
+            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.import.ToString()) == true)
             {
                 policy.ImportAllFilesInFolder = chkCompressShare.Checked;
 
@@ -279,12 +279,12 @@ namespace AlteTia
         /// </summary>
         private void chkCompressFTP_CheckedChanged(object sender, EventArgs e)
         {
-            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.LocalToShare.ToString()) == true)
+            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.export.ToString()) == true)
             {
                 policy.Compress = chkCompressFTP.Checked;
                 // Unlike the other handlers, this is an exact match. A direction that only starts
                 // with LocalToShare gets the combined zip-or-xml example.
-                if (policy.Direction.Equals(AlteTiaLibrary.DirectionType.LocalToShare.ToString()) == true)
+                if (policy.Direction.Equals(AlteTiaLibrary.DirectionType.export.ToString()) == true)
                 {
                     if (chkCompressFTP.Checked == true)
                     {
@@ -313,7 +313,7 @@ namespace AlteTia
         /// </summary>
         private void chkCompressManual_CheckedChanged(object sender, EventArgs e)
         {
-            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.LocalToShare.ToString()) == true)
+            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.export.ToString()) == true)
             {
                 policy.Compress = chkCompressManual.Checked;
 
@@ -342,7 +342,7 @@ namespace AlteTia
                 chkCompressShare.Checked = policy.Compress;
 
             }
-            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.ShareToLocal.ToString()) == true)
+            if (policy.Direction.StartsWith(AlteTiaLibrary.DirectionType.import.ToString()) == true)
             {
                 policy.ImportAllFilesInFolder = chkCompressManual.Checked;
 

@@ -541,7 +541,7 @@ public partial class FrmWizard : MetroForm
 		this.strNoExchangeEOUserID = strNoExchangeEOUserID;
 		this.strNoExchangeEOPassword = strNoExchangeEOPassword;
 		initializeWizard();
-		if (strDirection.Equals(DirectionType.In.ToString()) || strDirection.Equals(DirectionType.InEO.ToString()))
+		if (strDirection.Equals(DirectionType.export.ToString()) || strDirection.Equals(DirectionType.exportEO.ToString()))
 		{
 			if (!string.IsNullOrEmpty(IPGlobalProperties.GetIPGlobalProperties().DomainName))
 			{
@@ -562,7 +562,7 @@ public partial class FrmWizard : MetroForm
 			lblSyncModeExportEO.Enabled = true;
 			lblSyncModeImportEO.Enabled = false;
 		}
-		if (strDirection.Equals(DirectionType.Out.ToString()) || strDirection.Equals(DirectionType.OutEO.ToString()))
+		if (strDirection.Equals(DirectionType.import.ToString()) || strDirection.Equals(DirectionType.importEO.ToString()))
 		{
 			if (!string.IsNullOrEmpty(IPGlobalProperties.GetIPGlobalProperties().DomainName))
 			{

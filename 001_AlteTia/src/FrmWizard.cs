@@ -6,7 +6,6 @@ namespace AlteTia
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Metro;
 
-    using AlteTia.DAL;
     using AlteTia.Properties;
     using AlteTia.UserControls;
 
@@ -633,12 +632,12 @@ namespace AlteTia
         {
             // The two checks are separate ifs, but a direction equals at most one value, so at
             // most one panel is loaded.
-            if (this.policy.getDirection().Equals(DirectionType.FILE_TO_AD))
+            if (this.policy.getDirection().Equals(DirectionType.export))
             {
                 this.setDirectoryExportAD();
             }
 
-            if (this.policy.getDirection().Equals(DirectionType.FILE_TO_EO))
+            if (this.policy.getDirection().Equals(DirectionType.exportEO))
             {
                 this.setDirectoryExportEO();
             }
@@ -716,12 +715,12 @@ namespace AlteTia
         /// </summary>
         private void setDirectoryImport()
         {
-            if (this.policy.getDirection().Equals(DirectionType.AD_TO_FILE))
+            if (this.policy.getDirection().Equals(DirectionType.import))
             {
                 this.setDirectoryImportAD();
             }
 
-            if (this.policy.getDirection().Equals(DirectionType.EO_TO_FILE))
+            if (this.policy.getDirection().Equals(DirectionType.importEO))
             {
                 this.setDirectoryImportEO();
             }

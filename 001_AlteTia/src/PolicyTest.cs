@@ -589,7 +589,7 @@ namespace AlteTia
 
                     // A full synchronisation needs no object choice, so the row is only shown as
                     // not applicable.
-                    if (policy.Direction.Equals(DirectionType.entire.ToString()))
+                    if (policy.Direction.Equals(DirectionType.importEO.ToString()))
                     {
                         item = new ListViewItem("");
                         item.SubItems.Add("Directory");
@@ -598,7 +598,7 @@ namespace AlteTia
                         Application.DoEvents();
                     }
 
-                    if (policy.Direction.Equals(DirectionType.selected.ToString()))
+                    if (policy.Direction.Equals(DirectionType.export.ToString()))
                     {
                         item = new ListViewItem("");
                         item.SubItems.Add("Directory");

@@ -11,7 +11,6 @@ using DevComponents.Editors;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
-using LicenseStore;
 using nsLicense;
 using System.Security.Cryptography;
 using AlteTiaLibrary;

@@ -78,7 +78,7 @@ namespace AlteTia.UserControls
             this.btnADSettingsImport.Style = eDotNetBarStyle.Office2007;
             this.btnADSettingsImport.TabIndex = 0x4b;
             this.btnADSettingsImport.Text = "Settings";
-            this.btnADSettingsImport.Click += new EventHandler(this.btnADSettingsImport_Click);
+            this.btnADSettingsImport.Click += new System.EventHandler(this.btnADSettingsImport_Click);
             this.groupPanel1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.groupPanel1.BackColor = System.Drawing.Color.White;
             this.groupPanel1.ColorSchemeStyle = eDotNetBarStyle.Office2007;
@@ -161,7 +161,7 @@ namespace AlteTia.UserControls
             this.btnADPropertiesImport.Style = eDotNetBarStyle.Office2007;
             this.btnADPropertiesImport.TabIndex = 0x47;
             this.btnADPropertiesImport.Text = "Properties";
-            this.btnADPropertiesImport.Click += new EventHandler(this.btnADPropertiesImport_Click);
+            this.btnADPropertiesImport.Click += new System.EventHandler(this.btnADPropertiesImport_Click);
             this.btnADChooseImport.AccessibleRole = AccessibleRole.PushButton;
             this.btnADChooseImport.ColorTable = eButtonColor.BlueOrb;
             this.btnADChooseImport.Image = (System.Drawing.Image) manager.GetObject("btnADChooseImport.Image");
@@ -172,7 +172,7 @@ namespace AlteTia.UserControls
             this.btnADChooseImport.Style = eDotNetBarStyle.Office2007;
             this.btnADChooseImport.TabIndex = 70;
             this.btnADChooseImport.Text = "Choose";
-            this.btnADChooseImport.Click += new EventHandler(this.btnADChooseImport_Click);
+            this.btnADChooseImport.Click += new System.EventHandler(this.btnADChooseImport_Click);
             this.labelX33.AutoSize = true;
             this.labelX33.BackgroundStyle.CornerType = eCornerType.Square;
             this.labelX33.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.2f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
@@ -233,7 +233,7 @@ namespace AlteTia.UserControls
             this.setDefault();
             // Only an Import policy shows its selected objects. For other directions the labels
             // keep the defaults set just above.
-            if (policy.Direction.Equals(DirectionType.Import.ToString()))
+            if (policy.Direction.Equals(DirectionType.import.ToString()))
             {
                 this.lblImportOUName.Text = "Nothing selected";
                 this.lblImportOUDistinguishedName.Text = "";

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using AlteTiaLibrary;
-using AlteTiaLibrary.Misc;
 
 namespace AlteTia.UserControls
 {
