@@ -217,13 +217,14 @@ namespace AlteTiaLibrary
             strPS += "[array]$preObjects = get-recipient -recipienttype \"" + recType.Type + "\" -resultsize unlimited | Select Capabilities   \n" +
                      "$preObjects.Count \n";
 
-            // When filtering applies, the script outputs two counts: first the unfiltered total,
-            // then the filtered total. The caller receives both values.
+            // The script outputs two counts: first the unfiltered total, then the total left after
+            // filtering (the same number when on-premise-mastered objects are exported). The
+            // caller needs both values.
             if (!DataFileHandler.EOExportMasteredOnPremise)
             {
-                strPS += "[array]$preObjects = $preObjects | filtercaps \n" +
-                         "$preObjects.Count \n";
+                strPS += "[array]$preObjects = $preObjects | filtercaps \n";
             }
+            strPS += "$preObjects.Count \n";
 
             return strPS;
         }
@@ -635,10 +636,10 @@ namespace AlteTiaLibrary
         }
 
         /// <summary>
-        /// Loads every recipient whose source-domain attribute matches all of the given entries
-        /// into $preObjects, and outputs the list. The clauses are joined with "and", so a
-        /// recipient must contain every entry. Example: ["a.com", "b.com"] gives {(attr -like
-        /// "*a.com*" ) and (attr -like "*b.com*" )}, where attr is
+        /// Loads every recipient whose source-domain attribute matches any of the given entries
+        /// into $preObjects, and outputs the list. The clauses are joined with "-or", so a
+        /// recipient must contain one entry. Example: ["a.com", "b.com"] gives {(attr -like
+        /// "*a.com*" ) -or (attr -like "*b.com*" )}, where attr is
         /// DataFileHandler.propsourcedomain.
         /// </summary>
         public static string getObjectsBySourceDomains(List<string> strSourceDomains)
@@ -648,7 +649,7 @@ namespace AlteTiaLibrary
             try
             {
 
-                // The first entry opens the script block and each later entry adds " and ", so the
+                // The first entry opens the script block and each later entry adds " -or ", so the
                 // braces enclose every clause.
                 foreach (string strDomainEntry in strSourceDomains)
                 {
@@ -658,7 +659,7 @@ namespace AlteTiaLibrary
                     }
                     else
                     {
-                        strFilter += " and ";
+                        strFilter += " -or ";
                     }
 
                     // Domain entries are inserted between wildcards without escaping.

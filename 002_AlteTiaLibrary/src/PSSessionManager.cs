@@ -161,6 +161,10 @@ namespace AlteTiaLibrary
 
             // Create the local Power Shell and RemoteRunspace
             Runspace localSpace = RunspaceFactory.CreateRunspace();
+            if (localPowerShell != null)
+            {
+                localPowerShell.Dispose();
+            }
             // This PowerShell runs in its own default runspace. Remote commands reach the service
             // only after Import-PsSession has loaded them into it.
             localPowerShell = PowerShell.Create();

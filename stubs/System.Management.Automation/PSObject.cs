@@ -2,6 +2,7 @@
 // returns. Written from their callers in 002_AlteTiaLibrary (EOObject, EOHashObject,
 // EODisplayObject, EOObjectProperty, PSFunctions, PSSessionManager) for AlteTia on Mono; only the
 // members they call. Plain data holders; they are filled by the stand-in itself (internal members).
+// An object that came from pwsh keeps its handle there, so that it can be passed back as an argument.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -54,6 +55,11 @@ namespace System.Management.Automation
         {
             get { return properties; }
         }
+
+        /// <summary>
+        /// The number under which the pwsh process that made this object keeps it; 0 for none.
+        /// </summary>
+        internal int Handle { get; set; }
 
         /// <summary>
         /// The base object as text; a list gives its items' texts joined by a space.

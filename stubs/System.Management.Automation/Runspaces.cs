@@ -1,6 +1,6 @@
 // Stand-in for the PowerShell host API (System.Management.Automation.Runspaces), which does not load
 // on Mono. Written from its callers in 002_AlteTiaLibrary for AlteTia on Mono; only the members they
-// call, plus the command records PSCommand keeps (internal, for the later pwsh bridge).
+// call, plus the command records PSCommand keeps (internal; PowerShell.cs replays them in pwsh).
 using System;
 using System.Collections.Generic;
 
