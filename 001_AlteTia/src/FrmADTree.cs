@@ -19,16 +19,17 @@ namespace AlteTia
         private DevComponents.DotNetBar.ButtonX btnCancel;
 
         /// <summary>
-        /// false: only containers are offered (the import target OU).
+        /// true: several containers may be ticked (the objects to export); false: one container
+        /// only (the import target OU).
         /// </summary>
-        private bool bShowObjects;
+        private bool bMultiSelect;
 
         public List<ADObject> listCheckedObjects = new List<ADObject>();
 
-        public FrmADTree(bool bShowObjects)
+        public FrmADTree(bool bMultiSelect)
         {
             InitializeComponent();
-            this.bShowObjects = bShowObjects;
+            this.bMultiSelect = bMultiSelect;
             loadTree();
         }
 
@@ -37,6 +38,52 @@ namespace AlteTia
         /// </summary>
         private void loadTree()
         {
+            List<ADObject> forest = PolicyHandler.ADForest();
+            if (forest.Count == 0)
+                return;
+            // The first entry is the forest itself; its domains follow and carry the containers.
+            Node root = new Node();
+            root.Text = forest[0].name;
+            advTreeAD.Nodes.Add(root);
+            for (int i = 1; i < forest.Count; i++)
+            {
+                root.Nodes.Add(createNode(forest[i]));
+            }
+            root.Expand();
+        }
+
+        private Node createNode(ADObject adObject)
+        {
+            Node node = new Node();
+            node.Text = adObject.name;
+            node.Tag = adObject;
+            node.CheckBoxVisible = true;
+            foreach (ADObject child in PolicyHandler.ADTree(adObject.distinguishedName))
+            {
+                node.Nodes.Add(createNode(child));
+            }
+            return node;
+        }
+
+        private void advTreeAD_AfterCheck(object sender, AdvTreeCellEventArgs e)
+        {
+            if (!bMultiSelect && e.Cell.Parent.Checked)
+            {
+                for (int i = 0; i < advTreeAD.Nodes.Count; i++)
+                {
+                    uncheckOthers(advTreeAD.Nodes[i], e.Cell.Parent);
+                }
+            }
+        }
+
+        private void uncheckOthers(Node node, Node keep)
+        {
+            if (node != keep)
+                node.Checked = false;
+            for (int i = 0; i < node.Nodes.Count; i++)
+            {
+                uncheckOthers(node.Nodes[i], keep);
+            }
         }
 
         private void collectChecked(Node node)
@@ -81,6 +128,7 @@ namespace AlteTia
             this.advTreeAD.Name = "advTreeAD";
             this.advTreeAD.Size = new System.Drawing.Size(460, 380);
             this.advTreeAD.TabIndex = 0;
+            this.advTreeAD.AfterCheck += new AdvTreeCellEventHandler(this.advTreeAD_AfterCheck);
             // 
             // btnOK
             // 

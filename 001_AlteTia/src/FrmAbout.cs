@@ -276,9 +276,9 @@ namespace AlteTia
             {
                 string fullPathNameSrc = ofd.FileName.ToString();
 
-                // The substring starts at the last backslash and keeps it, so appending it to the
-                // config folder path needs no extra separator.
-                string file = fullPathNameSrc.Substring(fullPathNameSrc.LastIndexOf("\\"));
+                // The file name with a leading backslash, so appending it to the config folder
+                // path needs no extra separator.
+                string file = "\\" + Path.GetFileName(fullPathNameSrc);
 
                 string fullPathNameDest = PolicyHandler.configfolder + file;
 

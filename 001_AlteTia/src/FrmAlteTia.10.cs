@@ -470,7 +470,7 @@ namespace AlteTia
                     // The target is the parent of CommonAppDataPath, i.e. its last path segment is
                     // removed. Entry paths inside the archive decide which subfolder each file
                     // lands in.
-                    String userPath = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\"));
+                    String userPath = Path.GetDirectoryName(Application.CommonAppDataPath);
                     foreach (ZipEntry entry in zip)
                     {
                         try
@@ -581,7 +581,7 @@ namespace AlteTia
                 {
                     // Logs are extracted under the same base folder as a configuration import,
                     // into the paths stored in the archive.
-                    String userPath = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\"));
+                    String userPath = Path.GetDirectoryName(Application.CommonAppDataPath);
                     foreach (ZipEntry entry in zip)
                     {
                         try
@@ -778,6 +778,7 @@ namespace AlteTia
                     // ------- reset counter -----------------------------
 
                     DataFileHandler.bCancel = false;
+                    DataFileHandler.bFinish = false;
                     DataFileHandler.bLimitReached = false;
                     DataFileHandler.onlyCount = true;
                     DataFileHandler.iErrors = 0;

@@ -108,6 +108,7 @@ namespace AlteTia
                         tempPolicy.save();
                         // Loading from the newly saved file makes the clone the current selection.
                         loadPolicy(tempPolicy.getPolicyFileName());
+                        getPolicies();
                     }
                 }
                 else

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using AlteTiaLibrary;
 using DevComponents.DotNetBar.Metro;
 
 namespace AlteTia
@@ -28,11 +29,18 @@ namespace AlteTia
         }
 
         /// <summary>
-        /// Lists the directory users that match txtSearch: alias in the first column, distinguished
-        /// name in the second.
+        /// Lists the directory users that match txtSearch: the logon name (DOMAIN\account, as a
+        /// service account is given) in the first column, distinguished name in the second.
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            lvUsers.Items.Clear();
+            foreach (ADObject user in PolicyHandler.ADPicker(txtSearch.Text, true, false, false, false, false, false, false))
+            {
+                ListViewItem item = new ListViewItem(Environment.UserDomainName + "\\" + user.sAMAcountName);
+                item.SubItems.Add(user.distinguishedName);
+                lvUsers.Items.Add(item);
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)

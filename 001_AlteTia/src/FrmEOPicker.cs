@@ -38,6 +38,25 @@ namespace AlteTia
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                lvEOObjects.Items.Clear();
+                List<string> recipientTypes = EOObjectSettingsRecipientTypes.getTypes().ConvertAll(type => type.Type);
+                foreach (EODisplayObject eoObject in policy.EOHelper.getEODisplayObjectList(ref policy, recipientTypes, 500, txtSearch.Text, new List<string> { "DisplayName", "Alias" }))
+                {
+                    ListViewItem item = new ListViewItem(eoObject.DisplayName);
+                    item.SubItems.Add(eoObject.MainSMTPAddress);
+                    item.SubItems.Add(eoObject.ObjectClass);
+                    item.Tag = eoObject;
+                    lvEOObjects.Items.Add(item);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "AlteTia", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            Cursor = Cursors.Default;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

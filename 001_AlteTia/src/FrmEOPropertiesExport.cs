@@ -7,8 +7,9 @@ using DevComponents.DotNetBar.Metro;
 namespace AlteTia
 {
     /// <summary>
-    /// Chooses the Exchange Online properties an export writes. strProperties holds the ";"-ended
-    /// list ("a;b;") it was given, and the ticked properties once OK is pressed.
+    /// Chooses the properties an export writes: Exchange Online properties, or the list given (the
+    /// AD export passes ADProperties.allProperties). strProperties holds the ";"-ended list
+    /// ("a;b;") it was given, and the ticked properties once OK is pressed.
     /// </summary>
     public class FrmEOPropertiesExport : MetroForm
     {
@@ -19,21 +20,25 @@ namespace AlteTia
 
         public string strProperties;
 
-        public FrmEOPropertiesExport(string properties)
+        public FrmEOPropertiesExport(string properties) : this(properties, EOProperties.allProperties)
+        {
+        }
+
+        public FrmEOPropertiesExport(string properties, string[] allProperties)
         {
             InitializeComponent();
             this.strProperties = properties;
-            fillProperties();
+            fillProperties(allProperties);
         }
 
-        private void fillProperties()
+        private void fillProperties(string[] allProperties)
         {
             List<string> selected = new List<string>();
             if (!string.IsNullOrEmpty(strProperties))
             {
                 selected.AddRange(strProperties.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
             }
-            foreach (string property in EOProperties.allProperties)
+            foreach (string property in allProperties)
             {
                 ListViewItem item = new ListViewItem(property);
                 item.Checked = selected.Contains(property);

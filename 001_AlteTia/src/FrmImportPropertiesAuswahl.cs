@@ -32,6 +32,16 @@ namespace AlteTia
         /// </summary>
         private void fillProperties()
         {
+            // Build rules name AD properties by their LDAP name and EO properties by their
+            // Exchange name, as FrmImportProperties.checkBuildString accepts them.
+            foreach (string property in ADProperties.allProperties)
+            {
+                string name = directiontype.Equals(DirectionType.importEO) ? EOProperties.getEOProperty(property) : property;
+                if (!string.IsNullOrEmpty(name))
+                {
+                    lvProperties.Items.Add(name);
+                }
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -100,7 +100,7 @@ namespace DevComponents.AdvTree
 
         public new NodeCollection Nodes { get; }
         public new Node Parent => base.Parent as Node;
-        public string TagString { get; set; }
+        public string TagString { get; set; } = "";
         public bool Selectable { get; set; } = true;
         public eNodeExpandVisibility ExpandVisibility { get; set; }
 

@@ -187,7 +187,22 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            client.Bounds = new Rectangle(1, CaptionHeight, Math.Max(0, Width - 2), Math.Max(0, Height - CaptionHeight - 1));
+            LayoutClient();
+        }
+
+        /// <summary>A size set while layout is suspended brings no layout, so a resize places the inner panel too.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            LayoutClient();
+        }
+
+        /// <summary>Without a text there is no caption row.</summary>
+        private int Caption => string.IsNullOrEmpty(Text) ? 1 : CaptionHeight;
+
+        private void LayoutClient()
+        {
+            client.Bounds = new Rectangle(1, Caption, Math.Max(0, Width - 2), Math.Max(0, Height - Caption - 1));
         }
 
         protected override ControlCollection CreateControlsInstance()
@@ -198,6 +213,7 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
+            LayoutClient();
             Invalidate();
         }
 
@@ -208,6 +224,7 @@ namespace DevComponents.DotNetBar.Controls
             r.Width -= 1;
             r.Height -= 1;
             e.Graphics.DrawRectangle(SystemPens.ControlDark, r);
+            if (string.IsNullOrEmpty(Text)) return;
             e.Graphics.FillRectangle(SystemBrushes.Control, 1, 1, r.Width - 1, CaptionHeight - 1);
             TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(4, 0, r.Width - 8, CaptionHeight), ForeColor,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);

@@ -42,7 +42,18 @@ namespace DevComponents.DotNetBar
         public TabItem(IContainer container) { container?.Add(this); }
 
         public string Name { get; set; }
-        public Control AttachedControl { get; set; }
+
+        /// <summary>The page; shown only while this tab is the selected one, also when attached after the tab was added.</summary>
+        public Control AttachedControl
+        {
+            get { return attachedControl; }
+            set
+            {
+                attachedControl = value;
+                Strip?.AttachedControlChanged(this);
+            }
+        }
+        private Control attachedControl;
 
         public string Text
         {
@@ -107,7 +118,7 @@ namespace DevComponents.DotNetBar
         public TabStrip()
         {
             Tabs = new TabsCollection(this);
-            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
             Height = Font.Height + 10;
         }
 
@@ -165,6 +176,13 @@ namespace DevComponents.DotNetBar
             if (selectedTab == null && Tabs.IndexOf(tab) == pendingIndex) Select(tab);
             else if (tab.AttachedControl != null) tab.AttachedControl.Visible = false;
             Invalidate();
+        }
+
+        internal void AttachedControlChanged(TabItem tab)
+        {
+            if (tab.AttachedControl == null) return;
+            tab.AttachedControl.Visible = tab == selectedTab;
+            if (tab == selectedTab) tab.AttachedControl.BringToFront();
         }
 
         /// <summary>A hidden selected tab hands the selection to the first visible tab.</summary>
@@ -251,6 +269,7 @@ namespace DevComponents.DotNetBar
 
         public TabControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             strip.EventSender = this;
             Controls.Add(strip);
         }

@@ -244,6 +244,18 @@ namespace DevComponents.DotNetBar
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
+            LayoutButtons();
+        }
+
+        /// <summary>A size set while layout is suspended brings no layout, so a resize places the buttons too.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            LayoutButtons();
+        }
+
+        private void LayoutButtons()
+        {
             int y = Height - ButtonHeight - 12;
             int x = Width - ButtonWidth - 12;
             foreach (Button button in new[] { cancelButton, finishButton, nextButton, backButton })

@@ -34,18 +34,71 @@ namespace AlteTia.UserControls
         public void loadPolicy(ref PolicyHandler policy)
         {
             this.policy = policy;
+            showSelectedObjects();
+        }
+
+        private void showSelectedObjects()
+        {
+            lvADObjects.Items.Clear();
+            foreach (ADObject adObject in policy.SelectedObjects)
+            {
+                ListViewItem item = new ListViewItem(adObject.name);
+                item.SubItems.Add(adObject.distinguishedName);
+                lvADObjects.Items.Add(item);
+            }
         }
 
         private void btnADChooseExport_Click(object sender, EventArgs e)
         {
+            try
+            {
+                using (FrmADTree tree = new FrmADTree(true))
+                {
+                    tree.ShowDialog();
+                    // As in UcDirectoryImportAD, nothing ticked (or Cancel) keeps the selection.
+                    if (tree.listCheckedObjects.Count > 0)
+                    {
+                        policy.clearSelectedObjects();
+                        policy.SelectedObjects = tree.listCheckedObjects;
+                        showSelectedObjects();
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void btnADPropertiesExport_Click(object sender, EventArgs e)
         {
+            using (FrmEOPropertiesExport properties = new FrmEOPropertiesExport(policy.adPropertiesExport, ADProperties.allProperties))
+            {
+                properties.ShowDialog();
+                policy.adPropertiesExport = properties.strProperties;
+            }
         }
 
         private void btnADSettingsExport_Click(object sender, EventArgs e)
         {
+            using (FrmADExportSettings settings = new FrmADExportSettings())
+            {
+                settings.bADExportHideFromGAL = policy.TransferHiddenObjects;
+                settings.intADExportLimitedErrors = policy.TransferLimitErrors;
+                settings.intADExportMinimumObjects = policy.TransferMinimumObjects;
+                settings.bADExportSyncManager = policy.SyncManager;
+                settings.bADExportSyncPicture = policy.SyncPicture;
+                settings.bADExportSupportCrossForestDelegation = policy.SupportCrossForestDelegation;
+                settings.ShowDialog();
+                if (settings.bApply)
+                {
+                    policy.TransferHiddenObjects = settings.bADExportHideFromGAL;
+                    policy.TransferLimitErrors = settings.intADExportLimitedErrors;
+                    policy.TransferMinimumObjects = settings.intADExportMinimumObjects;
+                    policy.SyncManager = settings.bADExportSyncManager;
+                    policy.SyncPicture = settings.bADExportSyncPicture;
+                    policy.SupportCrossForestDelegation = settings.bADExportSupportCrossForestDelegation;
+                }
+            }
         }
 
         private void InitializeComponent()
