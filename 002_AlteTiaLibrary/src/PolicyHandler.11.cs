@@ -856,10 +856,10 @@ namespace AlteTiaLibrary
                             // even when no matching entry is found.
                             this.strDataFile = strXMLExtractDir;
 
-                            int posLast = strXMLExtractDir.LastIndexOf('\\');
+                            int posLast = strXMLExtractDir.LastIndexOf(Path.DirectorySeparatorChar);
                             strExtractDir = strXMLExtractDir.Substring(0, posLast);
 
-                            posLast = strXMLExtractDir.LastIndexOf('\\');
+                            posLast = strXMLExtractDir.LastIndexOf(Path.DirectorySeparatorChar);
                             strXMLFile = strXMLExtractDir.Substring(posLast + 1);
                             string strXMLFileShort = strXMLFile;
                             // The .dat and .key names are derived from the temp name, so the

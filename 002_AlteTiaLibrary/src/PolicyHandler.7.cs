@@ -578,8 +578,8 @@ namespace AlteTiaLibrary
                                 // returns -1 otherwise and Substring throws. For example,
                                 // "C:\data\in.xml" gives the folder "C:\data" and the name
                                 // "in.xml".
-                                string outFolder = sOutputFilename.Substring(0, sOutputFilename.LastIndexOf('\\'));
-                                string strFilename = sOutputFilename.Substring(sOutputFilename.LastIndexOf('\\') + 1);
+                                string outFolder = sOutputFilename.Substring(0, sOutputFilename.LastIndexOf(Path.DirectorySeparatorChar));
+                                string strFilename = sOutputFilename.Substring(sOutputFilename.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                                 using (ZipFile zipFile = ZipFile.Read(strTempFilePath))
                                 {
@@ -629,8 +629,8 @@ namespace AlteTiaLibrary
                                 // as the data key.
                                 CryptoHelp.DecryptFile(sInputFilename, strTempFilePath, key, pcbDecryptFile);
 
-                                string outFolder = sOutputFilename.Substring(0, sOutputFilename.LastIndexOf('\\'));
-                                string strFilename = sOutputFilename.Substring(sOutputFilename.LastIndexOf('\\') + 1);
+                                string outFolder = sOutputFilename.Substring(0, sOutputFilename.LastIndexOf(Path.DirectorySeparatorChar));
+                                string strFilename = sOutputFilename.Substring(sOutputFilename.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                                 using (ZipFile zipFile = ZipFile.Read(strTempFilePath))
                                 {

@@ -220,7 +220,7 @@ namespace AlteTiaLibrary
                                             // "C:\in\data.xml" gives "\data.xml", which is
                                             // appended to "C:\in\AlteTiaArchiv" to make the
                                             // archive path.
-                                            string strFromFile = strtCopyFile.Substring(strtCopyFile.LastIndexOf('\\'));
+                                            string strFromFile = strtCopyFile.Substring(strtCopyFile.LastIndexOf(Path.DirectorySeparatorChar));
                                             strtCopyFileName = strArchive + strFromFile;
                                             int i = 1;
                                             // Name clashes in the archive are resolved by
@@ -235,7 +235,7 @@ namespace AlteTiaLibrary
                                                     // each pass, so the counter replaces the last one
                                                     // instead of piling up. That gives data2.xml, not
                                                     // data12.xml.
-                                                    strFromFile = strtCopyFile.Substring(strtCopyFile.LastIndexOf('\\'));
+                                                    strFromFile = strtCopyFile.Substring(strtCopyFile.LastIndexOf(Path.DirectorySeparatorChar));
                                                     // A dot is always present here because only *.xml
                                                     // and *.zip files are listed.
                                                     strFromFile = strFromFile.Substring(0, strFromFile.LastIndexOf('.')) + i.ToString() + strFromFile.Substring(strFromFile.LastIndexOf('.'));

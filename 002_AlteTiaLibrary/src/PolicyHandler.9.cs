@@ -189,7 +189,7 @@ namespace AlteTiaLibrary
                                                 System.Windows.Forms.Application.DoEvents();
                                                 // Clears a leftover temp file from an earlier call
                                                 // before a new path is made.
-                                                if (string.IsNullOrEmpty(strDataFile) && System.IO.File.Exists(strDataFile))
+                                                if (!string.IsNullOrEmpty(strDataFile) && System.IO.File.Exists(strDataFile))
                                                 {
                                                     System.IO.File.Delete(strDataFile);
                                                     strDataFile = string.Empty;
