@@ -1535,6 +1535,7 @@ namespace AlteTiaLibrary
                         itempropertyset.Add(ItemSchema.Body);
                         itempropertyset.Add(EmailMessageSchema.DateTimeReceived);
                         this.exchangeService.LoadPropertiesForItems(results, itempropertyset);
+                        Int32 iDeletedBefore = iDeleted;
                         foreach (Item item in results)
                         {
                             if (item is Microsoft.Exchange.WebServices.Data.EmailMessage)
@@ -1581,7 +1582,7 @@ namespace AlteTiaLibrary
                         if (results.NextPageOffset.HasValue)
                         {
                             iview.Offset += results.NextPageOffset.Value;
-                            iOffSet += results.NextPageOffset.Value;
+                            iOffSet = results.NextPageOffset.Value - (iDeleted - iDeletedBefore);
                         }
                     } while ((!DataFileHandler.bCancel) && (!DataFileHandler.bLimitReached) && (results.MoreAvailable == true));
                 }

@@ -735,7 +735,7 @@ namespace AlteTiaLibrary
                                                         Logger.Log(LogEintragTyp.Warning, threadID, 15778, "PolicyHandler->loadMailAttachmentEO", "Invalid attachment file name in mail: " + MailPart.FileString);
                                                         continue;
                                                     }
-                                                    string id = this.EOHelper.saveAttachment(TempPath4 + "\\" + partFileName.ToLower().Substring(0), MailPart.FileString, MailPart.EntryID);
+                                                    string id = this.EOHelper.saveAttachment(TempPath4 + "\\" + partFileName, MailPart.FileString, MailPart.EntryID);
                                                     if (!String.IsNullOrEmpty(id)) EntryIds.Add(id);
                                                     this.EOHelper.moveMailToAltetiaArchiveFolder(MailPart.EntryID);
                                                 }
@@ -897,7 +897,7 @@ namespace AlteTiaLibrary
                         Application.DoEvents();
 
                         string sguid = Guid.NewGuid().ToString();
-                        string sdate = System.DateTime.UtcNow.ToString("yyyy-MM-dd hh:mm:ss");
+                        string sdate = System.DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
 
                         for (int iPart = 0; iPart < sFiles.Count; iPart++)
                         {
@@ -918,7 +918,7 @@ namespace AlteTiaLibrary
                                 else if (iTotal < 100) { stotal = "0" + iTotal.ToString(); }
                                 else { stotal = iTotal.ToString(); }
 
-                                string sbody = "AlteTia data file #date#" + sdate + "#guid#" + sguid + "#total#" + stotal + "#count#" + scount + "#file#" + sFiles[iPart].Substring(sFiles[iPart].LastIndexOf('\\') + 1) + "#end#";
+                                string sbody = "AlteTia data file #date#" + sdate + "#guid#" + sguid + "#total#" + stotal + "#count#" + scount + "#file#" + Path.GetFileName(sFiles[iPart]) + "#end#";
                                 if (System.IO.File.Exists(sFiles[iPart]))
                                 {
                                     this.EOHelper.sendMail(this.MailTo, this.MailSubject, sbody, sFiles[iPart]);

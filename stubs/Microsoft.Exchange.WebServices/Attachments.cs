@@ -1,7 +1,7 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data): message
 // attachments. Written from their caller in 002_AlteTiaLibrary (EOHelper) for AlteTia on Mono; only
-// the members it calls. FileAttachment.Load, which would fetch the content from a mail server, throws
-// NotImplementedException until the local mailbox folders are written.
+// the members it calls. FileAttachment.Load fetches the content of a received attachment from the
+// local mailbox folders (MailStore).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,15 +21,23 @@ namespace Microsoft.Exchange.WebServices.Data
 
     /// <summary>
     /// A file attached to a message. One added for sending keeps where its content comes from:
-    /// a file path, a byte array or a stream.
+    /// a file path, a byte array or a stream. One read from a mailbox keeps the file that holds
+    /// its content on the server and the service it was read through.
     /// </summary>
     public sealed class FileAttachment : Attachment
     {
-        internal FileAttachment(string name, string fileName, byte[] content, Stream contentStream) : base(name)
+        private readonly ExchangeService service;
+
+        internal FileAttachment(string name, string fileName, byte[] content, Stream contentStream) : this(name, fileName, content, contentStream, null)
+        {
+        }
+
+        internal FileAttachment(string name, string fileName, byte[] content, Stream contentStream, ExchangeService service) : base(name)
         {
             FileName = fileName;
             Content = content;
             ContentStream = contentStream;
+            this.service = service;
         }
 
         internal string FileName { get; private set; }
@@ -38,9 +46,36 @@ namespace Microsoft.Exchange.WebServices.Data
 
         internal Stream ContentStream { get; private set; }
 
+        /// <summary>
+        /// The bytes to send: the file as it is now, the array, or the stream from its position.
+        /// </summary>
+        internal byte[] ReadContent()
+        {
+            if (FileName != null)
+            {
+                return File.ReadAllBytes(FileName);
+            }
+            if (Content != null)
+            {
+                return Content;
+            }
+            MemoryStream copy = new MemoryStream();
+            ContentStream.CopyTo(copy);
+            return copy.ToArray();
+        }
+
+        /// <summary>
+        /// Writes the content of a received attachment into the stream.
+        /// </summary>
         public void Load(Stream stream)
         {
-            throw new NotImplementedException("FileAttachment.Load: the local mailbox server is not written yet.");
+            if (service == null)
+            {
+                throw new InvalidOperationException("This attachment has not been read from a mailbox.");
+            }
+            MailStore.Logon(service);
+            byte[] content = File.ReadAllBytes(FileName);
+            stream.Write(content, 0, content.Length);
         }
     }
 
@@ -58,6 +93,16 @@ namespace Microsoft.Exchange.WebServices.Data
         internal void Add(Attachment attachment)
         {
             attachments.Add(attachment);
+        }
+
+        internal int Count
+        {
+            get { return attachments.Count; }
+        }
+
+        internal void Clear()
+        {
+            attachments.Clear();
         }
 
         /// <summary>

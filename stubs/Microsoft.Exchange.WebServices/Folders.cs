@@ -1,8 +1,9 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data): mailbox
 // folders. Written from their caller in 002_AlteTiaLibrary (EOHelper) for AlteTia on Mono; only the
-// members it calls. Bind and Save, which would talk to a mail server, throw NotImplementedException
-// until the local mailbox folders are written.
+// members it calls. Bind and Save work on the local mailbox folders (MailStore); a folder's id is
+// its path inside the mailbox.
 using System;
+using System.IO;
 using System.Collections.ObjectModel;
 
 namespace Microsoft.Exchange.WebServices.Data
@@ -30,16 +31,42 @@ namespace Microsoft.Exchange.WebServices.Data
 
         public static Folder Bind(ExchangeService service, WellKnownFolderName name)
         {
-            throw new NotImplementedException("Folder.Bind: the local mailbox server is not written yet.");
+            string mailbox = MailStore.Logon(service);
+            string id = MailStore.FolderIdOf(name);
+            string path = MailStore.FolderPath(mailbox, id);
+            Folder folder = new Folder(service);
+            folder.Id = new FolderId(id);
+            folder.DisplayName = id.Length == 0 ? string.Empty : Path.GetFileName(path);
+            return folder;
         }
 
         public FolderId Id { get; internal set; }
 
         public string DisplayName { get; set; }
 
+        /// <summary>
+        /// Creates the new folder under the parent, named by its DisplayName.
+        /// </summary>
         public void Save(WellKnownFolderName parentFolderName)
         {
-            throw new NotImplementedException("Folder.Save: the local mailbox server is not written yet.");
+            string mailbox = MailStore.Logon(service);
+            if (Id != null)
+            {
+                throw new InvalidOperationException("This operation can't be performed because this service object already has an ID.");
+            }
+            if (string.IsNullOrEmpty(DisplayName) || DisplayName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || DisplayName == "." || DisplayName == "..")
+            {
+                throw new InvalidOperationException("The folder name is not valid.");
+            }
+            string parentId = MailStore.FolderIdOf(parentFolderName);
+            string parent = MailStore.FolderPath(mailbox, parentId);
+            string path = Path.Combine(parent, DisplayName);
+            if (Directory.Exists(path))
+            {
+                throw new InvalidOperationException("A folder with the specified name already exists.");
+            }
+            Directory.CreateDirectory(path);
+            Id = new FolderId(parentId.Length == 0 ? DisplayName : parentId + "/" + DisplayName);
         }
     }
 

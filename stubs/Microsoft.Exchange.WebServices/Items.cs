@@ -1,9 +1,10 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data): mailbox
 // items and mail messages. Written from their caller in 002_AlteTiaLibrary (EOHelper) for AlteTia on
-// Mono; only the members it calls. Bind, Move, Delete and SendAndSaveCopy, which would talk to a mail
-// server, throw NotImplementedException until the local mailbox folders are written.
+// Mono; only the members it calls. Bind, Move, Delete and SendAndSaveCopy work on the local mailbox
+// folders (MailStore).
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace Microsoft.Exchange.WebServices.Data
 {
@@ -20,6 +21,10 @@ namespace Microsoft.Exchange.WebServices.Data
     {
         private readonly ExchangeService service;
         private readonly AttachmentCollection attachments = new AttachmentCollection();
+        private string subject;
+        private MessageBody body;
+        private DateTime dateTimeReceived;
+        private bool hasAttachments;
 
         internal Item(ExchangeService service)
         {
@@ -28,6 +33,7 @@ namespace Microsoft.Exchange.WebServices.Data
                 throw new ArgumentNullException("service");
             }
             this.service = service;
+            PropertiesLoaded = true;
         }
 
         internal ExchangeService Service
@@ -35,29 +41,80 @@ namespace Microsoft.Exchange.WebServices.Data
             get { return service; }
         }
 
+        /// <summary>
+        /// False for an item read from a folder with only its id; its other properties cannot be
+        /// read until they are loaded.
+        /// </summary>
+        internal bool PropertiesLoaded { get; set; }
+
+        private void checkLoaded()
+        {
+            if (!PropertiesLoaded)
+            {
+                throw new InvalidOperationException("You must load or assign this property before you can read its value.");
+            }
+        }
+
         public ItemId Id { get; internal set; }
 
-        public string Subject { get; set; }
+        public string Subject
+        {
+            get { checkLoaded(); return subject; }
+            set { subject = value; }
+        }
 
-        public MessageBody Body { get; set; }
+        public MessageBody Body
+        {
+            get { checkLoaded(); return body; }
+            set { body = value; }
+        }
 
-        public DateTime DateTimeReceived { get; internal set; }
+        public DateTime DateTimeReceived
+        {
+            get { checkLoaded(); return dateTimeReceived; }
+            internal set { dateTimeReceived = value; }
+        }
 
-        public bool HasAttachments { get; internal set; }
+        public bool HasAttachments
+        {
+            get { checkLoaded(); return hasAttachments; }
+            internal set { hasAttachments = value; }
+        }
 
         public AttachmentCollection Attachments
         {
-            get { return attachments; }
+            get { checkLoaded(); return attachments; }
         }
 
+        /// <summary>
+        /// Moves the item into the folder and returns it there, with only its id loaded.
+        /// </summary>
         public Item Move(FolderId destinationFolderId)
         {
-            throw new NotImplementedException("Item.Move: the local mailbox server is not written yet.");
+            string mailbox = MailStore.Logon(service);
+            string itemPath = MailStore.ItemPath(mailbox, requireId());
+            string destination = MailStore.FolderPath(mailbox, destinationFolderId.UniqueId);
+            string target = Path.Combine(destination, Path.GetFileName(itemPath));
+            if (!string.Equals(Path.GetFullPath(itemPath), Path.GetFullPath(target), StringComparison.Ordinal))
+            {
+                Directory.Move(itemPath, target);
+            }
+            return MailStore.ReadItem(service, target, false);
         }
 
         public void Delete(DeleteMode deleteMode)
         {
-            throw new NotImplementedException("Item.Delete: the local mailbox server is not written yet.");
+            string mailbox = MailStore.Logon(service);
+            Directory.Delete(MailStore.ItemPath(mailbox, requireId()), true);
+        }
+
+        private string requireId()
+        {
+            if (Id == null)
+            {
+                throw new InvalidOperationException("This operation can't be performed because this service object doesn't have an Id.");
+            }
+            return Id.UniqueId;
         }
     }
 
@@ -72,9 +129,14 @@ namespace Microsoft.Exchange.WebServices.Data
         {
         }
 
+        /// <summary>
+        /// Reads the item with this id from the user's mailbox, with the properties the set asks
+        /// for (an id-only set without further properties loads none).
+        /// </summary>
         public static EmailMessage Bind(ExchangeService service, ItemId id, PropertySet propertySet)
         {
-            throw new NotImplementedException("EmailMessage.Bind: the local mailbox server is not written yet.");
+            string mailbox = MailStore.Logon(service);
+            return MailStore.ReadItem(service, MailStore.ItemPath(mailbox, id.UniqueId), PropertySet.LoadsProperties(propertySet));
         }
 
         public EmailAddressCollection ToRecipients
@@ -82,9 +144,18 @@ namespace Microsoft.Exchange.WebServices.Data
             get { return toRecipients; }
         }
 
+        /// <summary>
+        /// Sends the message to its recipients and keeps a copy in the sender's Sent Items. The
+        /// attachment files and streams are read now.
+        /// </summary>
         public void SendAndSaveCopy()
         {
-            throw new NotImplementedException("EmailMessage.SendAndSaveCopy: the local mailbox server is not written yet.");
+            List<KeyValuePair<string, byte[]>> contents = new List<KeyValuePair<string, byte[]>>();
+            foreach (Attachment attachment in Attachments)
+            {
+                contents.Add(new KeyValuePair<string, byte[]>(attachment.Name, ((FileAttachment)attachment).ReadContent()));
+            }
+            MailStore.Send(Service, this, contents);
         }
     }
 

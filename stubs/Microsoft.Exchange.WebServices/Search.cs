@@ -1,7 +1,7 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data): views,
 // property sets, schema properties, search filters and search results. Written from their caller in
 // 002_AlteTiaLibrary (EOHelper) for AlteTia on Mono; only the members it calls. Plain data holders;
-// the search results are filled by the stand-in itself (internal).
+// the local mail server (MailStore, ExchangeService) applies them and fills the search results.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -103,6 +103,14 @@ namespace Microsoft.Exchange.WebServices.Data
         {
             additionalProperties.Add(property);
         }
+
+        /// <summary>
+        /// Whether a set loads more than the id: the local server then loads every property.
+        /// </summary>
+        internal static bool LoadsProperties(PropertySet propertySet)
+        {
+            return propertySet.BasePropertySet != BasePropertySet.IdOnly || propertySet.AdditionalProperties.Count > 0;
+        }
     }
 
     /// <summary>
@@ -159,6 +167,11 @@ namespace Microsoft.Exchange.WebServices.Data
         }
 
         /// <summary>
+        /// Whether an object matches, given its property values (null for a property it lacks).
+        /// </summary>
+        internal abstract bool Matches(Func<PropertyDefinitionBase, string> valueOf);
+
+        /// <summary>
         /// Matches when the property's text contains the value.
         /// </summary>
         public sealed class ContainsSubstring : SearchFilter
@@ -172,6 +185,15 @@ namespace Microsoft.Exchange.WebServices.Data
             internal PropertyDefinitionBase PropertyDefinition { get; private set; }
 
             internal string Value { get; private set; }
+
+            /// <summary>
+            /// Case-insensitive, as the server compares by default.
+            /// </summary>
+            internal override bool Matches(Func<PropertyDefinitionBase, string> valueOf)
+            {
+                string text = valueOf(PropertyDefinition);
+                return text != null && text.IndexOf(Value ?? string.Empty, StringComparison.OrdinalIgnoreCase) >= 0;
+            }
         }
     }
 
