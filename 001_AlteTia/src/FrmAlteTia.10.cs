@@ -73,15 +73,13 @@ namespace AlteTia
             {
                 string fPath = ppstrFilename;
                 oFilestream = new FileStream(fPath, FileMode.Open);
-                // Offset is lSize - tailBytes, so the file must be at least tailBytes long. A
-                // shorter file gives a negative Position, which throws and is reported through the
-                // catch below as the returned message.
+                // Offset is lSize - tailBytes; a shorter file is read from its start.
                 int lSize = (int)oFilestream.Length;
                 byte[] byteData = new byte[tailBytes];
 
                 // Only the last tailBytes of the file are read. For example, a 10000 byte file
                 // with tailBytes 2000 is read from byte 8000 to the end.
-                oFilestream.Position = lSize - tailBytes;
+                oFilestream.Position = Math.Max(0, lSize - tailBytes);
                 // A zero offset from Current leaves the position where the previous line put it.
                 oFilestream.Seek(0, System.IO.SeekOrigin.Current);
                 oFilestream.Read(byteData, 0, tailBytes);
@@ -93,17 +91,17 @@ namespace AlteTia
                 // content.
                 T = asciiEncoding.GetString(byteData).ToString().Replace("\0", "");
 
-                // The summary is the text between the first xmlStartTag and its closing tag, for
-                // example "<Summary>" and "</Summary>". If the start tag is missing, null is
-                // returned.
-                int start = T.IndexOf(xmlStartTag);
+                // The summary is the text between the last xmlStartTag (the log's last entry) and
+                // its closing tag, for example "<Summary>" and "</Summary>". If the start tag is
+                // missing, null is returned.
+                int start = T.LastIndexOf(xmlStartTag);
                 if (start >= 0)
                 {
                     String end = xmlStartTag;
                     end = end.Replace("<", "</");
                     // If the closing tag is not found in the tail, IndexOf gives -1 and Substring
                     // throws. The result is then the exception message, not null.
-                    int lenght = T.IndexOf(end);
+                    int lenght = T.IndexOf(end, start);
                     summary = T.Substring(start + xmlStartTag.Length, lenght - start - xmlStartTag.Length);
                 }
             }
@@ -785,6 +783,7 @@ namespace AlteTia
                     DataFileHandler.iAddedRows = 0;
                     DataFileHandler.iThreadCount = 0;
                     DataFileHandler.init();
+                    DataFileHandler.EOObjectCount = new EORecipientCountResults();
                     Application.DoEvents();
 
                     // --- start policy run logic ---

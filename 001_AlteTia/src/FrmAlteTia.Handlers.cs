@@ -752,7 +752,10 @@ namespace AlteTia
         {
             try
             {
-                if (DataFileHandler.onlyCount)
+                if (DataFileHandler.onlyCount && (rundirection == DirectionType.exportEO.ToString() || rundirection == DirectionType.importEO.ToString()))
+                    // Exchange Online is counted per recipient type (countObjectsEO)
+                    lblThreads.Text = "Synchronizable objects: " + DataFileHandler.EOObjectCount.getAllSynchronizableObjects().ToString() + " (" + string.Join(", ", DataFileHandler.EOObjectCount.RecipientStatisticList.ConvertAll(c => c.RecipientType.Type + " " + c.SynchronizeableObjects.ToString() + " of " + c.FoundObjects.ToString())) + ")";
+                else if (DataFileHandler.onlyCount)
                     lblThreads.Text = (DataFileHandler.bCountingObj ? "Counting objects: " : "Counted objects: ") + DataFileHandler.iCountingObj.ToString();
                 else
                     lblThreads.Text = "Status: " + DataFileHandler.iStatus.ToString() + ", threads: " + DataFileHandler.iThreadCount.ToString();

@@ -822,17 +822,18 @@ namespace AlteTia
 
                                         debug = "(0)" + debug;
                                         #endregion
-                                        // Reads the summary line from at most 1000 lines of the
-                                        // file. The "Error" check below relies on failures coming
+                                        // Reads the summary line from the last 4000 bytes of the
+                                        // file (the summary entry with its policy path is longer than
+                                        // 1000). The "Error" check below relies on failures coming
                                         // back as text that starts with "Error".
-                                        messageline = readMessageSummary(dir.FullName.ToString(), 1000, "<message>");
+                                        messageline = readMessageSummary(dir.FullName.ToString(), 4000, "<message>");
                                         debug = "(1)" + debug;
                                         
                                         #region
                                         if (messageline.StartsWith("Error")) { debug += messageline; }
 
                                         string policyfile = null;
-                                        policyfile = readMessageSummary(dir.FullName.ToString(), 1000, "<policy>");
+                                        policyfile = readMessageSummary(dir.FullName.ToString(), 4000, "<policy>");
                                         debug = "(2)" + debug;
                                         // This repeats the messageline check. The result of
                                         // reading the policy tag is not checked here.
