@@ -42,6 +42,8 @@ namespace AlteTia
             try
             {
                 lvEOObjects.Items.Clear();
+                // a cancel flag left over from an earlier run would stop the search at once
+                DataFileHandler.bCancel = false;
                 List<string> recipientTypes = EOObjectSettingsRecipientTypes.getTypes().ConvertAll(type => type.Type);
                 foreach (EODisplayObject eoObject in policy.EOHelper.getEODisplayObjectList(ref policy, recipientTypes, 500, txtSearch.Text, new List<string> { "DisplayName", "Alias" }))
                 {

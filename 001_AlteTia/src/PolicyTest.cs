@@ -549,9 +549,9 @@ namespace AlteTia
                         Application.DoEvents();
                     }
 
-                    // Export reads its object choice from the serialised EOSelectedObjects string;
+                    // EO export reads its object choice from the serialised EOSelectedObjects string;
                     // a parse error counts as nothing selected.
-                    if (policy.Direction.Equals(DirectionType.export.ToString()))
+                    if (policy.Direction.Equals(DirectionType.exportEO.ToString()))
                     {
                         try
                         {

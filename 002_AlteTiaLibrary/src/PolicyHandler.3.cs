@@ -198,8 +198,6 @@ namespace AlteTiaLibrary
                                         sendLogsSummary();
                                     }
 
-                                    Logger.Log(LogEintragTyp.Summary, threadID, 15291, "PolicyHandler->timerPolicyThreadWatch_Tick->export", "operation:Canceled|analysed:" + DataFileHandler.iAnalysedObjects + "|add:" + DataFileHandler.iAddedObjects + "|edit:" + DataFileHandler.iEditObjects + "|delete:" + DataFileHandler.iDeleteObjects + "|errors:" + DataFileHandler.iErrors);
-
                                     try
                                     {
                                         // Every thread ever started for this run is in listThread;
@@ -212,6 +210,8 @@ namespace AlteTiaLibrary
                                                 if (threadDel.IsAlive)
                                                 {
                                                     threadDel.Abort();
+                                                    // the aborted thread logs its errors before the summary
+                                                    threadDel.Join(5000);
                                                 }
                                             }
                                             catch (Exception)
@@ -224,6 +224,10 @@ namespace AlteTiaLibrary
                                     {
 
                                     }
+
+                                    // The summary is the log's last entry (the status view reads it
+                                    // from the end of the file), so it follows the aborted threads.
+                                    Logger.Log(LogEintragTyp.Summary, threadID, 15291, "PolicyHandler->timerPolicyThreadWatch_Tick->export", "operation:Canceled|analysed:" + DataFileHandler.iAnalysedObjects + "|add:" + DataFileHandler.iAddedObjects + "|edit:" + DataFileHandler.iEditObjects + "|delete:" + DataFileHandler.iDeleteObjects + "|errors:" + DataFileHandler.iErrors);
 
                                     DataFileHandler.iStatus = PolicyStatus.none;
                                     logging = false;

@@ -26,6 +26,7 @@ namespace AlteTia.Tests
 
         private readonly string folder;
         private readonly string configFile = PolicyHandler.configfolder + @"\config.xml";
+        private readonly string eoRootBefore = Environment.GetEnvironmentVariable("ALTETIA_EO_ROOT");
 
         public ExchangeOnlineTests()
         {
@@ -52,6 +53,7 @@ namespace AlteTia.Tests
         {
             File.Delete(configFile);
             Directory.Delete(folder, true);
+            Environment.SetEnvironmentVariable("ALTETIA_EO_ROOT", eoRootBefore);
         }
 
         private static PolicyHandler newPolicy(DirectionType direction, string user, string password, string dataFile)
@@ -69,6 +71,22 @@ namespace AlteTia.Tests
         }
 
         /// <summary>
+        /// Lets the policy's timer ticks run until it is ready, as the main window does; its timer is
+        /// stopped then (it is enabled still when the run has not ended within the time).
+        /// </summary>
+        private static void tickUntilReady(PolicyHandler policy, Action eachTick)
+        {
+            DateTime end = DateTime.Now.AddMinutes(3);
+            while (!policy.bReady && DateTime.Now < end)
+            {
+                eachTick();
+                policy.serviceLastTimerTick();
+                Thread.Sleep(100);
+            }
+            policy.timerPolicyThreadWatch.Stop();
+        }
+
+        /// <summary>
         /// Runs the policy as the main window does: doAction, then timer ticks until it is ready.
         /// Gives the state the run ended in (finish or cancel); errors holds the run's error count
         /// then (the closing tick may add errors of Mono's missing Active Directory).
@@ -77,18 +95,17 @@ namespace AlteTia.Tests
         {
             PolicyStatus ended = PolicyStatus.none;
             errors = -1;
+            int erred = -1;
             policy.doAction(false);
-            DateTime end = DateTime.Now.AddMinutes(3);
-            while (!policy.bReady && DateTime.Now < end)
+            tickUntilReady(policy, () =>
             {
                 if (ended == PolicyStatus.none && (DataFileHandler.iStatus == PolicyStatus.finish || DataFileHandler.iStatus == PolicyStatus.cancel))
                 {
                     ended = DataFileHandler.iStatus;
-                    errors = DataFileHandler.iErrors;
+                    erred = DataFileHandler.iErrors;
                 }
-                policy.serviceLastTimerTick();
-                Thread.Sleep(100);
-            }
+            });
+            errors = erred;
             return ended;
         }
 
@@ -206,6 +223,8 @@ namespace AlteTia.Tests
         {
             PolicyHandler policy = newPolicy(DirectionType.exportEO, SourceUser, SourcePassword, Path.Combine(folder, "unused.xml"));
             policy.countObjectsEO(true);
+            // the count ends through its timer, as in the main window
+            tickUntilReady(policy, () => { });
             Dictionary<string, string> found = new Dictionary<string, string>();
             foreach (EORecipientCountElement element in DataFileHandler.EOObjectCount.RecipientStatisticList)
             {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,21 +14,26 @@ namespace AlteTia.Tests
 
         /// <summary>
         /// Creates and shows the main window. No service manager answers here, so its constructor opens
-        /// the service dialog modally; it is closed as soon as it shows, as a user would close it.
+        /// the service dialog modally; it is closed as soon as it shows, as a user would close it, and
+        /// disposed then (a closed modal dialog is only hidden: its status timer would keep ticking).
         /// </summary>
         public static FrmAlteTia OpenMainWindow()
         {
+            List<FrmServiceControl> closed = new List<FrmServiceControl>();
             using (Timer closer = new Timer { Interval = 200 })
             {
                 closer.Tick += (s, e) =>
                 {
                     foreach (FrmServiceControl dialog in Application.OpenForms.OfType<FrmServiceControl>().ToList())
                     {
+                        closed.Add(dialog);
                         dialog.Close();
                     }
                 };
                 closer.Start();
                 FrmAlteTia form = new FrmAlteTia();
+                closer.Stop();
+                closed.ForEach(dialog => dialog.Dispose());
                 form.Show();
                 Application.DoEvents();
                 return form;

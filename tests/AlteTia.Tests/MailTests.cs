@@ -33,6 +33,8 @@ namespace AlteTia.Tests
         private readonly string mailRoot;
         private readonly string configFile = PolicyHandler.configfolder + @"\config.xml";
         private readonly string autodiscoverFile = PolicyHandler.configfolder + @"\EOAutodiscoverUrlTable.xml";
+        private readonly string mailRootBefore = Environment.GetEnvironmentVariable("ALTETIA_MAIL_ROOT");
+        private readonly string eoRootBefore = Environment.GetEnvironmentVariable("ALTETIA_EO_ROOT");
 
         public MailTests()
         {
@@ -50,10 +52,7 @@ namespace AlteTia.Tests
             Environment.SetEnvironmentVariable("ALTETIA_MAIL_ROOT", mailRoot);
             File.Delete(configFile);
             File.Delete(autodiscoverFile);
-            // a run's timer that an earlier test left enabled (a count run is never ticked to its
-            // end) would otherwise tick inside this test's message pumping
-            Thread.Sleep(300);
-            System.Windows.Forms.Application.DoEvents();
+            // the transfer steps are called here without doAction, which would reset these
             DataFileHandler.bCancel = false;
             DataFileHandler.bLimitReached = false;
             DataFileHandler.iErrors = 0;
@@ -64,6 +63,8 @@ namespace AlteTia.Tests
             File.Delete(configFile);
             File.Delete(autodiscoverFile);
             Directory.Delete(mailRoot, true);
+            Environment.SetEnvironmentVariable("ALTETIA_MAIL_ROOT", mailRootBefore);
+            Environment.SetEnvironmentVariable("ALTETIA_EO_ROOT", eoRootBefore);
         }
 
         /// <summary>
@@ -108,6 +109,8 @@ namespace AlteTia.Tests
                 policy.serviceLastTimerTick();
                 Thread.Sleep(100);
             }
+            // enabled still only when the run has not ended within the time
+            policy.timerPolicyThreadWatch.Stop();
             return ended;
         }
 

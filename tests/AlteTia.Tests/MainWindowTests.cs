@@ -250,6 +250,21 @@ namespace AlteTia.Tests
         }
 
         [Fact]
+        public void TestListsThePolicysChecksAndCloseReturns()
+        {
+            string path = writePolicy(name);
+            openWith(path);
+            click("btnBarMainTest_Click");
+            List<ListViewItem> rows = field<ListView>("lvPolicyTest").Items.Cast<ListViewItem>().ToList();
+            Assert.Equal(new[] { "No objects selected" }, rows.Where(r => r.SubItems[1].Text == "Directory").Select(r => r.SubItems[2].Text));
+            Assert.False(field<DevComponents.DotNetBar.TabControl>("tabControlMain").Visible);
+
+            click("btnBarMainClose_Click");
+            Assert.True(field<DevComponents.DotNetBar.TabControl>("tabControlMain").Visible);
+            Assert.True(field<DevComponents.AdvTree.AdvTree>("advTreeMain").Visible);
+        }
+
+        [Fact]
         public void DoubleClickOpensThePolicyAsItsNode()
         {
             string path = writePolicy(name);
@@ -267,8 +282,7 @@ namespace AlteTia.Tests
             Logger.LoggerInit(name);
             Logger.Log(LogEintragTyp.System, 0, 15383, "PolicyHandler->doAction", "PolicyName: " + name);
             Logger.Log(LogEintragTyp.System, 0, 15406, "PolicyHandler->doAction", "Direction: export");
-            // The status view reads the summary from the last 1000 bytes of the file.
-            Logger.Log(LogEintragTyp.Summary, 0, 15286, "MainWindowTests" + new string('.', 400), "operation:" + operation + "|analysed:2|add:1|edit:1|delete:0|errors:" + errors);
+            Logger.Log(LogEintragTyp.Summary, 0, 15286, "MainWindowTests", "operation:" + operation + "|analysed:2|add:1|edit:1|delete:0|errors:" + errors);
             Logger.logging = false;
         }
 

@@ -32,6 +32,8 @@ namespace AlteTia.Tests
         private readonly string[] logsBefore;
         private readonly List<string> messages = new List<string>();
         private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly string eoRootBefore = Environment.GetEnvironmentVariable("ALTETIA_EO_ROOT");
+        private readonly string mailRootBefore = Environment.GetEnvironmentVariable("ALTETIA_MAIL_ROOT");
         private FrmAlteTia form;
 
         public RunTests()
@@ -74,8 +76,18 @@ namespace AlteTia.Tests
         {
             if (form != null)
             {
+                // a run still going (a failed test) is cancelled by the closing window and ends
+                // through its timer, before the next test
+                PolicyHandler run = Gui.Field<PolicyHandler>(form, "policy2");
                 form.Close();
                 form.Dispose();
+                DateTime end = DateTime.Now.AddMinutes(1);
+                while (run != null && !run.bReady && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                run?.timerPolicyThreadWatch.Stop();
             }
             answerer.Stop();
             // only this test's run logs: other test runs may write into the same folder meanwhile
@@ -85,6 +97,8 @@ namespace AlteTia.Tests
                 File.Delete(file);
             }
             Directory.Delete(folder, true);
+            Environment.SetEnvironmentVariable("ALTETIA_EO_ROOT", eoRootBefore);
+            Environment.SetEnvironmentVariable("ALTETIA_MAIL_ROOT", mailRootBefore);
             Console.WriteLine(string.Join("\n---\n", messages));
         }
 

@@ -15,14 +15,17 @@ namespace AlteTia.Tests
     /// <summary>
     /// The FTP server of the transfer tests: Debian's vsftpd with stubs/vsftpd/vsftpd.conf, started
     /// once for the test class on a free port of 127.0.0.1, its local user (from the stand-in's set-up)
-    /// rooted in a temporary folder. Needs root and the package vsftpd.
+    /// rooted in a new folder of its home. Needs root and the package vsftpd.
     /// </summary>
     public class FtpServer : IDisposable
     {
         public const string User = "ftptransfer";
         public const string Password = "Transfer-Example-1";
+        /// <summary>The user's home (setup-ftp-standin.sh).</summary>
+        private const string Home = "/srv/ftptransfer";
 
         private readonly Process vsftpd;
+        private readonly string folder;
         private readonly int port;
 
         /// <summary>The folder the FTP user sees as its root.</summary>
@@ -39,8 +42,11 @@ namespace AlteTia.Tests
             }
 
             // not "altetia*": a finished run deletes those folders in the temp folder
-            string folder = Path.Combine(Path.GetTempPath(), "ftp-standin-" + Guid.NewGuid().ToString("N"));
-            Root = Path.Combine(folder, "root");
+            folder = Path.Combine(Path.GetTempPath(), "ftp-standin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            // not in the temp folder, which other users may not enter (mktemp -d): vsftpd would
+            // then leave the user in its home, without a word
+            Root = Path.Combine(Home, Path.GetFileName(folder));
             Directory.CreateDirectory(Root);
             Process.Start("chown", User + " \"" + Root + "\"").WaitForExit();
             // vsftpd only reads a configuration file owned by the user that starts it
@@ -102,7 +108,8 @@ namespace AlteTia.Tests
                 vsftpd.Kill();
                 vsftpd.WaitForExit();
             }
-            Directory.Delete(Path.GetDirectoryName(Root), true);
+            Directory.Delete(Root, true);
+            Directory.Delete(folder, true);
         }
     }
 
@@ -124,6 +131,7 @@ namespace AlteTia.Tests
         private readonly string tenants;
         private readonly string configFile = PolicyHandler.configfolder + @"\config.xml";
         private readonly DateTime started = DateTime.Now;
+        private readonly string eoRootBefore = Environment.GetEnvironmentVariable("ALTETIA_EO_ROOT");
 
         public TransferTests(FtpServer ftp)
         {
@@ -152,6 +160,7 @@ namespace AlteTia.Tests
         {
             File.Delete(configFile);
             Directory.Delete(folder, true);
+            Environment.SetEnvironmentVariable("ALTETIA_EO_ROOT", eoRootBefore);
         }
 
         private static PolicyHandler newPolicy(DirectionType direction, TransferType transfer)
@@ -211,6 +220,8 @@ namespace AlteTia.Tests
                 policy.serviceLastTimerTick();
                 Thread.Sleep(100);
             }
+            // enabled still only when the run has not ended within the time
+            policy.timerPolicyThreadWatch.Stop();
             return ended;
         }
 

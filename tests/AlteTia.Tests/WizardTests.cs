@@ -36,6 +36,7 @@ namespace AlteTia.Tests
         private readonly List<string> messages = new List<string>();
         private readonly List<Exception> failures = new List<Exception>();
         private string fileDialogAnswer;
+        private readonly string eoRootBefore = Environment.GetEnvironmentVariable("ALTETIA_EO_ROOT");
 
         public WizardTests()
         {
@@ -66,6 +67,7 @@ namespace AlteTia.Tests
                 File.Delete(file);
             }
             Directory.Delete(folder, true);
+            Environment.SetEnvironmentVariable("ALTETIA_EO_ROOT", eoRootBefore);
             Assert.Empty(failures);
         }
 
@@ -527,12 +529,18 @@ namespace AlteTia.Tests
                 Assert.True(selected.RecipientTypes.Single(t => t.Type == EOObjectSettingsRecipientTypes.MailUniversalDistributionGroup).GroupOption.OnlyMemberships);
                 Assert.Equal(string.Concat(EOProperties.allProperties.Where(p => EOProperties.exportRequirement.Contains(p)).Select(p => p + ";")), policy.adPropertiesExport);
             };
-            Gui.Call(main, "btnBarMainNew_Click", null, EventArgs.Empty);
-            Assert.NotNull(file);
-            // the main window reads the policies again when the wizard has closed
-            Assert.Contains(field<ListView>(main, "lvPolicies").Items.Cast<ListViewItem>(), item => item.Text == name);
-            main.Close();
-            main.Dispose();
+            try
+            {
+                Gui.Call(main, "btnBarMainNew_Click", null, EventArgs.Empty);
+                Assert.NotNull(file);
+                // the main window reads the policies again when the wizard has closed
+                Assert.Contains(field<ListView>(main, "lvPolicies").Items.Cast<ListViewItem>(), item => item.Text == name);
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+            }
         }
     }
 }
