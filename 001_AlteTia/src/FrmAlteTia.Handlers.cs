@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AlteTiaLibrary;
 using DevComponents.AdvTree;
@@ -82,8 +83,8 @@ namespace AlteTia
 
         /// <summary>
         /// Leaves the test, counter and run views: the tab strip and the selected page of the
-        /// details come back (the run and test pages stay hidden), the tree, the list and the
-        /// menus return, and the policy is loaded again.
+        /// details come back (the run and test pages stay hidden), the tree and the menus return,
+        /// and the policy's own view shows as selecting it in the tree shows it.
         /// </summary>
         private void btnBarMainClose_Click(object sender, EventArgs e)
         {
@@ -95,9 +96,6 @@ namespace AlteTia
                 {
                     control.Visible = control is TabStrip || (tabControlDetails.SelectedTab != null && control == tabControlDetails.SelectedTab.AttachedControl);
                 }
-                tabControlDetails.Dock = DockStyle.Bottom;
-                tabControlMain.Visible = true;
-                expandableSplitter2.Visible = true;
                 advTreeMain.Visible = true;
                 expandableSplitter1.Visible = true;
 
@@ -105,20 +103,12 @@ namespace AlteTia
                 btnHBAction.Enabled = true;
                 btnHBOptions.Enabled = true;
                 btnHBHelp.Enabled = true;
-                btnBarMainNew.Visible = true;
-                btnBarMainDelete.Visible = true;
-                btnBarMainClone.Visible = true;
-                btnBarMainRun.Visible = true;
-                btnBarMainTest.Visible = true;
                 btnBarMainStop.Visible = false;
                 btnBarMainClose.Visible = false;
-                btnBarMainObjectCounter.Visible = policy.getDirection().Equals(DirectionType.export) || policy.getDirection().Equals(DirectionType.exportEO);
-                loadPolicy(policy.getFilePath());
-            }
-            catch (Exception) { }
-            try
-            {
-                barMain.RecalcLayout();
+                string file = policy.getFilePath();
+                Node node = nodeExportPolicies.Nodes.Cast<Node>().Concat(nodeImportPolicies.Nodes.Cast<Node>()).FirstOrDefault(n => n.TagString == file);
+                advTreeMain.SelectedNode = node;
+                eventNodeClick(node, e);
             }
             catch (Exception) { }
         }
@@ -135,11 +125,13 @@ namespace AlteTia
             {
                 if (DialogResult.Yes == MessageBox.Show("Do you want delete the policy " + policy.PolicyName + "?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
+                    bool export = policy.getDirection() == DirectionType.export || policy.getDirection() == DirectionType.exportEO;
                     File.Delete(policy.getFilePath());
                     policy = null;
+                    // the tree is rebuilt by a clone, so its selection may be stale: a group follows the policy's direction
                     Node node = advTreeMain.SelectedNode ?? nodeAlteTia;
-                    if (node.Parent == nodeExportPolicies || node.Parent == nodeImportPolicies)
-                        node = node.Parent;
+                    if (node != nodeAlteTia)
+                        node = export ? nodeExportPolicies : nodeImportPolicies;
                     advTreeMain.SelectedNode = node;
                     eventNodeClick(node, e);
                 }
@@ -224,15 +216,21 @@ namespace AlteTia
                 rundirection = policy.Direction;
                 DataFileHandler.bCancel = false;
                 DataFileHandler.bFinish = false;
+                DataFileHandler.bLimitReached = false;
+                DataFileHandler.onlyCount = false;
+                DataFileHandler.strCountingError = string.Empty;
                 DataFileHandler.iStatus = PolicyStatus.none;
                 timerThreadWatch.Enabled = true;
                 if (rundirection.Equals(DirectionType.exportEO.ToString()) || rundirection.Equals(DirectionType.importEO.ToString()))
                 {
-                    // without a connection the run ends before it starts
+                    // without a connection (or stopped while connecting) the run ends as cancelled
                     if (connectToEOForCount(null, null, ref policy2))
                         policy2.doAction(false);
                     else
+                    {
                         DataFileHandler.bCancel = true;
+                        DataFileHandler.iStatus = PolicyStatus.none;
+                    }
                 }
                 else
                 {
@@ -420,8 +418,11 @@ namespace AlteTia
                     iinputAlteTiaArchivMailsDay.Value = config.AlteTiaArchivMailsDays;
                     dinputSettingsAlteTiaMailAttachmentSize.Value = config.AlteTiaMailAttachmentSize;
                     iinputSettingsAlteTiaMailLostPacketDays.Value = config.AlteTiaMailLostPacketDays;
-                    rbExchangeManualSetting.Checked = config.EWSAutodiscoverManual;
-                    rbExchangeOnlyADPrep.Checked = config.NoExchangeOnlyADPrep;
+                    // each radio's handler writes both choices from the radios, so they are read first
+                    bool manual = config.EWSAutodiscoverManual, onlyADPrep = config.NoExchangeOnlyADPrep;
+                    rbExchangeAutodiscover.Checked = !manual && !onlyADPrep;
+                    rbExchangeManualSetting.Checked = manual;
+                    rbExchangeOnlyADPrep.Checked = onlyADPrep;
                     chkExchangeUsingEOforMailing.Checked = config.UsingEOforMailing;
                     txtEOUserID.Text = config.EOUserId;
                     txtEOPassword.Text = config.EOPassword;

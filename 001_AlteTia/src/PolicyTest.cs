@@ -99,12 +99,12 @@ namespace AlteTia
                                         string file = Path.GetTempFileName();
                                         // GetTempFileName creates an empty file on disk; it is
                                         // deleted at once because only its unique name is wanted,
-                                        // turned into "\name.xml" with the leading backslash kept
+                                        // turned into "\name.xml" with the leading separator kept
                                         // so it can be appended to a folder path.
                                         File.Delete(file);
-                                        file = file.Substring(file.LastIndexOf("\\")).Replace(".tmp", ".xml");
+                                        file = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar)).Replace(".tmp", ".xml");
 
-                                        // The generated name already starts with a backslash, so a
+                                        // The generated name already starts with a separator, so a
                                         // trailing one on the folder is removed to avoid a double
                                         // separator.
                                         if (exportPath.EndsWith("\\"))
@@ -218,7 +218,7 @@ namespace AlteTia
                                     {
                                         string file = Path.GetTempFileName();
                                         File.Delete(file);
-                                        file = file.Substring(file.LastIndexOf("\\")).Replace(".tmp", ".xml");
+                                        file = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar)).Replace(".tmp", ".xml");
 
                                         if (policy.ImportAllFilesInFolder && policy.Direction.StartsWith(DirectionType.import.ToString()))
                                         {
@@ -233,7 +233,7 @@ namespace AlteTia
                                             // same folder as the real file instead of overwriting
                                             // it. For example "\\srv\share\gal.xml" becomes
                                             // "\\srv\share\tmpAB12.xml".
-                                            exportPath = exportPath.Substring(0, exportPath.LastIndexOf("\\")) + file;
+                                            exportPath = exportPath.Substring(0, exportPath.LastIndexOf(Path.DirectorySeparatorChar)) + file;
                                         }
                                     }
                                     catch (Exception)
@@ -343,7 +343,7 @@ namespace AlteTia
                                         // The temporary name is converted to the URI form
                                         // "/name.xml" so it can replace the last segment of the
                                         // FTP address.
-                                        file = file.Substring(file.LastIndexOf("\\")).Replace(".tmp", ".xml").Replace("\\", "/");
+                                        file = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar)).Replace(".tmp", ".xml").Replace("\\", "/");
                                         exportPath = exportPath.Substring(0, exportPath.LastIndexOf("/")) + file;
                                     }
                                     catch (Exception)

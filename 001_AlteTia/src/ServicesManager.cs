@@ -70,22 +70,9 @@ namespace AlteTia
         {
         }
 
-        /// <summary>
-        /// False also where no service control manager answers (Mono has none): no service is
-        /// installed there, which the callers then show.
-        /// </summary>
         public static bool IsServiceInstalled(string serviceName)
         {
-            ServiceController[] services;
-            try
-            {
-                services = ServiceController.GetServices();
-            }
-            catch (Exception ex) when (ex is NotImplementedException || ex is InvalidOperationException)
-            {
-                return false;
-            }
-            foreach (ServiceController service in services)
+            foreach (ServiceController service in ServiceController.GetServices())
             {
                 if (service.ServiceName.Equals(serviceName, StringComparison.OrdinalIgnoreCase))
                 {

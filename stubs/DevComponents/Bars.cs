@@ -24,13 +24,21 @@ namespace DevComponents.DotNetBar
         internal readonly ToolStripItem Item;
 
         public event EventHandler Click;
-        public event EventHandler DoubleClick;
+
+        /// <summary>Raised only once a handler is added: the item then tells double clicks apart.</summary>
+        public event EventHandler DoubleClick
+        {
+            add { Item.DoubleClickEnabled = true; doubleClick += value; }
+            remove { doubleClick -= value; }
+        }
+
+        private EventHandler doubleClick;
 
         protected BaseItem(ToolStripItem item)
         {
             Item = item;
             Item.Click += (s, e) => Click?.Invoke(this, e);
-            Item.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+            Item.DoubleClick += (s, e) => doubleClick?.Invoke(this, e);
         }
 
         public string Name { get { return Item.Name; } set { Item.Name = value; } }

@@ -145,6 +145,14 @@ namespace DevComponents.DotNetBar.Controls
     {
         public eDotNetBarStyle Style { get; set; }
 
+        /// <summary>A choice in a drop-down list changes the text, as on Windows (Mono raises nothing).</summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (DropDownStyle == ComboBoxStyle.DropDownList)
+                OnTextChanged(EventArgs.Empty);
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
@@ -299,6 +307,13 @@ namespace DevComponents.Editors
             get { return (int)Maximum; }
             set { Maximum = value; }
         }
+
+        /// <summary>A typed number is taken when the input is left (Mono takes it only from the arrows).</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            ValidateEditText();
+            base.OnLeave(e);
+        }
     }
 
     /// <summary>A decimal-number input on a NumericUpDown.</summary>
@@ -336,10 +351,19 @@ namespace DevComponents.Editors
             set { base.Increment = (decimal)value; }
         }
 
+        /// <summary>The text shows the new value before the handlers read it.</summary>
         protected override void OnValueChanged(EventArgs e)
         {
+            UpdateEditText();
             base.OnValueChanged(e);
             ValueObjectChanged?.Invoke(this, e);
+        }
+
+        /// <summary>A typed number is taken when the input is left (Mono takes it only from the arrows).</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            ValidateEditText();
+            base.OnLeave(e);
         }
     }
 }

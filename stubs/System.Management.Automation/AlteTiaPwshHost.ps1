@@ -3,7 +3,8 @@
 # talks to it over stdin/stdout, one JSON line per request and one per answer. Here a real
 # [powershell] object in its own runspace replays the commands (AddScript unscoped, so functions
 # and variables stay for later invokes) and its results and stream records are sent back.
-# The Exchange Online stand-in's session cmdlets (ExchangeOnlineSession.ps1) are loaded first.
+# The Exchange Online stand-in's session cmdlets (ExchangeOnlineSession.ps1) and the Windows commands
+# net and winrm (WindowsCommands.ps1) are loaded first.
 #
 # Request: {"commands":[{"text":..,"script":true|false,"params":[{"name":..|null,"value":V}]}]}
 #   V: null | {"t":"s"|"b"|"v","v":..,"c":type} | {"t":"cred","u":..,"p":..} | {"t":"h","v":id}
@@ -21,7 +22,7 @@ $runspace = [runspacefactory]::CreateRunspace()
 $runspace.Open()
 $ps = [powershell]::Create()
 $ps.Runspace = $runspace
-$null = $ps.AddScript('. $args[0]', $false).AddArgument((Join-Path $PSScriptRoot 'ExchangeOnlineSession.ps1')).Invoke()
+$null = $ps.AddScript('. $args[0]; . $args[1]', $false).AddArgument((Join-Path $PSScriptRoot 'ExchangeOnlineSession.ps1')).AddArgument((Join-Path $PSScriptRoot 'WindowsCommands.ps1')).Invoke()
 $ps.Commands.Clear()
 
 # objects sent to the caller, by handle, so that they can come back as arguments

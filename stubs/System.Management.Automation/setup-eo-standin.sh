@@ -6,7 +6,10 @@
 #    an installed Windows PowerShell 2.0 engine and the machine execution policy that pwsh reports;
 #  - Environment.SpecialFolder.System is "" under Mono, so "\wsmsvc.dll" is /wsmsvc.dll under
 #    MONO_IOMAP=all: a library whose file version is that of WinRM 2.0 (6.x), built with mcs.
-# Needs write access to both places (run as root). Usage: sh setup-eo-standin.sh
+#  - where ALTETIA_SERVICES_ROOT names the service table of the Windows service manager stand-in
+#    (stubs/System.ServiceProcess): winrm, stopped, with Basic client authentication off, as on a fresh
+#    Windows client.
+# Needs write access to these places (run as root). Usage: sh setup-eo-standin.sh
 set -e
 registry="${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/microsoft/powershell"
 
@@ -28,3 +31,9 @@ using System.Reflection;
 CS
 mcs -nologo -target:library -out:/wsmsvc.dll "$source/wsmsvc.cs"
 rm -rf "$source"
+
+if [ -n "${ALTETIA_SERVICES_ROOT:-}" ]; then
+    mkdir -p "$ALTETIA_SERVICES_ROOT"
+    echo Stopped > "$ALTETIA_SERVICES_ROOT/winrm.service"
+    printf '%s\n' 'Basic = false' 'Digest = true' 'Kerberos = true' 'Negotiate = true' 'Certificate = true' 'CredSSP = false' > "$ALTETIA_SERVICES_ROOT/winrm.client.auth"
+fi

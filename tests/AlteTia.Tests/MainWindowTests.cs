@@ -187,6 +187,35 @@ namespace AlteTia.Tests
         }
 
         [Fact]
+        public void ExchangeChoiceIsCancelled()
+        {
+            ConfigHandler before = new ConfigHandler();
+            ConfigHandler saved = new ConfigHandler();
+            saved.NoExchangeOnlyADPrep = true;
+            saved.EWSAutodiscoverManual = false;
+            saved.save();
+            try
+            {
+                form = Gui.OpenMainWindow();
+                click("btnHBOptionsExchange_Click");
+                Assert.True(field<CheckBoxX>("rbExchangeOnlyADPrep").Checked);
+                field<CheckBoxX>("rbExchangeManualSetting").Checked = true;
+                Application.DoEvents();
+                click("btnHeaderCancel_Click");
+                Assert.True(field<CheckBoxX>("rbExchangeOnlyADPrep").Checked);
+                Assert.False(field<CheckBoxX>("rbExchangeManualSetting").Checked);
+                Assert.True(Gui.Field<ConfigHandler>(form, "config").NoExchangeOnlyADPrep);
+            }
+            finally
+            {
+                ConfigHandler config = new ConfigHandler();
+                config.NoExchangeOnlyADPrep = before.NoExchangeOnlyADPrep;
+                config.EWSAutodiscoverManual = before.EWSAutodiscoverManual;
+                config.save();
+            }
+        }
+
+        [Fact]
         public void SettingsAreSavedFromTheFileMenu()
         {
             ConfigHandler before = new ConfigHandler();
@@ -235,11 +264,12 @@ namespace AlteTia.Tests
         {
             string path = writePolicy(name);
             openWith(path);
-            answers[typeof(FrmPolicyClone)] = dialog =>
+            Action<Form> cloneAnswer = dialog =>
             {
                 ((FrmPolicyClone)dialog).txtGeneralPolicyName.Text = "Clone of " + name;
                 Gui.Field<ButtonX>(dialog, "btnClone").PerformClick();
             };
+            answers[typeof(FrmPolicyClone)] = cloneAnswer;
             click("btnBarMainClone_Click");
             string clone = policy().getFilePath();
             files.Add(clone);
@@ -247,6 +277,19 @@ namespace AlteTia.Tests
             Assert.Equal("Clone of " + name, new PolicyHandler(clone).PolicyName);
             Assert.Equal(name, new PolicyHandler(path).PolicyName);
             Assert.NotNull(listItem(clone));
+
+            // the clone chosen as its node; deleting it shows the export policies, whatever the
+            // tree, rebuilt by the clone, has selected
+            DevComponents.AdvTree.Node node = field<DevComponents.AdvTree.Node>("nodeExportPolicies").Nodes.Cast<DevComponents.AdvTree.Node>().First(n => normal(n.TagString) == normal(clone));
+            field<DevComponents.AdvTree.AdvTree>("advTreeMain").SelectedNode = node;
+            Gui.Call(form, "eventNodeClick", node, EventArgs.Empty);
+            answers[typeof(FrmPolicyClone)] = cloneAnswer;
+            click("btnBarMainClone_Click");
+            files.Add(policy().getFilePath());
+            messageAnswer = "Yes";
+            click("btnBarMainDelete_Click");
+            Assert.False(File.Exists(files.Last()));
+            Assert.Same(field<DevComponents.AdvTree.Node>("nodeExportPolicies"), field<DevComponents.AdvTree.AdvTree>("advTreeMain").SelectedNode);
         }
 
         [Fact]
@@ -259,9 +302,12 @@ namespace AlteTia.Tests
             Assert.Equal(new[] { "No objects selected" }, rows.Where(r => r.SubItems[1].Text == "Directory").Select(r => r.SubItems[2].Text));
             Assert.False(field<DevComponents.DotNetBar.TabControl>("tabControlMain").Visible);
 
+            // back to the policy's own view, as its node in the tree shows it
             click("btnBarMainClose_Click");
-            Assert.True(field<DevComponents.DotNetBar.TabControl>("tabControlMain").Visible);
+            Assert.False(field<DevComponents.DotNetBar.TabControl>("tabControlMain").Visible);
             Assert.True(field<DevComponents.AdvTree.AdvTree>("advTreeMain").Visible);
+            Assert.True(field<ButtonItem>("btnBarMainStatus").Visible);
+            Assert.False(field<ButtonItem>("btnBarMainNew").Visible);
         }
 
         [Fact]

@@ -205,10 +205,13 @@ namespace AlteTia.Tests
             Assert.Contains("peter.holm@supplier.example", exported);
             Assert.Contains("sales@contoso.onmicrosoft.com", exported);
 
+            // Close shows the policy's own view, as its node in the tree does
             click("btnBarMainClose_Click");
-            Assert.True(field<DevComponents.DotNetBar.TabControl>("tabControlMain").Visible);
+            Assert.False(field<DevComponents.DotNetBar.TabControl>("tabControlMain").Visible);
             Assert.True(field<DevComponents.AdvTree.AdvTree>("advTreeMain").Visible);
             Assert.True(field<ButtonItem>("btnBarMainRun").Visible);
+            Assert.True(field<ButtonItem>("btnBarMainStatus").Visible);
+            Assert.False(field<ButtonItem>("btnBarMainNew").Visible);
             Assert.False(field<ButtonItem>("btnBarMainClose").Visible);
             Assert.Equal(new[] { "Completed", "0", "5" }, statusRow().Take(3));
 
@@ -224,7 +227,7 @@ namespace AlteTia.Tests
             Assert.Contains("\"RecipientType\": \"MailUniversalDistributionGroup\"", fabrikam);
 
             click("btnBarMainClose_Click");
-            Assert.True(field<DevComponents.DotNetBar.TabControl>("tabControlMain").Visible);
+            Assert.True(field<ButtonItem>("btnBarMainStatus").Visible);
             string[] status = statusRow();
             Assert.Equal("Completed", status[0]);
             Assert.Equal("0", status[1]);
@@ -258,6 +261,59 @@ namespace AlteTia.Tests
             Assert.False(field<LabelX>("lblCancelingOperations").Visible);
             click("btnBarMainClose_Click");
             Assert.Equal("Canceled", statusRow()[0]);
+        }
+
+        [Fact]
+        public void StopWhileTheRunConnectsEndsTheRun()
+        {
+            string export = writePolicy(DirectionType.exportEO, SourceUser, SourcePassword);
+            choose(export);
+            // Stop is clicked while the connection test (the second "Connecting" splash) runs
+            HashSet<Form> splashes = new HashSet<Form>();
+            bool stopped = false;
+            using (System.Windows.Forms.Timer stopper = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                stopper.Tick += (s, e) =>
+                {
+                    splashes.UnionWith(Application.OpenForms.OfType<FrmSplash>());
+                    if (!stopped && splashes.Count == 2)
+                    {
+                        stopped = true;
+                        click("btnBarMainStop_Click");
+                    }
+                };
+                stopper.Start();
+                click("btnBarMainRun_Click");
+                waitForClose();
+            }
+            Assert.True(stopped);
+            Assert.True(DataFileHandler.bCancel);
+            Assert.False(File.Exists(dataFile));
+            click("btnBarMainClose_Click");
+            Assert.True(field<ButtonItem>("btnHBFile").Enabled);
+        }
+
+        [Fact]
+        public void RunAfterARunThatHitTheTrialLimitRuns()
+        {
+            string export = writePolicy(DirectionType.exportEO, SourceUser, SourcePassword);
+            // 100 more contacts than the trial lets a run analyse
+            string tenant = Path.Combine(folder, "contoso.onmicrosoft.com.json");
+            string original = File.ReadAllText(tenant);
+            string contacts = string.Concat(Enumerable.Range(0, 100).Select(i => ",{\"Name\":\"Contact " + i + "\",\"RecipientType\":\"MailContact\",\"Guid\":\"" + Guid.NewGuid() + "\",\"Alias\":\"contact" + i + "\",\"DisplayName\":\"Contact " + i + "\",\"ExternalEmailAddress\":\"SMTP:contact" + i + "@supplier.example\",\"EmailAddresses\":[\"SMTP:contact" + i + "@supplier.example\"]}"));
+            File.WriteAllText(tenant, original.Insert(original.LastIndexOf(']'), contacts));
+            choose(export);
+            click("btnBarMainRun_Click");
+            waitForClose();
+            Assert.True(DataFileHandler.bLimitReached);
+            click("btnBarMainClose_Click");
+
+            File.WriteAllText(tenant, original);
+            click("btnBarMainRun_Click");
+            waitForClose();
+            Assert.Equal("Analysed 5 objects.", label("lblRunPolicyAnalysed"));
+            Assert.Equal("No Errors", label("lblRunPolicyErrors"));
+            Assert.DoesNotContain(messages, m => m.Contains("ExecutionPolicy"));
         }
 
         [Fact]

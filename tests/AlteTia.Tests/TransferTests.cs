@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -355,6 +356,24 @@ namespace AlteTia.Tests
             Assert.True(errors > 0);
             Assert.Equal(0, files);
             Assert.True(logged("Got webexception. Error at download."));
+        }
+
+        [Fact]
+        public void PolicyTestOfAnFtpTransferLeavesTheDataFileAsItWas()
+        {
+            string dataFile = Path.Combine(ftp.Root, "eo.zip");
+            File.WriteAllText(dataFile, "exported before");
+            Process.Start("chown", FtpServer.User + " \"" + dataFile + "\"").WaitForExit();
+            PolicyHandler import = newFtpPolicy(DirectionType.importEO, "eo.zip");
+            DevComponents.DotNetBar.Controls.ListViewEx rows = new DevComponents.DotNetBar.Controls.ListViewEx();
+            new AlteTia.PolicyTest().checkPolicy(ref rows, ref import);
+            // the probe is written, read and removed under a name of its own
+            foreach (string access in new[] { "upload access", "download access" })
+            {
+                Assert.Equal(0, rows.Items.Cast<System.Windows.Forms.ListViewItem>().Single(r => r.SubItems.Count > 2 && r.SubItems[2].Text == access).ImageIndex);
+            }
+            Assert.Equal("exported before", File.ReadAllText(dataFile));
+            Assert.Equal(new[] { dataFile }, Directory.GetFiles(ftp.Root));
         }
 
         [Theory]

@@ -18,15 +18,14 @@ namespace AlteTia.Tests
     /// window opens it, choices are ticked and typed, the stand-in Wizard's Next and Finish buttons
     /// move on, and the dialogs that open on the way (message boxes, file dialogs, settings) are
     /// answered by a timer. The Exchange Online kinds test their credentials on the PowerShell
-    /// stand-in (set up as in ExchangeOnlineTests).
+    /// stand-in (set up as in ExchangeOnlineTests), with a service table of their own in which the
+    /// set-up enters WinRM stopped and without Basic authentication.
     /// </summary>
     public class WizardTests : IDisposable
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private const string EOUser = "admin@contoso.onmicrosoft.com";
         private const string EOPassword = "Contoso-Example-1";
-        private static bool setUpDone;
-
         private readonly string folder;
         private readonly List<string> files = new List<string>();
         private readonly Timer answerer = new Timer { Interval = 100 };
@@ -34,27 +33,32 @@ namespace AlteTia.Tests
         /// <summary>How the next dialog of a type is answered; message boxes are read and closed.</summary>
         private readonly Dictionary<Type, Action<Form>> answers = new Dictionary<Type, Action<Form>>();
         private readonly List<string> messages = new List<string>();
+        /// <summary>The buttons pressed in the next message boxes; the others are closed.</summary>
+        private readonly Queue<string> messageButtons = new Queue<string>();
         private readonly List<Exception> failures = new List<Exception>();
         private string fileDialogAnswer;
         private readonly string eoRootBefore = Environment.GetEnvironmentVariable("ALTETIA_EO_ROOT");
+        private readonly string servicesRootBefore = Environment.GetEnvironmentVariable("ALTETIA_SERVICES_ROOT");
+        private readonly string mailRootBefore = Environment.GetEnvironmentVariable("ALTETIA_MAIL_ROOT");
 
         public WizardTests()
         {
             string output = Path.GetDirectoryName(new Uri(typeof(WizardTests).Assembly.CodeBase).LocalPath);
-            if (!setUpDone)
-            {
-                Process setUp = Process.Start("sh", "\"" + Path.Combine(output, "setup-eo-standin.sh") + "\"");
-                setUp.WaitForExit();
-                Assert.Equal(0, setUp.ExitCode);
-                setUpDone = true;
-            }
             folder = Path.Combine(Path.GetTempPath(), "wizard-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            Environment.SetEnvironmentVariable("ALTETIA_SERVICES_ROOT", Path.Combine(folder, "services"));
+            Process setUp = Process.Start("sh", "\"" + Path.Combine(output, "setup-eo-standin.sh") + "\"");
+            setUp.WaitForExit();
+            Assert.Equal(0, setUp.ExitCode);
             foreach (string file in Directory.GetFiles(Path.Combine(output, "example-eo")))
             {
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             }
             Environment.SetEnvironmentVariable("ALTETIA_EO_ROOT", folder);
+            // the connection test logs on to the account's mailbox as well (the e-mail stand-in)
+            string mail = Directory.CreateDirectory(Path.Combine(folder, "mail")).FullName;
+            File.WriteAllText(Path.Combine(mail, "users"), EOUser + " " + EOPassword);
+            Environment.SetEnvironmentVariable("ALTETIA_MAIL_ROOT", mail);
             answerer.Tick += answer;
             answerer.Start();
         }
@@ -68,6 +72,8 @@ namespace AlteTia.Tests
             }
             Directory.Delete(folder, true);
             Environment.SetEnvironmentVariable("ALTETIA_EO_ROOT", eoRootBefore);
+            Environment.SetEnvironmentVariable("ALTETIA_SERVICES_ROOT", servicesRootBefore);
+            Environment.SetEnvironmentVariable("ALTETIA_MAIL_ROOT", mailRootBefore);
             Assert.Empty(failures);
         }
 
@@ -83,7 +89,16 @@ namespace AlteTia.Tests
                 {
                     answered.Add(form);
                     messages.Add((string)form.GetType().GetField("msgbox_text", Members).GetValue(form));
-                    form.BeginInvoke(new Action(form.Close));
+                    if (messageButtons.Count > 0)
+                    {
+                        string text = messageButtons.Dequeue();
+                        Button button = form.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text);
+                        form.BeginInvoke(new Action(button.PerformClick));
+                    }
+                    else
+                    {
+                        form.BeginInvoke(new Action(form.Close));
+                    }
                 }
                 else if (form.GetType().Name == "DialogForm" && fileDialogAnswer != null)
                 {
@@ -161,7 +176,8 @@ namespace AlteTia.Tests
             return (T)field<WizardPage>(wizard, page).Controls[name];
         }
 
-        /// <summary>Sync mode page: the kind of policy; EO kinds then pass the credentials page.</summary>
+        /// <summary>Sync mode page: the kind of policy; EO kinds then pass the credentials page, allowing
+        /// WinRM's Basic authentication when the check asks.</summary>
         private void chooseKind(FrmWizard wizard, string checkBox, bool exchangeOnline, bool wrongPasswordFirst = false)
         {
             Assert.Same(field<WizardPage>(wizard, "wpSynchronisationMode"), wizardControl(wizard).SelectedPage);
@@ -171,6 +187,7 @@ namespace AlteTia.Tests
                 Assert.Same(field<WizardPage>(wizard, "wpCredentials"), next(wizard));
                 UcEOCredentials credentials = userControl<UcEOCredentials>(wizard, "wpCredentials", "ucEOCredentials");
                 type(credentials, "txtEOUserID", EOUser);
+                messageButtons.Enqueue("Yes");
                 if (wrongPasswordFirst)
                 {
                     // a wrong password keeps the wizard on the credentials page
@@ -178,11 +195,11 @@ namespace AlteTia.Tests
                     Assert.Same(field<WizardPage>(wizard, "wpCredentials"), next(wizard));
                 }
                 type(credentials, "txtEOPassword", EOPassword);
-                // The right password passes the check only once the stand-in's set-up answers the
-                // WinRM prerequisites (Mono's ServiceController does not): until then the next page
-                // is shown as the check would show it.
-                wizardControl(wizard).SelectedPage = field<WizardPage>(wizard, "wpDataTransferMode");
-                Application.DoEvents();
+                Assert.Same(field<WizardPage>(wizard, "wpDataTransferMode"), next(wizard));
+                Assert.Empty(messageButtons);
+                // Basic is allowed now, and the check stops the WinRM service it started
+                Assert.Contains("Basic = true", File.ReadAllLines(Path.Combine(folder, "services", "winrm.client.auth")));
+                Assert.Equal("Stopped", File.ReadAllText(Path.Combine(folder, "services", "winrm.service")).Trim());
                 return;
             }
             Assert.Same(field<WizardPage>(wizard, "wpDataTransferMode"), next(wizard));
@@ -457,6 +474,22 @@ namespace AlteTia.Tests
             Assert.Equal("Build", policy.adPropertiesImport[1].action);
             // the Exchange name chosen in the picker is stored as its LDAP name
             Assert.Equal("%givenName% (partner)", policy.adPropertiesImport[1].find);
+        }
+        [Fact]
+        public void EOCredentialsPageRefusesWhenBasicAuthenticationIsNotAllowed()
+        {
+            FrmWizard wizard = open("export");
+            tick(wizard, "chkSyncModeExportEO");
+            Assert.Same(field<WizardPage>(wizard, "wpCredentials"), next(wizard));
+            UcEOCredentials credentials = userControl<UcEOCredentials>(wizard, "wpCredentials", "ucEOCredentials");
+            type(credentials, "txtEOUserID", EOUser);
+            type(credentials, "txtEOPassword", EOPassword);
+            messageButtons.Enqueue("No");
+            Assert.Same(field<WizardPage>(wizard, "wpCredentials"), next(wizard));
+            Assert.Empty(messageButtons);
+            Assert.Contains("Basic = false", File.ReadAllLines(Path.Combine(folder, "services", "winrm.client.auth")));
+            Assert.Equal("Stopped", File.ReadAllText(Path.Combine(folder, "services", "winrm.service")).Trim());
+            wizard.Dispose();
         }
         [Fact]
         public void EOExportByMailFromTheMainWindowIsListedThere()
