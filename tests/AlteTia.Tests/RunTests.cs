@@ -188,6 +188,27 @@ namespace AlteTia.Tests
             return Enumerable.Range(5, 6).Select(i => row.SubItems[i].Text).ToArray();
         }
 
+        /// <summary>Runs the chosen policy and clicks Stop once the condition holds; whether it did.</summary>
+        private bool runStoppedWhen(Func<bool> condition)
+        {
+            bool stopped = false;
+            using (System.Windows.Forms.Timer stopper = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                stopper.Tick += (s, e) =>
+                {
+                    if (!stopped && condition())
+                    {
+                        stopped = true;
+                        click("btnBarMainStop_Click");
+                    }
+                };
+                stopper.Start();
+                click("btnBarMainRun_Click");
+                waitForClose();
+            }
+            return stopped;
+        }
+
         [Fact]
         public void ExportAndImportRunFromTheWindow()
         {
@@ -240,22 +261,7 @@ namespace AlteTia.Tests
             string export = writePolicy(DirectionType.exportEO, SourceUser, SourcePassword);
             choose(export);
             // Stop is clicked as soon as the export reads from Exchange Online
-            bool stopped = false;
-            using (System.Windows.Forms.Timer stopper = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                stopper.Tick += (s, e) =>
-                {
-                    if (!stopped && DataFileHandler.iStatus == PolicyStatus.exportdata)
-                    {
-                        stopped = true;
-                        click("btnBarMainStop_Click");
-                    }
-                };
-                stopper.Start();
-                click("btnBarMainRun_Click");
-                waitForClose();
-            }
-            Assert.True(stopped);
+            Assert.True(runStoppedWhen(() => DataFileHandler.iStatus == PolicyStatus.exportdata));
             Assert.True(DataFileHandler.bCancel);
             Assert.False(DataFileHandler.bFinish);
             Assert.False(field<LabelX>("lblCancelingOperations").Visible);
@@ -270,23 +276,11 @@ namespace AlteTia.Tests
             choose(export);
             // Stop is clicked while the connection test (the second "Connecting" splash) runs
             HashSet<Form> splashes = new HashSet<Form>();
-            bool stopped = false;
-            using (System.Windows.Forms.Timer stopper = new System.Windows.Forms.Timer { Interval = 50 })
+            Assert.True(runStoppedWhen(() =>
             {
-                stopper.Tick += (s, e) =>
-                {
-                    splashes.UnionWith(Application.OpenForms.OfType<FrmSplash>());
-                    if (!stopped && splashes.Count == 2)
-                    {
-                        stopped = true;
-                        click("btnBarMainStop_Click");
-                    }
-                };
-                stopper.Start();
-                click("btnBarMainRun_Click");
-                waitForClose();
-            }
-            Assert.True(stopped);
+                splashes.UnionWith(Application.OpenForms.OfType<FrmSplash>());
+                return splashes.Count == 2;
+            }));
             Assert.True(DataFileHandler.bCancel);
             Assert.False(File.Exists(dataFile));
             click("btnBarMainClose_Click");
