@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AlteTiaLibrary;
 using DevComponents.DotNetBar;
@@ -12,7 +14,7 @@ namespace AlteTia.Tests
     /// <summary>
     /// The start as Program makes it: the main window opens (after the service dialog, which is
     /// closed) with the policy files of the policies folder listed, the settings and the footer
-    /// filled in.
+    /// filled in; the program ends when its window closes.
     /// </summary>
     public class StartTests
     {
@@ -82,6 +84,52 @@ namespace AlteTia.Tests
                 File.Delete(export.getFilePath());
                 File.Delete(import.getFilePath());
             }
+        }
+
+        /// <summary>
+        /// Program's message loop ends when FILE › Close is clicked while one of the program's
+        /// DoEvents loops pumps messages (the log loading, the count, the runs). Program runs on a
+        /// thread of its own; a loop that waits for ever leaves it running.
+        /// </summary>
+        [Fact]
+        public void ProgramEndsWhenTheWindowClosesInsideADoEventsLoop()
+        {
+            bool ended = false;
+            Thread program = new Thread(() =>
+            {
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (FrmServiceControl dialog in Application.OpenForms.OfType<FrmServiceControl>().ToList())
+                    {
+                        dialog.Close();
+                        dialog.Dispose();
+                    }
+                    FrmAlteTia form = Application.OpenForms.OfType<FrmAlteTia>().FirstOrDefault(f => f.Visible);
+                    if (form == null)
+                        return;
+                    closer.Stop();
+                    System.Windows.Forms.Timer click = new System.Windows.Forms.Timer { Interval = 100 };
+                    click.Tick += (s2, e2) =>
+                    {
+                        click.Stop();
+                        Gui.Call(form, "btnHBFileClose_Click", form, EventArgs.Empty);
+                    };
+                    click.Start();
+                    for (DateTime end = DateTime.Now.AddSeconds(2); DateTime.Now < end; Thread.Sleep(20))
+                    {
+                        Application.DoEvents();
+                    }
+                };
+                closer.Start();
+                typeof(FrmAlteTia).Assembly.GetType("AlteTia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                ended = true;
+            });
+            program.IsBackground = true;
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            Assert.True(program.Join(TimeSpan.FromMinutes(1)));
+            Assert.True(ended);
         }
     }
 }
