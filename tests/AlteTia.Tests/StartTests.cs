@@ -89,13 +89,29 @@ namespace AlteTia.Tests
         /// <summary>
         /// Program's message loop ends when FILE › Close is clicked while one of the program's
         /// DoEvents loops pumps messages (the log loading, the count, the runs). Program runs on a
-        /// thread of its own; a loop that waits for ever leaves it running.
+        /// thread and in a domain of its own, as the only window thread there is, as in the program;
+        /// a loop that waits for ever leaves that thread running.
         /// </summary>
         [Fact]
         public void ProgramEndsWhenTheWindowClosesInsideADoEventsLoop()
         {
             bool ended = false;
             Thread program = new Thread(() =>
+            {
+                AppDomain domain = AppDomain.CreateDomain("program", null, AppDomain.CurrentDomain.SetupInformation);
+                ended = ((ProgramRun)domain.CreateInstanceAndUnwrap(typeof(ProgramRun).Assembly.FullName, typeof(ProgramRun).FullName)).Run();
+            });
+            program.IsBackground = true;
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            Assert.True(program.Join(TimeSpan.FromMinutes(1)));
+            Assert.True(ended);
+        }
+
+        private class ProgramRun : MarshalByRefObject
+        {
+            /// <summary>Runs Program.Main, closes the service dialog and clicks FILE › Close inside a DoEvents loop.</summary>
+            public bool Run()
             {
                 System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
                 closer.Tick += (s, e) =>
@@ -123,13 +139,8 @@ namespace AlteTia.Tests
                 };
                 closer.Start();
                 typeof(FrmAlteTia).Assembly.GetType("AlteTia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-                ended = true;
-            });
-            program.IsBackground = true;
-            program.SetApartmentState(ApartmentState.STA);
-            program.Start();
-            Assert.True(program.Join(TimeSpan.FromMinutes(1)));
-            Assert.True(ended);
+                return true;
+            }
         }
     }
 }
