@@ -105,8 +105,9 @@ namespace AlteTia
                 btnHBHelp.Enabled = true;
                 btnBarMainStop.Visible = false;
                 btnBarMainClose.Visible = false;
-                string file = policy.getFilePath();
-                Node node = nodeExportPolicies.Nodes.Cast<Node>().Concat(nodeImportPolicies.Nodes.Cast<Node>()).FirstOrDefault(n => n.TagString == file);
+                // a clone's path is built with backslashes, the tree holds the file's full name
+                string file = policy.getFilePath().Replace('\\', '/');
+                Node node = nodeExportPolicies.Nodes.Cast<Node>().Concat(nodeImportPolicies.Nodes.Cast<Node>()).FirstOrDefault(n => n.TagString != null && n.TagString.Replace('\\', '/') == file);
                 advTreeMain.SelectedNode = node;
                 eventNodeClick(node, e);
             }
@@ -220,11 +221,15 @@ namespace AlteTia
                 DataFileHandler.onlyCount = false;
                 DataFileHandler.strCountingError = string.Empty;
                 DataFileHandler.iStatus = PolicyStatus.none;
+                // a run that ends before doAction shows no counters of an earlier run
+                DataFileHandler.iAnalysedObjectsValue = DataFileHandler.iAddedObjects = DataFileHandler.iEditObjects = DataFileHandler.iDeleteObjects = DataFileHandler.iErrors = DataFileHandler.iManagerAnalysed = DataFileHandler.iManagerObjects = 0;
+                DataFileHandler.strRunTime = "Policy runtime 00:00:00";
                 timerThreadWatch.Enabled = true;
                 if (rundirection.Equals(DirectionType.exportEO.ToString()) || rundirection.Equals(DirectionType.importEO.ToString()))
                 {
-                    // without a connection (or stopped while connecting) the run ends as cancelled
-                    if (connectToEOForCount(null, null, ref policy2))
+                    // without a connection, or stopped while connecting (the connection clears
+                    // bCancel, Stop's doCancel has set the status), the run ends as cancelled
+                    if (connectToEOForCount(null, null, ref policy2) && DataFileHandler.iStatus != PolicyStatus.cancel)
                         policy2.doAction(false);
                     else
                     {

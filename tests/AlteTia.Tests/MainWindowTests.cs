@@ -277,6 +277,10 @@ namespace AlteTia.Tests
             Assert.Equal("Clone of " + name, new PolicyHandler(clone).PolicyName);
             Assert.Equal(name, new PolicyHandler(path).PolicyName);
             Assert.NotNull(listItem(clone));
+            // Test and Close on the clone as the clone chose it: the clone's own view
+            click("btnBarMainTest_Click");
+            click("btnBarMainClose_Click");
+            Assert.True(field<ButtonItem>("btnBarMainStatus").Visible);
 
             // the clone chosen as its node; deleting it shows the export policies, whatever the
             // tree, rebuilt by the clone, has selected

@@ -274,7 +274,18 @@ namespace AlteTia.Tests
         {
             string export = writePolicy(DirectionType.exportEO, SourceUser, SourcePassword);
             choose(export);
-            // Stop is clicked while the connection test (the second "Connecting" splash) runs
+            // Stop is clicked at the first "Connecting" splash, before the connection clears bCancel,
+            // after an earlier run's counters
+            DataFileHandler.iAnalysedObjectsValue = 5;
+            Assert.True(runStoppedWhen(() => Application.OpenForms.OfType<FrmSplash>().Any()));
+            Assert.True(DataFileHandler.bCancel);
+            Assert.False(File.Exists(dataFile));
+            Assert.Equal("Analysed 0 objects.", label("lblRunPolicyAnalysed"));
+            click("btnBarMainClose_Click");
+            click("btnBarMainStatus_Click");
+            Assert.DoesNotContain(field<ListView>("lvAlteTiaLoggingMain").Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == new PolicyHandler(export).PolicyName && i.SubItems[5].Text == "Completed");
+            choose(export);
+            // and while the connection test (the second "Connecting" splash) runs
             HashSet<Form> splashes = new HashSet<Form>();
             Assert.True(runStoppedWhen(() =>
             {
