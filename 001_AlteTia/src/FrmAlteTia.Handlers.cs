@@ -107,7 +107,7 @@ namespace AlteTia
                 btnBarMainClose.Visible = false;
                 // a clone's path is built with backslashes, the tree holds the file's full name
                 string file = policy.getFilePath().Replace('\\', '/');
-                Node node = nodeExportPolicies.Nodes.Cast<Node>().Concat(nodeImportPolicies.Nodes.Cast<Node>()).FirstOrDefault(n => n.TagString != null && n.TagString.Replace('\\', '/') == file);
+                Node node = nodeExportPolicies.Nodes.Cast<Node>().Concat(nodeImportPolicies.Nodes.Cast<Node>()).FirstOrDefault(n => n.TagString.Replace('\\', '/') == file);
                 advTreeMain.SelectedNode = node;
                 eventNodeClick(node, e);
             }
