@@ -340,6 +340,7 @@ namespace AlteTia.Tests
         public void StatusViewFiltersTheRuns()
         {
             string path = writePolicy(name);
+            Directory.CreateDirectory(Logger.logfolder);
             string[] logsBefore = Directory.GetFiles(Logger.logfolder, "*.txt");
             writeLog("Completed", 0);
             writeLog("Canceled", 0);
