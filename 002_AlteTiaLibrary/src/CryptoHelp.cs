@@ -160,6 +160,8 @@ namespace AlteTiaLibrary
 
                 EncryptedXml eXml = new EncryptedXml();
                 byte[] rgbOutput = eXml.DecryptData(edElement, key);
+                // A wrong key can pass the padding check: the clear bytes must read as one element.
+                new XmlDocument().LoadXml(eXml.Encoding.GetString(rgbOutput));
                 eXml.ReplaceData(encryptedElement, rgbOutput);
             }
             catch (CryptographicException ex)
