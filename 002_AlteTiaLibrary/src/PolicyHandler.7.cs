@@ -740,6 +740,9 @@ namespace AlteTiaLibrary
                             node.InnerXml = string.Empty;
                             node.InnerXml = Convert.ToBase64String(System.Security.Cryptography.ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(xmlDoc.InnerXml), null, DataProtectionScope.LocalMachine));
                             bReturn = true;
+                            // A key of the type the policy already has leaves EncryptionKey unchanged,
+                            // so the new key itself marks the policy unsaved.
+                            Saved = false;
                         }
                     }
                     catch (Exception ex)

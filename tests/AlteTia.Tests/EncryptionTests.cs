@@ -29,6 +29,9 @@ namespace AlteTia.Tests
             Assert.True(export.generateKey(keyFile, Key.symmetric));
             PolicyHandler import = new PolicyHandler();
             Assert.True(import.importKey(keyFile, Key.symmetric));
+            import.Saved = true;
+            Assert.True(import.importKey(keyFile, Key.symmetric));
+            Assert.False(import.Saved);
             Assert.False(import.importKey(keyFile, Key.asymmetric));
 
             XmlDocument doc = DataFile();
