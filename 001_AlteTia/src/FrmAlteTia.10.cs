@@ -439,8 +439,9 @@ namespace AlteTia
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "AlteTia Export Configuration", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #region btnHBActionImportConfig_Click
