@@ -470,7 +470,7 @@ namespace AlteTia
             | DevComponents.DotNetBar.eBorderSide.Bottom)));
             this.tabDetailsActiveDirectoryExport.Style.GradientAngle = 90;
             this.tabDetailsActiveDirectoryExport.TabIndex = 4;
-            this.tabDetailsActiveDirectoryExport.TabItem = this.tabItemDetailsScheduleService;
+            this.tabDetailsActiveDirectoryExport.TabItem = this.tabItemDetailsActiveDirectoryExport;
             // pnActiveDirectoryExport
             this.pnActiveDirectoryExport.AutoScroll = true;
             this.pnActiveDirectoryExport.CanvasColor = System.Drawing.SystemColors.Control;
@@ -506,7 +506,7 @@ namespace AlteTia
             | DevComponents.DotNetBar.eBorderSide.Bottom)));
             this.tabDetailsScheduleService.Style.GradientAngle = 90;
             this.tabDetailsScheduleService.TabIndex = 3;
-            this.tabDetailsScheduleService.TabItem = this.tabItemDetailsActiveDirectoryExport;
+            this.tabDetailsScheduleService.TabItem = this.tabItemDetailsScheduleService;
             // pnScheduleService
             this.pnScheduleService.AutoScroll = true;
             this.pnScheduleService.CanvasColor = System.Drawing.SystemColors.Control;
