@@ -217,7 +217,7 @@ namespace AlteTia {
             FileStream stream = null;
             StreamReader reader = null;
             try {
-                stream = new FileStream(str2, FileMode.Open);
+                stream = new FileStream(str2, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 reader = new StreamReader(stream);
                 // Only the first 8 lines of the file are searched. A later matching line
                 // overwrites an earlier one.
