@@ -190,6 +190,7 @@ namespace AlteTia
                         // setting all tabs visible
                         tabItemAlteTiaSettings.Visible = true;
                         tabItemAlteTiaExchange.Visible = true;
+                        tabItemAlteTiaGlobalCatalog.Visible = true;
                         tabItemAlteTiaPolicies.Visible = true;
                         tabItemAlteTiaStatus.Visible = true;
                         tabItemAlteTiaHelp.Visible = true;
@@ -1064,14 +1065,17 @@ namespace AlteTia
 
             try
             {
-                // Fills the policy filter from the worker thread, sorted so that the blank entry
+                // Fills the policy filter on the UI thread, sorted so that the blank entry
                 // comes first.
+                this.Invoke((MethodInvoker)delegate
+                {
                 cboBarLogPolicy.Items.Clear();
                 listPolicy.Sort();
                 foreach (string val in listPolicy)
                 {
                     cboBarLogPolicy.Items.Add(val);
                 }
+                });
             }
             catch (Exception ex)
             { }
