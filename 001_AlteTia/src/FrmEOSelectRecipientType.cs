@@ -26,7 +26,7 @@ namespace AlteTia
                 return;
             }
             else
-                this.SelectedTypes = selectedTypes;
+                this.SelectedTypes = new List<EOObjectSettingsRecipientType>(selectedTypes);
 
             // An empty list passed in means "all types". Checking this fires chkCheckedChanged,
             // which replaces SelectedTypes with every type and disables the list.
@@ -85,8 +85,8 @@ namespace AlteTia
         #region GUI events
         private void chkCheckedChanged(object sender, EventArgs e)
         {
-            // This runs for both radio buttons on each toggle. Clearing empties the list instance
-            // the caller passed in, then the list is rebuilt from the current state.
+            // This runs for both radio buttons on each toggle. Clearing empties the dialog's own
+            // copy of the list, then the list is rebuilt from the current state.
             SelectedTypes.Clear();
             if (chkExportAll.Checked) {
                 SelectedTypes = EOObjectSettingsRecipientTypes.getTypes();
