@@ -216,8 +216,8 @@ namespace AlteTia
                                     string ntPropertyName = AlteTiaLibrary.EOProperties.getEOProperty(fullname);
                                     if (!string.IsNullOrEmpty(ntPropertyName) && fullname.ToLower().Equals(strFragment.ToLower()))
                                     {
-                                        strBuildFrom = strBuildFrom.Replace(strFragment, ntPropertyName);
-                                        strBuildToReplace = strBuildToReplace.Replace(strFragment, ntPropertyName);
+                                        strBuildFrom = strBuildFrom.Replace("%" + strFragment + "%", "%" + ntPropertyName + "%");
+                                        strBuildToReplace = strBuildToReplace.Replace("%" + strFragment + "%", "%" + ntPropertyName + "%");
                                         strFragment = ntPropertyName;
                                         bValid = true;
                                     }
@@ -426,13 +426,14 @@ namespace AlteTia
 
                 if (chkAddValue.Checked)
                 {
-                    // lvItem is non-null here only when an Edit put the selected row into it. The
-                    // Add* calls below then append to that existing row instead of starting a new
-                    // one.
-                    if (this.lvItem == null)
+                    // lvItem is non-null here only when an Edit put the selected row into it. That
+                    // row is then removed and replaced by a new one.
+                    if (this.lvItem != null)
                     {
-                        this.lvItem = new ListViewItem(strGroup);
+                        lvProperties.Items.Remove(this.lvItem);
+                        this.listLvItem.Remove(this.lvItem);
                     }
+                    this.lvItem = new ListViewItem(strGroup);
                     this.lvItem.SubItems.Add("Add");
                     this.lvItem.SubItems.Add(txtPrefixFind.Text);
                     this.lvItem.SubItems.Add(txtSuffixReplace.Text);
@@ -544,10 +545,12 @@ namespace AlteTia
 
                 if (chkFindReplace.Checked)
                 {
-                    if (this.lvItem == null)
+                    if (this.lvItem != null)
                     {
-                        this.lvItem = new ListViewItem(strGroup);
+                        lvProperties.Items.Remove(this.lvItem);
+                        this.listLvItem.Remove(this.lvItem);
                     }
+                    this.lvItem = new ListViewItem(strGroup);
                     this.lvItem.SubItems.Add("Replace");
                     this.lvItem.SubItems.Add(txtPrefixFind.Text);
                     this.lvItem.SubItems.Add(txtSuffixReplace.Text);
@@ -658,10 +661,12 @@ namespace AlteTia
                         // succeed.
                         txtPrefixFind.Text = strBuildString;
 
-                        if (this.lvItem == null)
+                        if (this.lvItem != null)
                         {
-                            this.lvItem = new ListViewItem(strGroup);
+                            lvProperties.Items.Remove(this.lvItem);
+                            this.listLvItem.Remove(this.lvItem);
                         }
+                        this.lvItem = new ListViewItem(strGroup);
                         this.lvItem.SubItems.Add("Build");
                         this.lvItem.SubItems.Add(txtPrefixFind.Text);
                         this.lvItem.SubItems.Add(txtSuffixReplace.Text);
@@ -768,10 +773,12 @@ namespace AlteTia
 
                 if (chkIgnore.Checked)
                 {
-                    if (this.lvItem == null)
+                    if (this.lvItem != null)
                     {
-                        this.lvItem = new ListViewItem(strGroup);
+                        lvProperties.Items.Remove(this.lvItem);
+                        this.listLvItem.Remove(this.lvItem);
                     }
+                    this.lvItem = new ListViewItem(strGroup);
                     this.lvItem.SubItems.Add("Ignore");
                     this.lvItem.SubItems.Add("");
                     this.lvItem.SubItems.Add("");
@@ -911,12 +918,10 @@ namespace AlteTia
                         {
                             if (this.directiontype.Equals(AlteTiaLibrary.DirectionType.import) && fullname.ToLower().Equals(strFragment.ToLower()))
                             {
-                                // Replace runs on the whole string, so the same text found outside
-                                // a token or inside another token is rewritten as well. The result
-                                // still equals the input ignoring case, because only casing
-                                // changes.
-                                strValue = strValue.Replace(strFragment, fullname);
-                                strCheckSyntax = strCheckSyntax.Replace(strFragment, fullname);
+                                // Only the token itself is rewritten. The result still equals
+                                // the input ignoring case, because only casing changes.
+                                strValue = strValue.Replace("%" + strFragment + "%", "%" + fullname + "%");
+                                strCheckSyntax = strCheckSyntax.Replace("%" + strFragment + "%", "%" + fullname + "%");
                                 strFragment = fullname;
                                 bValid = true;
                             }
@@ -925,8 +930,8 @@ namespace AlteTia
                                 string ntPropertyName = AlteTiaLibrary.EOProperties.getEOProperty(fullname);
                                 if (!string.IsNullOrEmpty(ntPropertyName) && ntPropertyName.ToLower().Equals(strFragment.ToLower()))
                                 {
-                                    strValue = strValue.Replace(strFragment, ntPropertyName);
-                                    strCheckSyntax = strCheckSyntax.Replace(strFragment, ntPropertyName);
+                                    strValue = strValue.Replace("%" + strFragment + "%", "%" + ntPropertyName + "%");
+                                    strCheckSyntax = strCheckSyntax.Replace("%" + strFragment + "%", "%" + ntPropertyName + "%");
                                     strFragment = ntPropertyName;
                                     bValid = true;
                                 }
@@ -1148,7 +1153,7 @@ namespace AlteTia
 
         /// <summary>
         /// Loads the selected rule into the editor and keeps a reference in lvItem, so the next Add
-        /// appends to that row. Only "Add" and "Replace" rules are loaded into the fields.
+        /// replaces that row. Only "Add" and "Replace" rules are loaded into the fields.
         /// </summary>
         private void btnBarMainEdit_Click(object sender, System.EventArgs e)
         {
@@ -1158,11 +1163,10 @@ namespace AlteTia
                 {
                     if (item.Selected)
                     {
-                        lvItem = item;
-
                         // Setting the text fires cboProperty_TextChanged, which resets every box.
                         // That is why the boxes and fields are set after this line.
                         cboProperty.Text = item.SubItems[0].Text;
+                        lvItem = item;
 
                         switch (item.SubItems[1].Text)
                         {
@@ -1230,6 +1234,7 @@ namespace AlteTia
             lblImportProp05i.Visible = false;
             btnAddProperty.Visible = false;
             btnAdd.Visible = false;
+            this.lvItem = null;
 
             // default selection from object type
             if (directiontype.Equals(AlteTiaLibrary.DirectionType.import))
@@ -1343,8 +1348,8 @@ namespace AlteTia
                                     string ntPropertyName = AlteTiaLibrary.EOProperties.getEOProperty(fullname);
                                     if (!string.IsNullOrEmpty(ntPropertyName) && ntPropertyName.ToLower().Equals(strFragment.ToLower()))
                                     {
-                                        strBuildFrom = strBuildFrom.Replace(strFragment, fullname);
-                                        strBuildToReplace = strBuildToReplace.Replace(strFragment, fullname);
+                                        strBuildFrom = strBuildFrom.Replace("%" + strFragment + "%", "%" + fullname + "%");
+                                        strBuildToReplace = strBuildToReplace.Replace("%" + strFragment + "%", "%" + fullname + "%");
                                         strFragment = fullname;
                                         bValid = true;
                                     }
