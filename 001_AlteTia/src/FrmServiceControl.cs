@@ -214,6 +214,7 @@ namespace AlteTia
                                 // effect when it is started again below. A stop failure, such as
                                 // the service already being stopped, is ignored.
                                 controller.Stop();
+                                controller.WaitForStatus(ServiceControllerStatus.Stopped);
 
                             }
                             catch ( Exception ) { }

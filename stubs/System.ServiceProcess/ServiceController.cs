@@ -69,6 +69,15 @@ namespace System.ServiceProcess
             File.WriteAllText(tableFile(ServiceName), ServiceControllerStatus.Stopped.ToString());
         }
 
+        /// <summary>Reads the table until the service has the given state.</summary>
+        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        {
+            while (Status != desiredStatus)
+            {
+                Threading.Thread.Sleep(250);
+            }
+        }
+
         public static ServiceController[] GetServices()
         {
             string root = Environment.GetEnvironmentVariable(RootVariable);
