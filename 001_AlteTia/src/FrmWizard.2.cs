@@ -690,10 +690,15 @@ namespace AlteTia
       try
       {
         // Save all
-        policy.save();
-        // The form closes only if save returns without throwing. A failed save is swallowed and
-        // leaves the wizard open.
-        this.Close();
+        // The form closes only if save succeeds. A failed save is reported to the user and leaves
+        // the wizard open.
+        if (policy.save())
+          this.Close();
+        else
+        {
+          e.Cancel = true;
+          MessageBox.Show(this, "The policy could not be saved. Details are written to the log.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
       }
       catch (Exception)
       {
