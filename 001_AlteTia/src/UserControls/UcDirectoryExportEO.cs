@@ -259,11 +259,11 @@ namespace AlteTia.UserControls
                 foreach (ListViewItem item in lvEOObjects.SelectedItems)
                 {
                 // Rows outside the "RecipientType" group are specific objects. They are matched by
-                // the Mail column (subitem 4, MainSMTPAddress). Recipient-type rows are matched by
+                // the object stored in the row's Tag. Recipient-type rows are matched by
                 // the Name column (subitem 1, the type name).
                 if (item.Group != lvGroup)
                     {
-                        eoObjectSettings.SpecificEOObjects.RemoveAt(eoObjectSettings.SpecificEOObjects.FindIndex(delegate(EODisplayObject s) { return s.MainSMTPAddress == item.SubItems[4].Text.ToString(); }));
+                        eoObjectSettings.SpecificEOObjects.Remove((EODisplayObject)item.Tag);
                     }
                     else
                     {
@@ -351,8 +351,9 @@ namespace AlteTia.UserControls
             listViewItem.SubItems.Add(eoObject.DisplayName);
             listViewItem.SubItems.Add(eoObject.DisplayName);
             listViewItem.SubItems.Add(eoObject.ObjectClass);
-            // The mail address must stay in subitem 4, because btnEORemove_Click finds the object
-            // by this cell.
+            // The mail address is shown in subitem 4. btnEORemove_Click finds the object through
+            // the row's Tag.
+            listViewItem.Tag = eoObject;
             listViewItem.SubItems.Add(eoObject.MainSMTPAddress);
             listViewItem.SubItems.Add(eoObject.RecipientType.Type);
             listViewItem.SubItems.Add(eoObject.GroupOption.ToString());
