@@ -111,7 +111,7 @@ namespace AlteTiaLibrary
                             newSMTP = "smtp:" + compareValue;
                             foreach (string checkValue in propertyValueList)
                             {
-                                if (checkValue.ToLower().Equals(newSMTP))
+                                if (checkValue.ToLower().Equals(newSMTP.ToLower()))
                                 {
                                     existsSecondarySMTP = true;
                                     break;
@@ -397,14 +397,14 @@ namespace AlteTiaLibrary
                                             {
                                                 if (!propertyValueEOList[c].StartsWith("SMTP:"))
                                                 {
-                                                    propertyValueEOList[c].Replace("SMTP:", "smtp:");
+                                                    propertyValueEOList[c] = "SMTP:" + propertyValueEOList[c].Substring(5);
                                                 }
                                             }
                                             else
                                             {
-                                                if (!propertyValueEOList[c].StartsWith("smtp:"))
+                                                if (propertyValueEOList[c].StartsWith("SMTP:"))
                                                 {
-                                                    propertyValueEOList[c].Replace("smtp:", "SMTP:");
+                                                    propertyValueEOList[c] = "smtp:" + propertyValueEOList[c].Substring(5);
                                                 }
                                             }
                                         }
@@ -758,6 +758,10 @@ namespace AlteTiaLibrary
                                     primarySMTPAddress = proxyAddresses[i].Replace("smtp:", "");
                                     proxyAddresses[i] = proxyAddresses[i].Replace("smtp:", "SMTP:");
                                     primarySMTPExists = true;
+                                }
+                                else
+                                {
+                                    break;
                                 }
                             }
                         }
