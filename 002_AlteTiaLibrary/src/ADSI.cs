@@ -395,8 +395,8 @@ namespace AlteTiaLibrary
 		}
 		
 		/// <summary>
-		/// Returns true when the given class contains the attribute. Empty arguments, an unknown
-		/// attribute or any error give false.
+		/// Returns true when the given class contains the attribute and the attribute is
+		/// single-valued. Empty arguments, an unknown attribute or any error give false.
 		/// </summary>
 		public bool IsPropertySingleValued(string SchemaClass, string SchemaProperty)
 		{
@@ -446,6 +446,8 @@ namespace AlteTiaLibrary
 									bSingleValued = true;
 								break;
 						}
+						if(!adspSchemaProperty.IsSingleValued)
+							bSingleValued = false;
 					}
 				}
 			}
