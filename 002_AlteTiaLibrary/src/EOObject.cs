@@ -487,7 +487,7 @@ namespace AlteTiaLibrary
                 });
                 if(eoProp!=null && eoProp.PropertyValue[0].ToLower().StartsWith("altetia:"))
                 {
-                    string test = eoProp.PropertyValue[0].ToLower().Replace("altetia:", "").Trim();
+                    retValue = eoProp.PropertyValue[0].ToLower().Replace("altetia:", "").Trim();
                 }
             }
             catch (Exception) { }
