@@ -11,7 +11,7 @@ namespace AlteTiaLibrary
         /// current one. It requires alphanumerics at both ends of the local part and bans
         /// consecutive dots.
         /// </summary>
-        public static volatile String filterRegExEMailAddress = @"^([0-9a-zA-Z](((?<!\.)\.|[-\w]*)[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$";
+        public static volatile String filterRegExEMailAddress = @"^([0-9a-zA-Z](?:[-\w]*[0-9a-zA-Z])?(?:\.[0-9a-zA-Z](?:[-\w]*[0-9a-zA-Z])?)*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$";
 
         /// <summary>
         /// Returns the cleaned address, or an empty string for null or empty input, a failed check
