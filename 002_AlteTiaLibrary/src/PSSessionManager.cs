@@ -138,6 +138,11 @@ namespace AlteTiaLibrary
             {
                 closeRemotePSSession();
 
+                if (disposing && localPowerShell != null)
+                {
+                    localPowerShell.Dispose();
+                }
+
                 this.disposed = true;
             }
         }
@@ -161,6 +166,7 @@ namespace AlteTiaLibrary
 
             // Create the local Power Shell and RemoteRunspace
             Runspace localSpace = RunspaceFactory.CreateRunspace();
+            localSpace.Dispose();
             if (localPowerShell != null)
             {
                 localPowerShell.Dispose();
@@ -893,7 +899,7 @@ namespace AlteTiaLibrary
                             Thread.Sleep(invokeRetryTimeTemp);
                             Application.DoEvents();
 
-                            invokeFunction(ref policy, psCommand, invokeRetryCountTemp, invokeRetryTimeTemp);
+                            returnObject = invokeFunction(ref policy, psCommand, invokeRetryCountTemp, invokeRetryTimeTemp);
                         }
                     }
                 }
@@ -1082,7 +1088,7 @@ namespace AlteTiaLibrary
 
                             // The recursive call overwrites objectAlreadyExists, so the caller
                             // sees the result of the deepest attempt, not of this one.
-                            invokeCreateFunction(ref policy, psCommand, out objectAlreadyExists, invokeRetryCountTemp, invokeRetryTimeTemp);
+                            returnObject = invokeCreateFunction(ref policy, psCommand, out objectAlreadyExists, invokeRetryCountTemp, invokeRetryTimeTemp);
                         }
                     }
                 }
@@ -1943,7 +1949,7 @@ namespace AlteTiaLibrary
                     psCommand.AddParameter("ExecutionPolicy", "RemoteSigned");
 
                     Application.DoEvents();
-                    invokeFunction(psCommand, false);
+                    returnStatus = (invokeFunction(psCommand, false) != null);
                     Application.DoEvents();
                     message = message + errorMessage;
                 }

@@ -7,11 +7,15 @@ using System.Collections.Generic;
 namespace System.Management.Automation.Runspaces
 {
     /// <summary>
-    /// A runspace that has not been opened. PSSessionManager creates one and never uses it.
+    /// A runspace that has not been opened. PSSessionManager creates one and disposes it unused.
     /// </summary>
-    public class Runspace
+    public class Runspace : IDisposable
     {
         internal Runspace()
+        {
+        }
+
+        public void Dispose()
         {
         }
     }
