@@ -815,10 +815,16 @@ namespace AlteTiaLibrary
                                 else
                                 {
                                     Logger.Log(LogEintragTyp.Warning, threadID, 15778, "PolicyHandler->loadMailAttachmentEO", "No MailProperties with current guid found in list.");
+                                    MailPropertiesList.RemoveAt(0);
                                 }
                                 Application.DoEvents();
                             }
-                            catch { }
+                            catch (Exception ex)
+                            {
+                                Logger.Log(LogEintragTyp.Error, threadID, 15776, "PolicyHandler->loadMailAttachmentEO", "Error getting current mail.", ex);
+                                DataFileHandler.iErrors = DataFileHandler.iErrors + 1;
+                                MailPropertiesList.Clear();
+                            }
                         }
                     }
                     else
