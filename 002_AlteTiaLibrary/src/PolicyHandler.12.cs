@@ -79,8 +79,8 @@ namespace AlteTiaLibrary
         // ---------------------------------------------------------------------
         private void gentpacken(string gzDataFile)
         {
-            // Unpacks a .gz file over the policy data file. FileMode.Create truncates an existing
-            // data file, so its old contents are gone once the destination opens.
+            // Unpacks a .gz file over the policy data file. The data is decompressed into memory
+            // first, so an existing data file is only replaced once decompression has succeeded.
             try
             {
                 // data file gz
@@ -92,8 +92,8 @@ namespace AlteTiaLibrary
                 // get filename of data file "....policy.xml"
                 string dataFile = getDataFileName();
 
-                // destination file
-                System.IO.FileStream destfile = new System.IO.FileStream(dataFile, System.IO.FileMode.Create);
+                // destination buffer
+                System.IO.MemoryStream destfile = new System.IO.MemoryStream();
 
                 // compression mode
                 System.IO.Compression.GZipStream compmod = new System.IO.Compression.GZipStream(sourcefile, System.IO.Compression.CompressionMode.Decompress);
@@ -111,6 +111,9 @@ namespace AlteTiaLibrary
                     // carry leftover buffer bytes.
                     destfile.Write(decompdata, 0, data);
                 }
+
+                // write the data file
+                System.IO.File.WriteAllBytes(dataFile, destfile.ToArray());
 
                 // close files
                 destfile.Close();
