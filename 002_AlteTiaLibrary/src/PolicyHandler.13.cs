@@ -47,20 +47,25 @@ namespace AlteTiaLibrary
                             {
                                 foreach (XmlNode childNode in node.ChildNodes)
                                 {
+                                    // The day of the trigger and the day before it are both
+                                    // checked, so a window that runs past midnight is found.
+                                    for (int iDayBack = 0; iDayBack <= 1 && !found; iDayBack++)
+                                    {
+                                    DateTime dateBase = triggerTime.Date.AddDays(-iDayBack);
                                     // Monthly entries hold the day of the month as plain digits,
                                     // for example "5" and not "05", because int.ToString writes no
                                     // leading zeros. A day configured as 31 never matches in
                                     // shorter months.
-                                    if (childNode.InnerText.Equals(triggerTime.Day.ToString()) == true)
+                                    if (childNode.InnerText.Equals(dateBase.Day.ToString()) == true)
                                     {
                                         // The window runs from the start time to the end time on
-                                        // the trigger's own date. Hour or minute values outside
+                                        // the configured day. Hour or minute values outside
                                         // 0-23 or 0-59 make this constructor throw, and the catch
                                         // below then logs the error and returns false.
-                                        DateTime dateSchedule = new DateTime(triggerTime.Year, triggerTime.Month, triggerTime.Day, this.ScheduleMonthlyHour, this.ScheduleMonthlyMinutes, 0);
+                                        DateTime dateSchedule = new DateTime(dateBase.Year, dateBase.Month, dateBase.Day, this.ScheduleMonthlyHour, this.ScheduleMonthlyMinutes, 0);
                                         int iHourTmp = this.ScheduleMonthlyHour;
                                         int iMinTmp = this.ScheduleMonthlyMinutes;
-                                        DateTime dateEnd = new DateTime(triggerTime.Year, triggerTime.Month, triggerTime.Day, this.ScheduleMonthlyHourEndTime, this.ScheduleMonthlyMinutesEndTime, 0);
+                                        DateTime dateEnd = new DateTime(dateBase.Year, dateBase.Month, dateBase.Day, this.ScheduleMonthlyHourEndTime, this.ScheduleMonthlyMinutesEndTime, 0);
                                         // An end time at or before the start time means the window
                                         // runs past midnight, so the end moves to the next day.
                                         // Example: start 22:00 and end 02:00 give a window from
@@ -79,11 +84,10 @@ namespace AlteTiaLibrary
                                         // and "2h" give slots 22:00, 00:00 and 02:00.
                                         while (dateSchedule <= dateEnd)
                                         {
-                                            // Only the hour and minute of the trigger are compared
-                                            // with the slot, not its date. A slot that falls after
-                                            // midnight therefore matches that clock time on the
-                                            // configured day itself.
-                                            if (triggerTime.Hour == iHourTmp && triggerTime.Minute == iMinTmp)
+                                            // The date, hour and minute of the trigger are compared
+                                            // with the slot. A slot that falls after midnight
+                                            // therefore matches only on the following day.
+                                            if (triggerTime.Date == dateSchedule.Date && triggerTime.Hour == iHourTmp && triggerTime.Minute == iMinTmp)
                                             {
                                                 if (dateSchedule <= dateEnd)
                                                 {
@@ -154,6 +158,7 @@ namespace AlteTiaLibrary
                                             }
                                         }
                                     }
+                                    }
                                 }
                             }
                         }
@@ -178,15 +183,20 @@ namespace AlteTiaLibrary
                             {
                                 foreach (XmlNode childNode in node.ChildNodes)
                                 {
+                                    // The day and the day before it are both checked, so a window that runs past
+                                    // midnight is found.
+                                    for (int iDayBack = 0; iDayBack <= 1 && !found; iDayBack++)
+                                    {
+                                    DateTime dateBase = triggerTime.Date.AddDays(-iDayBack);
                                     // Weekly entries must hold the English enum name of the
                                     // weekday, for example "Monday". The compare is exact and
                                     // case-sensitive.
-                                    if (childNode.InnerText.Equals(triggerTime.DayOfWeek.ToString()) == true)
+                                    if (childNode.InnerText.Equals(dateBase.DayOfWeek.ToString()) == true)
                                     {
-                                        DateTime dateSchedule = new DateTime(triggerTime.Year, triggerTime.Month, triggerTime.Day, this.ScheduleWeeklyHour, this.ScheduleWeeklyMinutes, 0);
+                                        DateTime dateSchedule = new DateTime(dateBase.Year, dateBase.Month, dateBase.Day, this.ScheduleWeeklyHour, this.ScheduleWeeklyMinutes, 0);
                                         int iHourTmp = this.ScheduleWeeklyHour;
                                         int iMinTmp = this.ScheduleWeeklyMinutes;
-                                        DateTime dateEnd = new DateTime(triggerTime.Year, triggerTime.Month, triggerTime.Day, this.ScheduleWeeklyHourEndTime, this.ScheduleWeeklyMinutesEndTime, 0);
+                                        DateTime dateEnd = new DateTime(dateBase.Year, dateBase.Month, dateBase.Day, this.ScheduleWeeklyHourEndTime, this.ScheduleWeeklyMinutesEndTime, 0);
                                         if (dateEnd <= dateSchedule)
                                         {
                                             dateEnd = dateEnd.AddDays(1);
@@ -196,7 +206,7 @@ namespace AlteTiaLibrary
 
                                         while (dateSchedule <= dateEnd)
                                         {
-                                            if (triggerTime.Hour == iHourTmp && triggerTime.Minute == iMinTmp)
+                                            if (triggerTime.Date == dateSchedule.Date && triggerTime.Hour == iHourTmp && triggerTime.Minute == iMinTmp)
                                             {
                                                 if (dateSchedule <= dateEnd)
                                                 {
@@ -260,6 +270,7 @@ namespace AlteTiaLibrary
                                             }
                                         }
                                     }
+                                    }
                                 }
                             }
                         }
@@ -309,15 +320,20 @@ namespace AlteTiaLibrary
                             {
                                 foreach (XmlNode childNode in node.ChildNodes)
                                 {
+                                    // The day and the day before it are both checked, so a window that runs past
+                                    // midnight is found.
+                                    for (int iDayBack = 0; iDayBack <= 1 && !found; iDayBack++)
+                                    {
+                                    DateTime dateBase = DateTime.Now.Date.AddDays(-iDayBack);
                                     // This version reads DateTime.Now separately each time. A
                                     // check that runs across midnight or across a minute boundary
                                     // can therefore mix two different moments.
-                                    if (childNode.InnerText.Equals(DateTime.Now.Day.ToString()) == true)
+                                    if (childNode.InnerText.Equals(dateBase.Day.ToString()) == true)
                                     {
-                                        DateTime dateSchedule = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, this.ScheduleMonthlyHour, this.ScheduleMonthlyMinutes, 0);
+                                        DateTime dateSchedule = new DateTime(dateBase.Year, dateBase.Month, dateBase.Day, this.ScheduleMonthlyHour, this.ScheduleMonthlyMinutes, 0);
                                         int iHourTmp = this.ScheduleMonthlyHour;
                                         int iMinTmp = this.ScheduleMonthlyMinutes;
-                                        DateTime dateEnd = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, this.ScheduleMonthlyHourEndTime, this.ScheduleMonthlyMinutesEndTime, 0);
+                                        DateTime dateEnd = new DateTime(dateBase.Year, dateBase.Month, dateBase.Day, this.ScheduleMonthlyHourEndTime, this.ScheduleMonthlyMinutesEndTime, 0);
                                         // End times at or before the start time move to the next
                                         // day, the same as in the overload that takes a trigger
                                         // time.
@@ -334,7 +350,7 @@ namespace AlteTiaLibrary
                                             // end check in the else branch is skipped. The while
                                             // condition still stops the loop once the slot passes
                                             // the end.
-                                            if (DateTime.Now.Hour == iHourTmp)
+                                            if (DateTime.Now.Date == dateSchedule.Date && DateTime.Now.Hour == iHourTmp)
                                             {
                                                 if (DateTime.Now.Minute == iMinTmp)
                                                 {
@@ -402,6 +418,7 @@ namespace AlteTiaLibrary
                                             }
                                         }
                                     }
+                                    }
                                 }
                             }
                         }
@@ -426,14 +443,19 @@ namespace AlteTiaLibrary
                             {
                                 foreach (XmlNode childNode in node.ChildNodes)
                                 {
+                                    // The day and the day before it are both checked, so a window that runs past
+                                    // midnight is found.
+                                    for (int iDayBack = 0; iDayBack <= 1 && !found; iDayBack++)
+                                    {
+                                    DateTime dateBase = DateTime.Now.Date.AddDays(-iDayBack);
                                     // The weekday name must match the English DayOfWeek name
                                     // exactly.
-                                    if (childNode.InnerText.Equals(DateTime.Now.DayOfWeek.ToString()) == true)
+                                    if (childNode.InnerText.Equals(dateBase.DayOfWeek.ToString()) == true)
                                     {
-                                        DateTime dateSchedule = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, this.ScheduleWeeklyHour, this.ScheduleWeeklyMinutes, 0);
+                                        DateTime dateSchedule = new DateTime(dateBase.Year, dateBase.Month, dateBase.Day, this.ScheduleWeeklyHour, this.ScheduleWeeklyMinutes, 0);
                                         int iHourTmp = this.ScheduleWeeklyHour;
                                         int iMinTmp = this.ScheduleWeeklyMinutes;
-                                        DateTime dateEnd = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, this.ScheduleWeeklyHourEndTime, this.ScheduleWeeklyMinutesEndTime, 0);
+                                        DateTime dateEnd = new DateTime(dateBase.Year, dateBase.Month, dateBase.Day, this.ScheduleWeeklyHourEndTime, this.ScheduleWeeklyMinutesEndTime, 0);
                                         // The same overnight rule applies: an end at or before the
                                         // start is taken as the next day.
                                         if (dateEnd <= dateSchedule)
@@ -445,7 +467,7 @@ namespace AlteTiaLibrary
 
                                         while (dateSchedule <= dateEnd)
                                         {
-                                            if (DateTime.Now.Hour == iHourTmp)
+                                            if (DateTime.Now.Date == dateSchedule.Date && DateTime.Now.Hour == iHourTmp)
                                             {
                                                 if (DateTime.Now.Minute == iMinTmp)
                                                 {
@@ -511,6 +533,7 @@ namespace AlteTiaLibrary
                                                 iMinTmp = dateSchedule.Minute;
                                             }
                                         }
+                                    }
                                     }
                                 }
                             }
