@@ -401,7 +401,7 @@ namespace AlteTiaLibrary
                 }
                 try
                 {
-                    DataFileHandler.bImportSyncGroupAsGroup = this.adImportSyncGroup;
+                    DataFileHandler.bImportSyncGroupAsGroup = this.adImportSyncGroupAsGroup;
                 }
                 catch (Exception) 
                 { 
