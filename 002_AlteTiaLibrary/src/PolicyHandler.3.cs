@@ -1061,13 +1061,14 @@ namespace AlteTiaLibrary
                 }
                 Application.DoEvents();
                 // Unlike exportData, step1 is set only when the method gets this far; an exception
-                // leaves the status unchanged.
+                // sets the status to cancel instead.
                 DataFileHandler.iStatus = PolicyStatus.step1;
             }
             catch (Exception ex)
             {
                 Logger.Log(LogEintragTyp.Error, threadID, 15747, "PolicyHandler->exportDataEO", "Error to export data.", ex);
                 DataFileHandler.iErrors++;
+                DataFileHandler.iStatus = PolicyStatus.cancel;
             }
 
         }
@@ -1087,6 +1088,7 @@ namespace AlteTiaLibrary
 
                     // The fixed pause of about 1.5 seconds comes before the file is read back.
                     System.Threading.Thread.Sleep(1501);
+                    bool bEncryptFailed = false;
                     try
                     {
                         // Encryption is done here only for files that stay uncompressed and are
@@ -1106,11 +1108,12 @@ namespace AlteTiaLibrary
                     {
                         Logger.Log(LogEintragTyp.Error, threadID, 15034, "PolicyHandler->transferDataFileExport", "Error to encrypt data file.", ex);
                         DataFileHandler.iErrors++;
+                        bEncryptFailed = true;
                     }
 
                     try
                     {
-                        bool bTransfer = true;
+                        bool bTransfer = !bEncryptFailed;
 
                         // A value of -1 turns this limit off. Otherwise, for example with a limit
                         // of 5, a run with 6 errors is not transferred, and the rejection itself
