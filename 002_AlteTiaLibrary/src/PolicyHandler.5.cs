@@ -514,7 +514,7 @@ namespace AlteTiaLibrary
                                                                               actLine.Trim().EndsWith("</object>")) ||
                                                                              line.Trim().Equals("</xmlobjects>"))
                                                                         {
-                                                                            if (!line.Equals("</xmlobjects>"))
+                                                                            if (!line.Trim().Equals("</xmlobjects>"))
                                                                             {
                                                                                 iObjects++;
                                                                                 objParent.LoadXml(actLine);
