@@ -230,6 +230,7 @@ namespace AlteTiaLibrary
                     catch (Exception ex)
                     {
                         Logger.Log(LogEintragTyp.Error, threadID, 15534, "PolicyHandler->searchContactsForDelete", "Cannot detect if import data file contains mail address.", ex);
+                        listMailAddressesToImport.Clear();
                         DataFileHandler.iErrors++;
                     }
 
