@@ -245,6 +245,8 @@ namespace AlteTiaLibrary
                                                     // found again on the next rescan.
                                                     retVal = targetFile;
 
+                                                    // Archiving is skipped when the archive folder is not available.
+                                                    if (!string.IsNullOrEmpty(archivePath))
                                                     try
                                                     {
                                                         // fileName keeps its leading backslash, so it can be
