@@ -108,9 +108,9 @@ namespace AlteTiaLibrary
 		{
 			try
 			{
-				// Entries with no OldMail end the search the same way, so an old-address lookup
-				// can miss a match further down the list.
-				return hash.Find(delegate(RuntimeHashEntry found) { return (found.OldMail.ToLower().Equals(mail.ToLower())); });
+				// Entries with no OldMail are skipped, so an old-address lookup
+				// still reaches a match further down the list.
+				return hash.Find(delegate(RuntimeHashEntry found) { return (found.OldMail != null && found.OldMail.ToLower().Equals(mail.ToLower())); });
 			}
 			catch (Exception)
 			{
