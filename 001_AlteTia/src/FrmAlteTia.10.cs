@@ -72,7 +72,7 @@ namespace AlteTia
             try
             {
                 string fPath = ppstrFilename;
-                oFilestream = new FileStream(fPath, FileMode.Open);
+                oFilestream = new FileStream(fPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 // Offset is lSize - tailBytes; a shorter file is read from its start.
                 int lSize = (int)oFilestream.Length;
                 byte[] byteData = new byte[tailBytes];
