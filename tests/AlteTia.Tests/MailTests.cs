@@ -326,6 +326,12 @@ namespace AlteTia.Tests
             Assert.Null(receiveDataFile(import));
             Assert.Equal(PolicyStatus.finish, DataFileHandler.iStatus);
             Assert.Equal(2, items(ImportUser, "Inbox").Count);
+
+            // a data mail cut short before its guid is left where it is
+            admin.EOHelper.sendMail(ImportUser, Subject, "AlteTia data file #date#");
+            Assert.Null(receiveDataFile(import));
+            Assert.Equal(PolicyStatus.finish, DataFileHandler.iStatus);
+            Assert.Equal(3, items(ImportUser, "Inbox").Count);
         }
 
         [Fact]

@@ -361,6 +361,11 @@ namespace AlteTia.Tests
                 field<ComboBoxEx>(form, "cboProperty").Text = "company";
                 tick(form, "chkFindReplace");
                 type(form, "txtPrefixFind", "^Contoso$");
+                type(form, "txtSuffixReplace", "Contoso");
+                Gui.Call(form, "btnAdd_Click", null, EventArgs.Empty);
+                // an edited rule replaces its row
+                field<ListView>(form, "lvProperties").Items[0].Selected = true;
+                Gui.Call(form, "btnBarMainEdit_Click", null, EventArgs.Empty);
                 type(form, "txtSuffixReplace", "Contoso Ltd");
                 Gui.Call(form, "btnAdd_Click", null, EventArgs.Empty);
                 Gui.Call(form, "btnApply_Click", null, EventArgs.Empty);
@@ -374,9 +379,14 @@ namespace AlteTia.Tests
             Assert.False(field<TabItem>(wizard, "tabItemScheduleWeekly").Visible);
             tick(wizard, "chkSchedule1");
             tick(wizard, "chkSchedule15");
+            tick(wizard, "chkSchedule16");
             // the start hour wraps below 0 to 23
             field<DevComponents.Editors.IntegerInput>(wizard, "iinputMonthlyHour").Value = -1;
             field<DevComponents.Editors.IntegerInput>(wizard, "iinputMonthlyMinutes").Value = 5;
+            // hourly until 01:05, past midnight
+            field<DevComponents.Editors.IntegerInput>(wizard, "iinputMonthlyHourEndTime").Value = 1;
+            field<DevComponents.Editors.IntegerInput>(wizard, "iinputMonthlyMinutesEndTime").Value = 5;
+            field<ComboBoxEx>(wizard, "cboMultitimesMonthly").SelectedIndex = 4;
 
             PolicyHandler policy = finish(wizard, name);
             Assert.Equal(DirectionType.import, policy.getDirection());
@@ -398,6 +408,10 @@ namespace AlteTia.Tests
             Assert.Equal(5, policy.ScheduleMonthlyMinutes);
             Assert.True(policy.ScheduleIsTime(new DateTime(2024, 3, 15, 23, 5, 0)));
             Assert.False(policy.ScheduleIsTime(new DateTime(2024, 3, 14, 23, 5, 0)));
+            // the slots after midnight belong to the next day
+            Assert.True(policy.ScheduleIsTime(new DateTime(2024, 3, 2, 0, 5, 0)));
+            Assert.False(policy.ScheduleIsTime(new DateTime(2024, 3, 15, 0, 5, 0)));
+            Assert.True(policy.ScheduleIsTime(new DateTime(2024, 3, 16, 1, 5, 0)));
         }
 
         [Fact]
