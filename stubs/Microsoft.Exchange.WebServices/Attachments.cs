@@ -1,5 +1,5 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data): message
-// attachments. Written from their caller in 002_AlteTiaLibrary (EOHelper) for AlteTia on Mono; only
+// attachments. Written from their caller in AlteTiaLibrary (EOHelper) for AlteTia on Mono; only
 // the members it calls. FileAttachment.Load fetches the content of a received attachment from the
 // local mailbox folders (MailStore).
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Autodiscover),
-// which is not available here. Written from its caller in 002_AlteTiaLibrary (EOHelper, which passes
+// which is not available here. Written from its caller in AlteTiaLibrary (EOHelper, which passes
 // a redirection check to ExchangeService.AutodiscoverUrl) for AlteTia on Mono.
 namespace Microsoft.Exchange.WebServices.Autodiscover
 {

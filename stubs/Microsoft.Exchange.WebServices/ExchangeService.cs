@@ -1,5 +1,5 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data), which is
-// not available here. Written from its caller in 002_AlteTiaLibrary (EOHelper) for AlteTia on Mono;
+// not available here. Written from its caller in AlteTiaLibrary (EOHelper) for AlteTia on Mono;
 // only the members it calls. The calls that talk to the mail server work on the local mailbox
 // folders (MailStore); every one checks the service's credentials against the users file.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data): mailbox
-// folders. Written from their caller in 002_AlteTiaLibrary (EOHelper) for AlteTia on Mono; only the
+// folders. Written from their caller in AlteTiaLibrary (EOHelper) for AlteTia on Mono; only the
 // members it calls. Bind and Save work on the local mailbox folders (MailStore); a folder's id is
 // its path inside the mailbox.
 using System;

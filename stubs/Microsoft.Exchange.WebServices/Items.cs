@@ -1,5 +1,5 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data): mailbox
-// items and mail messages. Written from their caller in 002_AlteTiaLibrary (EOHelper) for AlteTia on
+// items and mail messages. Written from their caller in AlteTiaLibrary (EOHelper) for AlteTia on
 // Mono; only the members it calls. Bind, Move, Delete and SendAndSaveCopy work on the local mailbox
 // folders (MailStore).
 using System;

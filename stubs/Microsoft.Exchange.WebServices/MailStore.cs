@@ -1,5 +1,5 @@
 // Stand-in for the Exchange server that the Exchange Web Services managed API talks to, which is
-// not available here. Written from the callers in 002_AlteTiaLibrary (EOHelper) for AlteTia on Mono.
+// not available here. Written from the callers in AlteTiaLibrary (EOHelper) for AlteTia on Mono.
 // The mailboxes are local folders under the folder that the environment variable ALTETIA_MAIL_ROOT
 // names:
 //   <root>/users                      one line per user: "<smtp address> <password>"

@@ -1,6 +1,6 @@
 // Stand-in for the Exchange Web Services managed API (Microsoft.Exchange.WebServices.Data): views,
 // property sets, schema properties, search filters and search results. Written from their caller in
-// 002_AlteTiaLibrary (EOHelper) for AlteTia on Mono; only the members it calls. Plain data holders;
+// AlteTiaLibrary (EOHelper) for AlteTia on Mono; only the members it calls. Plain data holders;
 // the local mail server (MailStore, ExchangeService) applies them and fills the search results.
 using System;
 using System.Collections;

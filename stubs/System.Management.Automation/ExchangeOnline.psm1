@@ -1,5 +1,5 @@
 # Stand-in for the Exchange Online cmdlets that an imported remote session gives, written from their
-# callers in 002_AlteTiaLibrary (PSRemoteScripts, PSFunctions, PSFunctionSelector) for AlteTia on Mono;
+# callers in AlteTiaLibrary (PSRemoteScripts, PSFunctions, PSFunctionSelector) for AlteTia on Mono;
 # only the cmdlets and parameters those scripts pass. Import-PSSession (ExchangeOnlineSession.ps1)
 # loads it with the tenant's domain and data file. The data file is plain JSON:
 #   { "OrganizationalUnit": "OU=<tenant>,OU=...,DC=...", "Recipients": [ { "Name": .., "RecipientType": ..,

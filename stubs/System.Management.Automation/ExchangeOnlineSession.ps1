@@ -1,5 +1,5 @@
 # Stand-in for the Exchange Online remote session (New-PSSession to ps.outlook.com, Import-PSSession,
-# Remove-PSSession), written from their caller in 002_AlteTiaLibrary (PSSessionManager) for AlteTia on
+# Remove-PSSession), written from their caller in AlteTiaLibrary (PSSessionManager) for AlteTia on
 # Mono. AlteTiaPwshHost.ps1 loads these functions before any command runs; they shadow the cmdlets.
 # The folder named by the environment variable ALTETIA_EO_ROOT holds users.csv (UserName,Password)
 # and one data file per tenant, <domain of the user name>.json. New-PSSession checks the credential

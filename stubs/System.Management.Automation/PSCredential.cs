@@ -1,5 +1,5 @@
 // Stand-in for the PowerShell host API (System.Management.Automation): the credential passed to
-// New-PSSession. Written from its caller in 002_AlteTiaLibrary (PSSessionManager) for AlteTia on
+// New-PSSession. Written from its caller in AlteTiaLibrary (PSSessionManager) for AlteTia on
 // Mono; only the members it calls. A plain data holder.
 using System;
 using System.Security;

@@ -1,5 +1,5 @@
 // Stand-in for the PowerShell host API (System.Management.Automation): the objects PowerShell
-// returns. Written from their callers in 002_AlteTiaLibrary (EOObject, EOHashObject,
+// returns. Written from their callers in AlteTiaLibrary (EOObject, EOHashObject,
 // EODisplayObject, EOObjectProperty, PSFunctions, PSSessionManager) for AlteTia on Mono; only the
 // members they call. Plain data holders; they are filled by the stand-in itself (internal members).
 // An object that came from pwsh keeps its handle there, so that it can be passed back as an argument.

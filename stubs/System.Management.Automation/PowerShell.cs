@@ -1,5 +1,5 @@
 // Stand-in for the PowerShell host API (System.Management.Automation), which does not load on Mono.
-// Written from its callers in 002_AlteTiaLibrary (PSSessionManager, PSFunctions) for AlteTia on Mono;
+// Written from its callers in AlteTiaLibrary (PSSessionManager, PSFunctions) for AlteTia on Mono;
 // only the members they call. Each PowerShell instance hands its invokes to a long-lived real pwsh
 // process of its own (PowerShell 7; the path is taken from the environment variable ALTETIA_PWSH,
 // else pwsh is looked up in PATH). The process runs AlteTiaPwshHost.ps1 from this assembly's folder,

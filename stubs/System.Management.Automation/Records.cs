@@ -1,5 +1,5 @@
 // Stand-in for the PowerShell host API (System.Management.Automation): the error, warning, debug,
-// verbose and progress records of a run. Written from their caller in 002_AlteTiaLibrary
+// verbose and progress records of a run. Written from their caller in AlteTiaLibrary
 // (PSSessionManager) for AlteTia on Mono; only the members it calls. Plain data holders; apart from
 // the ErrorRecord constructor the library calls, they are filled by the stand-in itself (internal).
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the PowerShell host API (System.Management.Automation.Runspaces), which does not load
-// on Mono. Written from its callers in 002_AlteTiaLibrary for AlteTia on Mono; only the members they
+// on Mono. Written from its callers in AlteTiaLibrary for AlteTia on Mono; only the members they
 // call, plus the command records PSCommand keeps (internal; PowerShell.cs replays them in pwsh).
 using System;
 using System.Collections.Generic;
