@@ -791,11 +791,11 @@ namespace AlteTiaLibrary
                                                             }
                                                         }
                                                     }
-                                                    catch (Exception egOy)
+                                                    catch (Exception ex)
                                                     {
                                                         Logger.Log(LogEintragTyp.Error, threadID, 22006, "ADObjectWorker->run->case ADObjectClass.Group->case ADObjectClass.OnlyGroup",
                                                             "Error creating ObjectSaveWorker.",
-                                                            egOy);
+                                                            ex);
                                                         DataFileHandler.iErrors++;
                                                     }
                                                     break;
@@ -933,11 +933,11 @@ namespace AlteTiaLibrary
                                                                                                 }
                                                                                             }
                                                                                         }
-                                                                                        catch (Exception emOy)
+                                                                                        catch (Exception ex)
                                                                                         {
                                                                                             Logger.Log(LogEintragTyp.Error, threadID, 22007, "ADObjectWorker->run->case ADObjectClass.Group->case ADObjectClass.OnlyMembership",
                                                                                                 "Error creating ObjectSaveWorker.",
-                                                                                                emOy);
+                                                                                                ex);
                                                                                             DataFileHandler.iErrors++;
                                                                                         }
                                                                                     }
@@ -1002,11 +1002,11 @@ namespace AlteTiaLibrary
                                                             }
                                                         }
                                                     }
-                                                    catch (Exception egMe)
+                                                    catch (Exception ex)
                                                     {
                                                         Logger.Log(LogEintragTyp.Error, threadID, 22008, "ADObjectWorker->run->case ADObjectClass.Group->case ADObjectClass.OnlyMembership",
                                                             "Error to resolve groupmembership.",
-                                                            egMe);
+                                                            ex);
                                                         DataFileHandler.iErrors++;
 
                                                     }
@@ -1179,11 +1179,11 @@ namespace AlteTiaLibrary
                                                                                         }
                                                                                         else { break; }
                                                                                     }
-                                                                                    catch (Exception egmOy)
+                                                                                    catch (Exception ex)
                                                                                     {
                                                                                         Logger.Log(LogEintragTyp.Error, threadID, 22010, "ADObjectWorker->run->case ADObjectClass.Group->case ADObjectClass.GroupMembership",
                                                                                             "Error creating ObjectSaveWorker.",
-                                                                                            egmOy);
+                                                                                            ex);
                                                                                         DataFileHandler.iErrors++;
 
                                                                                     }
@@ -1224,11 +1224,11 @@ namespace AlteTiaLibrary
                                                             }
                                                         }
                                                     }
-                                                    catch (Exception egmOyoyoy)
+                                                    catch (Exception ex)
                                                     {
                                                         Logger.Log(LogEintragTyp.Error, threadID, 22011, "ADObjectWorker->run->case ADObjectClass.Group->case ADObjectClass.GroupMembership",
                                                             "Error creating ObjectSaveWorker.",
-                                                            egmOyoyoy);
+                                                            ex);
                                                         DataFileHandler.iErrors++;
                                                     }
                                                     // The group is saved only after its members have
@@ -1265,11 +1265,11 @@ namespace AlteTiaLibrary
                                                             }
                                                         }
                                                     }
-                                                    catch (Exception egmOyoy)
+                                                    catch (Exception ex)
                                                     {
                                                         Logger.Log(LogEintragTyp.Error, threadID, 22009, "ADObjectWorker->run->case ADObjectClass.Group->case ADObjectClass.GroupMembership",
                                                             "Error to resolve groupmembership.",
-                                                            egmOyoy);
+                                                            ex);
                                                         DataFileHandler.iErrors++;
                                                     }
                                                     break;
@@ -1279,9 +1279,9 @@ namespace AlteTiaLibrary
                                         }
                                     }
                                 }
-                                catch (Exception eOy)
+                                catch (Exception ex)
                                 {
-                                    Logger.Log(LogEintragTyp.Error, threadID, 22012, "ADObjectWorker->run->case ADObjectClass.Group", "Error to analyze group option.", eOy);
+                                    Logger.Log(LogEintragTyp.Error, threadID, 22012, "ADObjectWorker->run->case ADObjectClass.Group", "Error to analyze group option.", ex);
                                     DataFileHandler.iErrors++;
                                 }
                                 break;
@@ -1529,20 +1529,20 @@ namespace AlteTiaLibrary
                                                         }
                                                     }
                                                 }
-                                                catch (Exception eggOy)
+                                                catch (Exception ex)
                                                 {
                                                     Logger.Log(LogEintragTyp.Error, threadID, 22027, "ADObjectWorker->run->case ADObjectClass.MsExchDynamicDistributionList->case ADObjectClass.OnlyGroup",
                                                         "Error creating ObjectSaveWorker.",
-                                                        eggOy);
+                                                        ex);
                                                     DataFileHandler.iErrors++;
                                                 }
                                             }
                                         }
                                     }
                                 }
-                                catch (Exception eE)
+                                catch (Exception ex)
                                 {
-                                    Logger.Log(LogEintragTyp.Error, threadID, 22016, "ADObjectWorker->run->case ADObjectClass.MsExchDynamicDistributionList", "Error reading MsExchDynamicDistributionList object", eE);
+                                    Logger.Log(LogEintragTyp.Error, threadID, 22016, "ADObjectWorker->run->case ADObjectClass.MsExchDynamicDistributionList", "Error reading MsExchDynamicDistributionList object", ex);
                                     DataFileHandler.iErrors++;
                                 }
                                 break;
@@ -1625,11 +1625,11 @@ namespace AlteTiaLibrary
                                         }
                                     }
                                 }
-                                catch (Exception eC)
+                                catch (Exception ex)
                                 {
                                     Logger.Log(LogEintragTyp.Error, threadID, 22017, "ADObjectWorker->run->case ADObjectClass.Container",
                                         "Error creating ADObjectWorker.",
-                                        eC);
+                                        ex);
                                     DataFileHandler.iErrors++;
                                 }
                                 break;

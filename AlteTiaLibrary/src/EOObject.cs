@@ -722,9 +722,9 @@ namespace AlteTiaLibrary
                         }
                     }
                 }
-                catch(Exception episodesz)
+                catch(Exception ex)
                 {
-                    Logger.Log(LogEintragTyp.Error, this.threadID, 36014, "EOObject->writeToXML", "Error writing members attribute.", episodesz);
+                    Logger.Log(LogEintragTyp.Error, this.threadID, 36014, "EOObject->writeToXML", "Error writing members attribute.", ex);
                     DataFileHandler.iErrors += 1;
                 }
 
@@ -748,9 +748,9 @@ namespace AlteTiaLibrary
                             }
                         }
                     }
-                    catch (Exception episodes)
+                    catch (Exception ex)
                     {
-                        Logger.Log(LogEintragTyp.Error, this.threadID, 36015, "EOObject->writeToXML", "Error writing manager attribute.", episodes);
+                        Logger.Log(LogEintragTyp.Error, this.threadID, 36015, "EOObject->writeToXML", "Error writing manager attribute.", ex);
                         DataFileHandler.iErrors += 1;
                     }
                 }
@@ -767,9 +767,9 @@ namespace AlteTiaLibrary
                         exportedAttributes.Add(oldPrimarysmtp);
                     }
                 }
-                catch (Exception episod)
+                catch (Exception ex)
                 {
-                    Logger.Log(LogEintragTyp.Error, this.threadID, 36024, "EOObject->writeToXML", "Error writing oldPrimarySMTP attribute.", episod);
+                    Logger.Log(LogEintragTyp.Error, this.threadID, 36024, "EOObject->writeToXML", "Error writing oldPrimarySMTP attribute.", ex);
                     DataFileHandler.iErrors += 1;
                 }
 
@@ -921,9 +921,9 @@ namespace AlteTiaLibrary
                                 }
                             }
                         }
-                        catch (Exception episodesa)
+                        catch (Exception ex)
                         {
-                            Logger.Log(LogEintragTyp.Error, this.threadID, 36018, "EOObject->writeToXML", "Was not able to export EOProperty: " + strProp, episodesa);
+                            Logger.Log(LogEintragTyp.Error, this.threadID, 36018, "EOObject->writeToXML", "Was not able to export EOProperty: " + strProp, ex);
                             DataFileHandler.iErrors += 1;
                         }
                     }
@@ -937,15 +937,15 @@ namespace AlteTiaLibrary
                     // block drops the whole record.
                     DataFileHandler.addResult(oNode.OuterXml.ToString());
                 }
-                catch (Exception episodesd)
+                catch (Exception ex)
                 {
-                    Logger.Log(LogEintragTyp.Error, this.threadID, 36019, "EOObject->writeToXML", "Was not able to export Propertylist.", episodesd);
+                    Logger.Log(LogEintragTyp.Error, this.threadID, 36019, "EOObject->writeToXML", "Was not able to export Propertylist.", ex);
                     DataFileHandler.iErrors += 1;
                 }
             }
-            catch (Exception episodesw)
+            catch (Exception ex)
             {
-                Logger.Log(LogEintragTyp.Error, this.threadID, 36020, "EOObject->writeToXML", "Was not able to export EOObject.", episodesw);
+                Logger.Log(LogEintragTyp.Error, this.threadID, 36020, "EOObject->writeToXML", "Was not able to export EOObject.", ex);
                 DataFileHandler.iErrors += 1;
             }
         }
