@@ -212,37 +212,36 @@ namespace AlteTia {
         private string[] readMessageLine(string ppstrFilename) {
             // Slot 0 receives the policy name and slot 1 the direction. A slot stays null when its
             // line is not found.
-            string[] strArray = new string[2];
-            string str2 = ppstrFilename;
+            string[] policyNameAndDirection = new string[2];
             FileStream stream = null;
             StreamReader reader = null;
             try {
-                stream = new FileStream(str2, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                stream = new FileStream(ppstrFilename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 reader = new StreamReader(stream);
                 // Only the first 8 lines of the file are searched. A later matching line
                 // overwrites an earlier one.
                 for (int i = 0; i < 8; i++) {
-                    int num2 = 0;
-                    int num3 = 0;
-                    string str3 = string.Empty;
+                    int messageStart = 0;
+                    int messageEnd = 0;
+                    string messageText = string.Empty;
                     try {
                         // ReadLine returns null at the end of the file. The inner catch skips that
                         // line, so short files do not end the loop early.
-                        string str = reader.ReadLine();
-                        num2 = str.IndexOf("<message>");
-                        num3 = str.LastIndexOf("</message>");
+                        string line = reader.ReadLine();
+                        messageStart = line.IndexOf("<message>");
+                        messageEnd = line.LastIndexOf("</message>");
                         // The opening tag must start after position 0 and before the last closing
                         // tag.
-                        if (((num2 > 0) && (num3 > 0)) && (num2 < num3)) {
+                        if (((messageStart > 0) && (messageEnd > 0)) && (messageStart < messageEnd)) {
                             // The substring keeps the opening tag and drops the closing one. For
                             // example, "  <message>Direction: import</message>" gives
                             // "<message>Direction: import", and the Replace below leaves "import".
-                            str3 = str.Substring(num2, num3 - num2);
-                            if (str3.StartsWith("<message>Direction:")) {
-                                strArray[1] = str3.Replace("<message>Direction: ", "");
+                            messageText = line.Substring(messageStart, messageEnd - messageStart);
+                            if (messageText.StartsWith("<message>Direction:")) {
+                                policyNameAndDirection[1] = messageText.Replace("<message>Direction: ", "");
                             }
-                            if (str3.StartsWith("<message>PolicyName:")) {
-                                strArray[0] = str3.Replace("<message>PolicyName: ", "");
+                            if (messageText.StartsWith("<message>PolicyName:")) {
+                                policyNameAndDirection[0] = messageText.Replace("<message>PolicyName: ", "");
                             }
                         }
                     }
@@ -250,10 +249,10 @@ namespace AlteTia {
                     }
                 }
             }
-            catch (Exception exception2) {
+            catch (Exception ex) {
                 // If the file cannot be opened or read, the error text goes into the policy-name
                 // slot. The direction slot stays null.
-                strArray[0] = "Error: " + (exception2.InnerException ?? exception2).Message.ToString();
+                policyNameAndDirection[0] = "Error: " + (ex.InnerException ?? ex).Message.ToString();
             }
             finally {
                 // Each close has its own catch, because reader or stream is still null when
@@ -263,17 +262,17 @@ namespace AlteTia {
                     reader.Dispose();
                     reader = null;
                 }
-                catch (Exception exception3) {
+                catch (Exception ex) {
                 }
                 try {
                     stream.Close();
                     stream.Dispose();
                     stream = null;
                 }
-                catch (Exception exception4) {
+                catch (Exception ex) {
                 }
             }
-            return strArray;
+            return policyNameAndDirection;
         }
 
         private void btnBarMainNew_Click(object sender, EventArgs e) {
