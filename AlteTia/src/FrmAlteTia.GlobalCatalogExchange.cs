@@ -220,39 +220,39 @@ namespace AlteTia
 			string result = string.Empty;
 			try
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
+				string forestName = string.Empty;
+				string currentDomain = string.Empty;
+				string computerDomain = string.Empty;
+				string computerSite = string.Empty;
 				try
 				{
-					text = Forest.GetCurrentForest().Name;
+					forestName = Forest.GetCurrentForest().Name;
 				}
 				catch (Exception)
 				{
 				}
 				try
 				{
-					text2 = Domain.GetCurrentDomain().Name;
+					currentDomain = Domain.GetCurrentDomain().Name;
 				}
 				catch (Exception)
 				{
 				}
 				try
 				{
-					text3 = Domain.GetComputerDomain().Name;
+					computerDomain = Domain.GetComputerDomain().Name;
 				}
 				catch (Exception)
 				{
 				}
 				try
 				{
-					text4 = ActiveDirectorySite.GetComputerSite().Name;
+					computerSite = ActiveDirectorySite.GetComputerSite().Name;
 				}
 				catch (Exception)
 				{
 				}
-				result = "My Domain: " + text2 + "\nComputer Domain: " + text3 + "\nComputer Site: " + text4;
+				result = "My Domain: " + currentDomain + "\nComputer Domain: " + computerDomain + "\nComputer Site: " + computerSite;
 			}
 			catch (Exception)
 			{
@@ -267,8 +267,8 @@ namespace AlteTia
 		private bool loadTreeADGlobalCatalog(string gcname)
 		{
 			bool result = false;
-			int num = 0;
-			int num2 = 0;
+			int loadedCount = 0;
+			int catalogCount = 0;
 			this.lblSettingsChooseGCLoading.Visible = true;
 			this.lblSettingsChooseGCLoading.Text = "Loading ...";
 			try
@@ -280,50 +280,50 @@ namespace AlteTia
 					// repaints while the slow directory calls block the UI thread.
 					Application.DoEvents();
 					
-					Node node = new Node();
-					node.Text =  Forest.GetCurrentForest().Name;
-					node.Name =  Forest.GetCurrentForest().Name;
-					node.Image = this.imageListGlobalCatalog.Images[0];
-					node.CheckBoxVisible = false;
-					node.Selectable = false;
-					node.ExpandVisibility = eNodeExpandVisibility.Auto;
-					this.advTreeADGlobalCatalog.Nodes.Add(node);
+					Node forestNode = new Node();
+					forestNode.Text =  Forest.GetCurrentForest().Name;
+					forestNode.Name =  Forest.GetCurrentForest().Name;
+					forestNode.Image = this.imageListGlobalCatalog.Images[0];
+					forestNode.CheckBoxVisible = false;
+					forestNode.Selectable = false;
+					forestNode.ExpandVisibility = eNodeExpandVisibility.Auto;
+					this.advTreeADGlobalCatalog.Nodes.Add(forestNode);
 					Application.DoEvents();
 					
 					GlobalCatalogCollection globalCatalogs =  Forest.GetCurrentForest().GlobalCatalogs;
 					Application.DoEvents();
-					num2 = globalCatalogs.Count;
-					bool flag = false;
+					catalogCount = globalCatalogs.Count;
+					bool ownSiteAdded = false;
 					for (int i = 0; i < globalCatalogs.Count; i++)
 					{
 						GlobalCatalog globalCatalog = globalCatalogs[i];
-						num++;
-						this.lblSettingsChooseGCLoading.Text = "Loading " + num.ToString() + " of " + num2;
+						loadedCount++;
+						this.lblSettingsChooseGCLoading.Text = "Loading " + loadedCount.ToString() + " of " + catalogCount;
 						Application.DoEvents();
 						
 						// Find(...)[0] throws when there is no match; the empty catch turns that
-						// into "not found", so node2 stays null and a new domain node is made.
-						Node node2 = null;
+						// into "not found", so domainNode stays null and a new domain node is made.
+						Node domainNode = null;
 						try
 						{
-							node2 = node.Nodes.Find(globalCatalog.Domain.Name, false)[0];
+							domainNode = forestNode.Nodes.Find(globalCatalog.Domain.Name, false)[0];
 						}
 						catch (Exception)
 						{
 						}
 						try
 						{
-							if (node2 == null)
+							if (domainNode == null)
 							{
-								node2 = new Node();
-								node2.Name = globalCatalog.Domain.Name;
-								node2.Text = globalCatalog.Domain.Name;
-								node2.Tag = globalCatalog.Domain;
-								node2.Image = this.imageListGlobalCatalog.Images[1];
-								node2.CheckBoxVisible = false;
-								node2.Selectable = false;
-								node2.ExpandVisibility = eNodeExpandVisibility.Auto;
-								node.Nodes.Add(node2);
+								domainNode = new Node();
+								domainNode.Name = globalCatalog.Domain.Name;
+								domainNode.Text = globalCatalog.Domain.Name;
+								domainNode.Tag = globalCatalog.Domain;
+								domainNode.Image = this.imageListGlobalCatalog.Images[1];
+								domainNode.CheckBoxVisible = false;
+								domainNode.Selectable = false;
+								domainNode.ExpandVisibility = eNodeExpandVisibility.Auto;
+								forestNode.Nodes.Add(domainNode);
 							}
 						}
 						catch (Exception)
@@ -332,33 +332,33 @@ namespace AlteTia
 						// Only for the first catalog, a node for this computer's own site is
 						// placed under that first catalog's domain, even when that site holds no
 						// catalog there. This is done once.
-						if (!flag)
+						if (!ownSiteAdded)
 						{
-							flag = true;
-							if (node2 != null)
+							ownSiteAdded = true;
+							if (domainNode != null)
 							{
 								Application.DoEvents();
 								
-								Node node3 = null;
+								Node ownSiteNode = null;
 								try
 								{
-									node3 = node2.Nodes.Find( ActiveDirectorySite.GetComputerSite().Name, false)[0];
+									ownSiteNode = domainNode.Nodes.Find( ActiveDirectorySite.GetComputerSite().Name, false)[0];
 								}
 								catch (Exception)
 								{
 								}
 								try
 								{
-									if (node3 == null)
+									if (ownSiteNode == null)
 									{
-										node3 = new Node();
-										node3.Name =  ActiveDirectorySite.GetComputerSite().Name;
-										node3.Text =  ActiveDirectorySite.GetComputerSite().Name;
-										node3.Image = this.imageListGlobalCatalog.Images[2];
-										node3.CheckBoxVisible = false;
-										node3.Selectable = false;
-										node3.ExpandVisibility = eNodeExpandVisibility.Auto;
-										node2.Nodes.Add(node3);
+										ownSiteNode = new Node();
+										ownSiteNode.Name =  ActiveDirectorySite.GetComputerSite().Name;
+										ownSiteNode.Text =  ActiveDirectorySite.GetComputerSite().Name;
+										ownSiteNode.Image = this.imageListGlobalCatalog.Images[2];
+										ownSiteNode.CheckBoxVisible = false;
+										ownSiteNode.Selectable = false;
+										ownSiteNode.ExpandVisibility = eNodeExpandVisibility.Auto;
+										domainNode.Nodes.Add(ownSiteNode);
 									}
 								}
 								catch (Exception)
@@ -366,60 +366,60 @@ namespace AlteTia
 								}
 							}
 						}
-						if (node2 != null)
+						if (domainNode != null)
 						{
 							Application.DoEvents();
 							
-							Node node4 = null;
+							Node siteNode = null;
 							try
 							{
 								// Sites are looked up only under this domain, so a site name seen
 								// in two domains gets one node under each.
-								node4 = node2.Nodes.Find(globalCatalog.SiteName, false)[0];
+								siteNode = domainNode.Nodes.Find(globalCatalog.SiteName, false)[0];
 							}
 							catch (Exception)
 							{
 							}
 							try
 							{
-								if (node4 == null)
+								if (siteNode == null)
 								{
-									node4 = new Node();
-									node4.Name = globalCatalog.SiteName;
-									node4.Text = globalCatalog.SiteName;
-									node4.Image = this.imageListGlobalCatalog.Images[2];
-									node4.CheckBoxVisible = false;
-									node4.Selectable = false;
-									node4.ExpandVisibility = eNodeExpandVisibility.Auto;
-									node2.Nodes.Add(node4);
+									siteNode = new Node();
+									siteNode.Name = globalCatalog.SiteName;
+									siteNode.Text = globalCatalog.SiteName;
+									siteNode.Image = this.imageListGlobalCatalog.Images[2];
+									siteNode.CheckBoxVisible = false;
+									siteNode.Selectable = false;
+									siteNode.ExpandVisibility = eNodeExpandVisibility.Auto;
+									domainNode.Nodes.Add(siteNode);
 								}
 							}
 							catch (Exception)
 							{
 							}
-							if (node4 != null)
+							if (siteNode != null)
 							{
 				Application.DoEvents();
 								
 								// Server nodes are added without a duplicate check; each catalog
 								// in the collection is taken to appear once.
-								Node node5 = new Node();
-								node5.Name = globalCatalog.Name;
-								node5.Text = globalCatalog.Name;
-								node5.Tag = globalCatalog;
-								node5.Image = this.imageListGlobalCatalog.Images[3];
-								node5.CheckBoxVisible = true;
-								node5.Selectable = true;
-								node5.ExpandVisibility = eNodeExpandVisibility.Auto;
-								node4.Nodes.Add(node5);
+								Node serverNode = new Node();
+								serverNode.Name = globalCatalog.Name;
+								serverNode.Text = globalCatalog.Name;
+								serverNode.Tag = globalCatalog;
+								serverNode.Image = this.imageListGlobalCatalog.Images[3];
+								serverNode.CheckBoxVisible = true;
+								serverNode.Selectable = true;
+								serverNode.ExpandVisibility = eNodeExpandVisibility.Auto;
+								siteNode.Nodes.Add(serverNode);
 								try
 								{
 									// The name match is exact and case-sensitive, so a saved name
 									// that differs only in case is not pre-checked.
 									if (globalCatalog.Name.Equals(gcname))
 									{
-										node5.Checked = true;
-										this.expand2root(node5);
+										serverNode.Checked = true;
+										this.expand2root(serverNode);
 									}
 								}
 								catch (Exception)
@@ -430,9 +430,9 @@ namespace AlteTia
 					}
 					
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					MessageBox.Show(ex2.Message.ToString(),  Application.ProductName.ToString());
+					MessageBox.Show(ex.Message.ToString(),  Application.ProductName.ToString());
 					// A failure part way through drops the half-built tree, so the next enable
 					// tries again from scratch.
 					this.advTreeADGlobalCatalog.Nodes.Clear();
