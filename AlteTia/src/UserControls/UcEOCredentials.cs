@@ -147,14 +147,14 @@ namespace AlteTia.UserControls
 
 
                 
-                String m = String.Empty;
+                String message = String.Empty;
 
 
                 Application.DoEvents();
 
 
                 // If the shell check fails, its message is shown and no further step runs.
-                posh = policy.EOHelper.checkPowershellVersion2(out m);
+                posh = policy.EOHelper.checkPowershellVersion2(out message);
                 if (!posh)
                 {
                     successfull = false;
@@ -164,7 +164,7 @@ namespace AlteTia.UserControls
                     Application.DoEvents();
 
 
-                    System.Windows.Forms.MessageBox.Show(m, "AlteTia", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(message, "AlteTia", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 
                 }
                 else
@@ -172,12 +172,12 @@ namespace AlteTia.UserControls
 
 
                     EOServiceController sc = new EOServiceController();
-                    Boolean b1 = false;
-                    Boolean b2 = false;
+                    Boolean stopServiceAfterCheck = false;
+                    Boolean startServiceFailure = false;
                     Application.DoEvents();
 
 
-                    winRM = policy.EOHelper.checkPSWinRMAuthSettings(sender, e, out m, out b1, out b2);
+                    winRM = policy.EOHelper.checkPSWinRMAuthSettings(sender, e, out message, out stopServiceAfterCheck, out startServiceFailure);
 
 
                     // The splash is closed before any message box, so no prompt appears while it
@@ -186,16 +186,16 @@ namespace AlteTia.UserControls
                     Application.DoEvents();
 
 
-                    // When the helper sets b1 and the service is still running, the user is only
+                    // When the helper sets stopServiceAfterCheck and the service is still running, the user is only
                     // told; the remaining checks go on.
-                    if (b1 && sc.IsServiceRunning("winrm"))
+                    if (stopServiceAfterCheck && sc.IsServiceRunning("winrm"))
                     {
                         System.Windows.Forms.MessageBox.Show("AlteTia was not able to stop the WinRM service. It is not needed for executing your policies. \n\nIf you want to stop the WinRM service manually, you can find a tutorial in the AlteTia manual.", "AlteTia", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     }
 
-                    // The user is asked only when the check failed and b2 is false. When b2 is
+                    // The user is asked only when the check failed and startServiceFailure is false. When startServiceFailure is
                     // set, the prompt is skipped and the execution-policy step below still runs.
-                    if (!winRM && !b2 && DialogResult.Yes == System.Windows.Forms.MessageBox.Show(m + "AlteTia needs your WinRM service to support Basic authentication. Otherwise no connection to Exchange Online can be established.\n\nDo you want AlteTia to activate Basic authentication for WinRM?\n", "AlteTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                    if (!winRM && !startServiceFailure && DialogResult.Yes == System.Windows.Forms.MessageBox.Show(message + "AlteTia needs your WinRM service to support Basic authentication. Otherwise no connection to Exchange Online can be established.\n\nDo you want AlteTia to activate Basic authentication for WinRM?\n", "AlteTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                     {
                         f = new FrmSplash();
                         f.Message.Text = "Connecting Exchange Online ...";
@@ -203,12 +203,12 @@ namespace AlteTia.UserControls
                         f.Show();
                         Application.DoEvents();
 
-                        m = String.Empty;
+                        message = String.Empty;
 
                         Application.DoEvents();
-                        winRM = policy.EOHelper.setPSWinRMAuthSettings(sender, e, out m, out b1, out b2);
+                        winRM = policy.EOHelper.setPSWinRMAuthSettings(sender, e, out message, out stopServiceAfterCheck, out startServiceFailure);
 
-                        if (b1 && sc.IsServiceRunning("winrm"))
+                        if (stopServiceAfterCheck && sc.IsServiceRunning("winrm"))
                         {
                             System.Windows.Forms.MessageBox.Show("AlteTia was not able to stop the WinRM service. It is not needed to run your policies. \n\nIf you want to stop the WinRM service, you can find a tutorial in the AlteTia manual.", "AlteTia", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                         }
@@ -219,30 +219,30 @@ namespace AlteTia.UserControls
 
 
 
-                        if (!winRM && !b2)
+                        if (!winRM && !startServiceFailure)
                         {
 
-                            System.Windows.Forms.MessageBox.Show(m + "Configuring WinRM to accept Basic authentication failed. \n\nPlease try to configure WinRM manually, so that Basic authentication is allowed. \n\n For further help, please read the tutorial in the AlteTia manual. ", "AlteTia", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                            System.Windows.Forms.MessageBox.Show(message + "Configuring WinRM to accept Basic authentication failed. \n\nPlease try to configure WinRM manually, so that Basic authentication is allowed. \n\n For further help, please read the tutorial in the AlteTia manual. ", "AlteTia", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                             Application.DoEvents();
 
                         }
                     }
 
                     Application.DoEvents();
-                    // True when the check or the requested change succeeded, or when b2 is set.
-                    if (winRM || b2)
+                    // True when the check or the requested change succeeded, or when startServiceFailure is set.
+                    if (winRM || startServiceFailure)
                     {
                         // ps ExecutionPolicy "Remote Signed"
                         Application.DoEvents();
                         // With false the policy is only checked. The call below passes true, and
                         // is made only after the user agrees to the change.
-                        posh = policy.EOHelper.checkPSExecutionPolicy(sender, e, out m, false);
+                        posh = policy.EOHelper.checkPSExecutionPolicy(sender, e, out message, false);
 
                         f.Close();
                         Application.DoEvents();
 
 
-                        if (!posh && DialogResult.Yes == System.Windows.Forms.MessageBox.Show(m + "The minimum required ExecutionPolicy to enable AlteTia to connect to your Exchange Online is RemoteSigned. Otherwise no connection to Exchange Online can be established.\n\nDo you want set the PowerShell ExecutionPolicy to RemoteSigned?\n", "AlteTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                        if (!posh && DialogResult.Yes == System.Windows.Forms.MessageBox.Show(message + "The minimum required ExecutionPolicy to enable AlteTia to connect to your Exchange Online is RemoteSigned. Otherwise no connection to Exchange Online can be established.\n\nDo you want set the PowerShell ExecutionPolicy to RemoteSigned?\n", "AlteTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                         {
 
                             f = new FrmSplash();
@@ -253,10 +253,10 @@ namespace AlteTia.UserControls
 
                             Application.DoEvents();
 
-                            m = String.Empty;
+                            message = String.Empty;
 
                             Application.DoEvents();
-                            posh = policy.EOHelper.checkPSExecutionPolicy(sender, e, out m, true);
+                            posh = policy.EOHelper.checkPSExecutionPolicy(sender, e, out message, true);
                             f.Close();
                             Application.DoEvents();
 
@@ -264,7 +264,7 @@ namespace AlteTia.UserControls
 
                             if (!posh)
                             {
-                                System.Windows.Forms.MessageBox.Show(m, "AlteTia", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                System.Windows.Forms.MessageBox.Show(message, "AlteTia", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
                             }
@@ -289,7 +289,7 @@ namespace AlteTia.UserControls
                             this.btnTestCredentials.Enabled = false;
 
 
-                            m = String.Empty;
+                            message = String.Empty;
 
 
                             Application.DoEvents();
@@ -298,14 +298,14 @@ namespace AlteTia.UserControls
                             catch (Exception) { }
 
 
-                            successfull = policy.EOHelper.testCredentials(sender, e, ref policy, out m);
+                            successfull = policy.EOHelper.testCredentials(sender, e, ref policy, out message);
 
                             f.Close();
                             Application.DoEvents();
 
 
 
-                            System.Windows.Forms.MessageBox.Show(m, "AlteTia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            System.Windows.Forms.MessageBox.Show(message, "AlteTia", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
 
