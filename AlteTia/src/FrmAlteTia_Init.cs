@@ -806,7 +806,7 @@ namespace AlteTia
                                     // Each step puts a marker in front of this trace. The error
                                     // row below uses it to show how far parsing got before an
                                     // exception.
-                                    string debug = "" ;
+                                    string progressTrace = "" ;
                                     try
                                     {
                                         #region
@@ -821,24 +821,24 @@ namespace AlteTia
                                         int delete = 0;
                                         int freebusy = 0;
 
-                                        debug = "(0)" + debug;
+                                        progressTrace = "(0)" + progressTrace;
                                         #endregion
                                         // Reads the summary line from the last 4000 bytes of the
                                         // file (the summary entry with its policy path is longer than
                                         // 1000). The "Error" check below relies on failures coming
                                         // back as text that starts with "Error".
                                         messageline = readMessageSummary(dir.FullName.ToString(), 4000, "<message>");
-                                        debug = "(1)" + debug;
+                                        progressTrace = "(1)" + progressTrace;
                                         
                                         #region
-                                        if (messageline.StartsWith("Error")) { debug += messageline; }
+                                        if (messageline.StartsWith("Error")) { progressTrace += messageline; }
 
                                         string policyfile = null;
                                         policyfile = readMessageSummary(dir.FullName.ToString(), 4000, "<policy>");
-                                        debug = "(2)" + debug;
+                                        progressTrace = "(2)" + progressTrace;
                                         // This repeats the messageline check. The result of
                                         // reading the policy tag is not checked here.
-                                        if (messageline.StartsWith("Error")) { debug += messageline; }
+                                        if (messageline.StartsWith("Error")) { progressTrace += messageline; }
                                         if (!string.IsNullOrEmpty(policyfile))
                                         {
                                             // The policy path is stored HTML-encoded in the log,
@@ -846,16 +846,16 @@ namespace AlteTia
                                             policyfile = System.Web.HttpUtility.HtmlDecode(policyfile);
                                         }
 
-                                        debug = "(3)" + debug;
+                                        progressTrace = "(3)" + progressTrace;
                                         if (!String.IsNullOrEmpty(messageline))
                                         {
-                                            debug = "(4)" + debug;
+                                            progressTrace = "(4)" + progressTrace;
                                             if (messageline.ToLower().StartsWith("operation:"))
                                             {
-                                                debug = "(5)" + debug; 
+                                                progressTrace = "(5)" + progressTrace; 
                                                 String[] line = messageline.Split('|');
 
-                                                debug = "(6)" + debug;
+                                                progressTrace = "(6)" + progressTrace;
                                                 // Expects operation|analysed|add|edit|delete|errors
                                                 // with an optional freebusy field seventh. Note that
                                                 // errors is the sixth field, before freebusy. Each
@@ -882,7 +882,7 @@ namespace AlteTia
 
 
                                             }
-                                            debug = "(7)" + debug;
+                                            progressTrace = "(7)" + progressTrace;
                                             #endregion
                                             // Errors take priority over cancellation. The icon
                                             // stays empty if operation is null, because ToLower
@@ -904,31 +904,31 @@ namespace AlteTia
                                             }
 
 
-                                            debug = "(8)" + debug;
+                                            progressTrace = "(8)" + progressTrace;
 
-                                            string policyname2 = "";
-                                            string direction2 = "";
+                                            string logPolicyName = "";
+                                            string logDirection = "";
                                             try
                                             {
                                                 // The policy name and direction written in the log
                                                 // come first. Only when the name is missing is the
                                                 // policy file itself opened to fill them in.
                                                 String[] msgLine = readMessageLine(dir.FullName.ToString());
-                                                policyname2 = msgLine[0];
-                                                direction2 = msgLine[1];
-                                                if (String.IsNullOrEmpty(policyname2))
+                                                logPolicyName = msgLine[0];
+                                                logDirection = msgLine[1];
+                                                if (String.IsNullOrEmpty(logPolicyName))
                                                 {
                                                     PolicyHandler policy = new PolicyHandler(policyfile);
-                                                    policyname2 = policy.PolicyName;
-                                                    if (String.IsNullOrEmpty(direction2))
+                                                    logPolicyName = policy.PolicyName;
+                                                    if (String.IsNullOrEmpty(logDirection))
                                                     {
-                                                        direction2 = policy.Direction;
+                                                        logDirection = policy.Direction;
                                                     }
                                                     policy = null;
                                                 }
-                                                if (policyname2.StartsWith("Error"))
+                                                if (logPolicyName.StartsWith("Error"))
                                                 {
-                                                    debug = debug + "(8a)" + policyname2;
+                                                    progressTrace = progressTrace + "(8a)" + logPolicyName;
                                                 }
                                             }
                                             catch (Exception ex)
@@ -936,23 +936,23 @@ namespace AlteTia
 
                                             }
 
-                                            debug = "(9)" + debug;
+                                            progressTrace = "(9)" + progressTrace;
 
                                             #region
                                             // Only rows with a known direction are listed under
                                             // the policy's name. Otherwise the file falls through
                                             // to the "!!Policy not found!!" row below.
-                                            if (!String.IsNullOrEmpty(direction2))
+                                            if (!String.IsNullOrEmpty(logDirection))
                                             {
-                                                debug = "(10)" + debug;
+                                                progressTrace = "(10)" + progressTrace;
 
 
                                                 ReportData.Rows.Add(new object[]
                                                     {
                                                         icon,
-                                                        policyname2,
+                                                        logPolicyName,
                                                         policyfile,
-                                                        direction2,
+                                                        logDirection,
                                                         Starttime,
                                                         operation,
                                                         errors,
@@ -963,13 +963,13 @@ namespace AlteTia
                                                         freebusy,
                                                         dir.FullName.ToString()
                                                      });
-                                                    debug = "(11)" + debug;
+                                                    progressTrace = "(11)" + progressTrace;
 
                                                 try
                                                 {
-                                                    if (!listPolicy.Contains(policyname2))
+                                                    if (!listPolicy.Contains(logPolicyName))
                                                     {
-                                                        listPolicy.Add(policyname2);
+                                                        listPolicy.Add(logPolicyName);
                                                     }
                                                 }
                                                 catch (Exception ex)
@@ -980,7 +980,7 @@ namespace AlteTia
                                                 continue;
                                             }
 
-                                            debug = "(12)" + debug;
+                                            progressTrace = "(12)" + progressTrace;
 
                                             try
                                             {
@@ -989,7 +989,7 @@ namespace AlteTia
                                                         icon,
                                                         "!!Policy not found!!",
                                                         policyfile,
-                                                        direction2,
+                                                        logDirection,
                                                         Starttime,
                                                         operation,
                                                         errors,
@@ -1014,7 +1014,7 @@ namespace AlteTia
                                                 { }
 
 
-                                            debug = "(13)" + debug;
+                                            progressTrace = "(13)" + progressTrace;
                                             #endregion
                                         }
                                     }// can't load
@@ -1027,7 +1027,7 @@ namespace AlteTia
                                         ReportData.Rows.Add(new object[]
                                         {
                                             "errors",
-                                            "Log file is currently used by another instance. Error " + debug + ": " + ex.Message.ToString(),
+                                            "Log file is currently used by another instance. Error " + progressTrace + ": " + ex.Message.ToString(),
                                             dir.FullName.ToString(),
                                             "",
                                             Starttime,
