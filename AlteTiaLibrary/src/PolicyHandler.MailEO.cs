@@ -714,17 +714,17 @@ namespace AlteTiaLibrary
 
                                             string firstFileName = Path.GetFileName(MailParts[0].FileString);
                                             string firstBaseName = firstFileName.Substring(0, firstFileName.LastIndexOf('.'));
-                                            string TempPath4 = Path.GetTempPath() + "AlteTia" + firstBaseName;
-                                            string fn4 = Path.GetTempPath() + "AlteTia" + firstBaseName + "\\" + firstBaseName + ".zip";
+                                            string extractDir = Path.GetTempPath() + "AlteTia" + firstBaseName;
+                                            string zipPath = Path.GetTempPath() + "AlteTia" + firstBaseName + "\\" + firstBaseName + ".zip";
 
                                             Application.DoEvents();
 
-                                            if (!Directory.Exists(TempPath4))
+                                            if (!Directory.Exists(extractDir))
                                             {
-                                                Directory.CreateDirectory(TempPath4);
+                                                Directory.CreateDirectory(extractDir);
                                             }
 
-                                            if (Directory.Exists(TempPath4))
+                                            if (Directory.Exists(extractDir))
                                             {
                                                 List<string> EntryIds = new List<string>();
                                                 foreach (MailProperties MailPart in MailParts)
@@ -735,7 +735,7 @@ namespace AlteTiaLibrary
                                                         Logger.Log(LogEintragTyp.Warning, threadID, 15778, "PolicyHandler->loadMailAttachmentEO", "Invalid attachment file name in mail: " + MailPart.FileString);
                                                         continue;
                                                     }
-                                                    string id = this.EOHelper.saveAttachment(TempPath4 + "\\" + partFileName, MailPart.FileString, MailPart.EntryID);
+                                                    string id = this.EOHelper.saveAttachment(extractDir + "\\" + partFileName, MailPart.FileString, MailPart.EntryID);
                                                     if (!String.IsNullOrEmpty(id)) EntryIds.Add(id);
                                                     this.EOHelper.moveMailToAltetiaArchiveFolder(MailPart.EntryID);
                                                 }
@@ -744,7 +744,7 @@ namespace AlteTiaLibrary
                                             Application.DoEvents();
 
                                             // Entpacken
-                                            bret = entpacken(bret, fn4, TempPath4);
+                                            bret = entpacken(bret, zipPath, extractDir);
                                         }
                                         else //Version < 4.3
                                         {
@@ -859,29 +859,29 @@ namespace AlteTiaLibrary
                         sFiles.Add(fname);
                     }
 
-                    Boolean bex = true;
-                    int inr = 0;
+                    Boolean morePartFiles = true;
+                    int partNumber = 0;
 
-                    while (bex)
+                    while (morePartFiles)
                     {
                         Application.DoEvents();
-                        inr++;
-                        string fname2 = fname.Substring(0, fname.Length - 2);
-                        if (inr < 10)
+                        partNumber++;
+                        string splitFileName = fname.Substring(0, fname.Length - 2);
+                        if (partNumber < 10)
                         {
-                            fname2 = fname2 + "0" + inr.ToString();
+                            splitFileName = splitFileName + "0" + partNumber.ToString();
                         }
                         else
                         {
-                            fname2 += inr.ToString();
+                            splitFileName += partNumber.ToString();
                         }
-                        if (System.IO.File.Exists(fname2))
+                        if (System.IO.File.Exists(splitFileName))
                         {
-                            sFiles.Add(fname2);
+                            sFiles.Add(splitFileName);
                         }
                         else
                         {
-                            bex = false;
+                            morePartFiles = false;
                         }
 
                     }
