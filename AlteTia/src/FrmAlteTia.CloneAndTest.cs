@@ -86,14 +86,14 @@ namespace AlteTia
             {
                 if (policy != null)
                 {
-                    FrmPolicyClone fpc = new FrmPolicyClone();
+                    FrmPolicyClone cloneDialog = new FrmPolicyClone();
                     // The dialog is prefilled from the selected policy; only name, description and
                     // enabled state can be changed before cloning.
-                    fpc.txtGeneralPolicyName.Text = "Clone of " + policy.PolicyName;
-                    fpc.txtGeneralDescription.Text = policy.Description;
-                    fpc.chkGeneralEnabled.Checked = policy.Enabled;
-                    fpc.ShowDialog();
-                    if (fpc.bClone)
+                    cloneDialog.txtGeneralPolicyName.Text = "Clone of " + policy.PolicyName;
+                    cloneDialog.txtGeneralDescription.Text = policy.Description;
+                    cloneDialog.chkGeneralEnabled.Checked = policy.Enabled;
+                    cloneDialog.ShowDialog();
+                    if (cloneDialog.bClone)
                     {
                         PolicyHandler tempPolicy = new PolicyHandler();
                         // The new handler is discarded at once: tempPolicy refers to the same
@@ -102,9 +102,9 @@ namespace AlteTia
                         // Clearing the file name makes save() write a new policy file instead of
                         // overwriting the source file.
                         tempPolicy.clearPolicyFileName();
-                        tempPolicy.PolicyName = fpc.txtGeneralPolicyName.Text;
-                        tempPolicy.Description = fpc.txtGeneralDescription.Text;
-                        tempPolicy.Enabled = fpc.chkGeneralEnabled.Checked;
+                        tempPolicy.PolicyName = cloneDialog.txtGeneralPolicyName.Text;
+                        tempPolicy.Description = cloneDialog.txtGeneralDescription.Text;
+                        tempPolicy.Enabled = cloneDialog.chkGeneralEnabled.Checked;
                         tempPolicy.save();
                         // Loading from the newly saved file makes the clone the current selection.
                         loadPolicy(tempPolicy.getPolicyFileName());

@@ -85,17 +85,17 @@ namespace AlteTia
                 //
                 // Show dialog to choose user
                 //
-                FrmChooseUserItem fuci = new FrmChooseUserItem();
-                fuci.ShowDialog();
-                if ( !string.IsNullOrEmpty(fuci.pstrDistinguishedName) )
+                FrmChooseUserItem chooseUserDialog = new FrmChooseUserItem();
+                chooseUserDialog.ShowDialog();
+                if ( !string.IsNullOrEmpty(chooseUserDialog.pstrDistinguishedName) )
                 {
                     // Tag keeps the distinguished name and Text shows the alias. Both change only
                     // when the chooser returns a distinguished name, so closing the dialog without
                     // a choice leaves the previous entry as it was.
-                    txtAccountName.Tag = fuci.pstrDistinguishedName;
-                    txtAccountName.Text = fuci.pstrAlias;
+                    txtAccountName.Tag = chooseUserDialog.pstrDistinguishedName;
+                    txtAccountName.Text = chooseUserDialog.pstrAlias;
                 }
-                fuci.Dispose();
+                chooseUserDialog.Dispose();
             }
             catch ( Exception ex )
             {

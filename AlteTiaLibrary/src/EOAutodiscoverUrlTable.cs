@@ -162,7 +162,7 @@ public  class EOAutodiscoverUrlTable
                 {
                     XmlSerializer xmlSer = new XmlSerializer(typeof(EOAutodiscoverUrlTable));
                     StreamReader fs = new StreamReader(filename);
-                    EOAutodiscoverUrlTable cpt = (EOAutodiscoverUrlTable)xmlSer.Deserialize(fs);
+                    EOAutodiscoverUrlTable loadedTable = (EOAutodiscoverUrlTable)xmlSer.Deserialize(fs);
                     xmlSer = null;
 
                     fs.Close();
@@ -172,11 +172,11 @@ public  class EOAutodiscoverUrlTable
 
                     try
                     {
-                        if (cpt != null)
+                        if (loadedTable != null)
                         {
                             // Only the list is taken from the deserialized copy; this instance's
                             // folder and file name stay unchanged.
-                            liste = cpt.liste;
+                            liste = loadedTable.liste;
                         }
                     }
                     catch (Exception)

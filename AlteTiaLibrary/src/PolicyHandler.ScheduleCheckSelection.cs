@@ -1038,12 +1038,12 @@ namespace AlteTiaLibrary
                     XmlNode Node = this.getNodeProperty();
                     if (Node != null)
                     {
-                        string odlValue = string.Empty;
+                        string oldValue = string.Empty;
                         try
                         {
                             // The old value is decoded before the compare, because the incoming
                             // value is plain text.
-                            odlValue = System.Web.HttpUtility.HtmlDecode(Node.Attributes["export"].Value);
+                            oldValue = System.Web.HttpUtility.HtmlDecode(Node.Attributes["export"].Value);
                         }
                         catch (Exception e)
                         {
@@ -1053,7 +1053,7 @@ namespace AlteTiaLibrary
                         }
                         // Nothing is written when the value is unchanged, so Saved keeps its
                         // state. A null value throws here and is caught below.
-                        if (ExportProperties.Equals(odlValue) == false)
+                        if (ExportProperties.Equals(oldValue) == false)
                         {
                             System.Xml.XmlAttribute xmlAttribute = xmlDoc.CreateAttribute("export");
                             this.Saved = false;

@@ -47,8 +47,8 @@ namespace AlteTiaLibrary
 
         private static string filepath = "";
 
-        private static StreamWriter swt = null;
-        private static TextWriter twt = null;
+        private static StreamWriter logFileWriter = null;
+        private static TextWriter syncLogWriter = null;
 
 
         private static string policyname = "";
@@ -77,7 +77,7 @@ namespace AlteTiaLibrary
 
             DataFileHandler.strCountingError = string.Empty;
 
-            if (twt == null)
+            if (syncLogWriter == null)
             {
                 try
                 {
@@ -226,15 +226,15 @@ namespace AlteTiaLibrary
 
                 try
                 {
-                    swt = null;
-                    twt = null;
+                    logFileWriter = null;
+                    syncLogWriter = null;
 
                     try
                     {
                         // Appends in UTF-16, which matches the encoding named in the XML
                         // declaration written next.
-                        swt = new StreamWriter(filepath, true, Encoding.Unicode);
-                        twt = TextWriter.Synchronized(swt);
+                        logFileWriter = new StreamWriter(filepath, true, Encoding.Unicode);
+                        syncLogWriter = TextWriter.Synchronized(logFileWriter);
 
                         string strDeclaration = "";
                         try
@@ -249,9 +249,9 @@ namespace AlteTiaLibrary
 
                         // If the declaration could not be built, an empty line is written and the
                         // file opens directly with the root element.
-                        twt.WriteLine(strDeclaration);
-                        twt.WriteLine("<policylog>");
-                        twt.Flush();
+                        syncLogWriter.WriteLine(strDeclaration);
+                        syncLogWriter.WriteLine("<policylog>");
+                        syncLogWriter.Flush();
 
 
                     }
@@ -275,13 +275,13 @@ namespace AlteTiaLibrary
             string tmpPath = string.Empty;
             try
             {
-                twt.WriteLine("</policylog>");
-                twt.Flush();
+                syncLogWriter.WriteLine("</policylog>");
+                syncLogWriter.Flush();
 
-                twt.Close();
-                swt.Close();
-                twt = null;
-                swt = null;
+                syncLogWriter.Close();
+                logFileWriter.Close();
+                syncLogWriter = null;
+                logFileWriter = null;
                 // tmpPath stays empty if closing failed, and then both permission steps fail
                 // silently.
                 tmpPath = filepath;
@@ -356,12 +356,12 @@ namespace AlteTiaLibrary
 
                     try
                     {
-                        twt.WriteLine(strMessage);
+                        syncLogWriter.WriteLine(strMessage);
                     }
                     catch (Exception) { }
                     // This sits outside the try block, so a null writer (logging on but no open
                     // file) throws here and is caught by the outer handler.
-                    twt.Flush();
+                    syncLogWriter.Flush();
                 }
 
                 if (DataFileHandler.onlyCount == true)
