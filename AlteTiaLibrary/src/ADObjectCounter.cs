@@ -32,13 +32,13 @@ namespace AlteTiaLibrary
         /// True for every object reached by descending into a container or OU. Only the entry-level
         /// call through the four-argument constructor can pass false.
         /// </summary>
-        private Boolean bsubou = false;
+        private Boolean inSubOU = false;
         /// <summary>
         /// The directory entry being counted. It is null when the instance was built from an
         /// ADObject; run() then opens it from the resolved distinguished name and disposes it at
         /// the end.
         /// </summary>
-        private DirectoryEntry dew = null;
+        private DirectoryEntry directoryEntry = null;
         /// <summary>
         /// Set only in the directory-entry constructor for groups and dynamic lists. True when this
         /// object's GUID was already in DataFileHandler.listExportedGroups, so the same group
@@ -48,7 +48,7 @@ namespace AlteTiaLibrary
 
         /// <summary>
         /// Builds a counter from an already-described ADObject. The group option is taken from the
-        /// object itself, and dew stays null, so run() has to look the entry up by GUID first. Any
+        /// object itself, and directoryEntry stays null, so run() has to look the entry up by GUID first. Any
         /// failure here is swallowed, leaving the instance partly set up.
         /// </summary>
         public ADObjectCounter(ADObject adobject, Boolean startingNewThread)
@@ -89,7 +89,7 @@ namespace AlteTiaLibrary
         /// into a new ADObject. For groups and dynamic lists it also registers the GUID so later
         /// visits are marked as duplicates.
         /// </summary>
-        public ADObjectCounter(DirectoryEntry de, Boolean startingNewThread, String ouoption, Boolean bsubou)
+        public ADObjectCounter(DirectoryEntry de, Boolean startingNewThread, String ouoption, Boolean inSubOU)
         {
             try
             {
@@ -100,13 +100,13 @@ namespace AlteTiaLibrary
                     return;
                 }
                 this.ouoption = ouoption;
-                this.bsubou = bsubou;
+                this.inSubOU = inSubOU;
                 if (threadID == 0)
                 {
                     Logger.iThreadID++;
                     threadID = Logger.iThreadID;
                 }
-                this.dew = de;
+                this.directoryEntry = de;
 
                 try
                 {
@@ -344,7 +344,7 @@ namespace AlteTiaLibrary
         /// <summary>
         /// Entry point, either called directly or used as a ThreadStart. It counts this object once
         /// as analysed, then adds to iAddedRows and iAddedObjects or recurses, depending on its
-        /// class and options. On every path it releases the thread slot and disposes dew at the
+        /// class and options. On every path it releases the thread slot and disposes directoryEntry at the
         /// end, because the final steps sit outside the main try.
         /// </summary>
         public void run()
@@ -367,9 +367,9 @@ namespace AlteTiaLibrary
                 DataFileHandler.iAnalysedObjects++;
                 System.Windows.Forms.Application.DoEvents();
 
-                // Only the ADObject constructor leaves dew null. Such an object is found again by
+                // Only the ADObject constructor leaves directoryEntry null. Such an object is found again by
                 // GUID, so its distinguished name is current even if it moved or was renamed.
-                if (dew == null)
+                if (directoryEntry == null)
                 {
                     try
                     {
@@ -447,9 +447,9 @@ namespace AlteTiaLibrary
                                 {
                                     // Opened only for ADObject-based instances. The entry is
                                     // disposed at the end of run().
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
 
                                     // The object is skipped when any configured mark attribute
@@ -463,7 +463,7 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                if (directoryEntry.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                 {
                                                     bnoaltetia = true;
                                                 }
@@ -479,8 +479,8 @@ namespace AlteTiaLibrary
 
                                     // With "Only SubOU", objects lying directly at the starting
                                     // point are excluded. Anything reached by descending has
-                                    // bsubou true and is kept.
-                                    if (ouoption.StartsWith("Only SubOU") && !bsubou)
+                                    // inSubOU true and is kept.
+                                    if (ouoption.StartsWith("Only SubOU") && !inSubOU)
                                     {
                                         bnoaltetia = true;
                                     }
@@ -498,7 +498,7 @@ namespace AlteTiaLibrary
                                             // Only objects whose objectCategory starts with
                                             // "CN=Person" are counted. Other users, or users whose
                                             // category cannot be read, are silently left out.
-                                            if (this.dew.Properties["objectCategory"].Value.ToString().StartsWith("CN=Person"))
+                                            if (this.directoryEntry.Properties["objectCategory"].Value.ToString().StartsWith("CN=Person"))
                                             {
                                                 System.Windows.Forms.Application.DoEvents();
                                                 // Rows and objects are each raised by one per
@@ -531,9 +531,9 @@ namespace AlteTiaLibrary
                                 // cancel here, not the licence limit.
                                 if (!DataFileHandler.bCancel)
                                 {
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
 
                                     Boolean bnoaltetia = false;
@@ -543,7 +543,7 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                if (directoryEntry.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                 {
                                                     bnoaltetia = true;
                                                 }
@@ -557,7 +557,7 @@ namespace AlteTiaLibrary
                                     {
                                     }
 
-                                    if (ouoption.StartsWith("Only SubOU") && !bsubou)
+                                    if (ouoption.StartsWith("Only SubOU") && !inSubOU)
                                     {
                                         bnoaltetia = true;
                                     }
@@ -590,9 +590,9 @@ namespace AlteTiaLibrary
                             {
                                 if (!DataFileHandler.bCancel)
                                 {
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
 
                                     Boolean bnoaltetia = false;
@@ -602,7 +602,7 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                if (directoryEntry.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                 {
                                                     bnoaltetia = true;
                                                 }
@@ -627,7 +627,7 @@ namespace AlteTiaLibrary
                                         sinfo = " or the group has already been exported";
                                     }
 
-                                    if (ouoption.StartsWith("Only SubOU") && !bsubou)
+                                    if (ouoption.StartsWith("Only SubOU") && !inSubOU)
                                     {
                                         bnoaltetia = true;
                                         sinfo = sinfo + " or it is not in a Sub-OU";
@@ -683,7 +683,7 @@ namespace AlteTiaLibrary
                                                                 // "(objectClass=*)" returns the group entry itself.
                                                                 // It is used only to fetch one slice of its member
                                                                 // values at a time.
-                                                                DirectorySearcher ds = new DirectorySearcher(dew);
+                                                                DirectorySearcher ds = new DirectorySearcher(directoryEntry);
                                                                 ds.Filter = "(objectClass=*)";
                                                                 // Members are read in slices of r = 1000 values:
                                                                 // 0-999, then 1000-1999, and so on. The directory
@@ -869,7 +869,7 @@ namespace AlteTiaLibrary
                                                         String mailaddresses = String.Empty;
                                                         try
                                                         {
-                                                            DirectorySearcher ds = new DirectorySearcher(dew);
+                                                            DirectorySearcher ds = new DirectorySearcher(directoryEntry);
                                                             ds.Filter = "(objectClass=*)";
                                                             uint r = 1000, rs = 0, re = (rs + (r - 1));
                                                             bool finished = false, bflag = false;
@@ -930,10 +930,10 @@ namespace AlteTiaLibrary
                                                                                                         }
                                                                                                     }
                                                                                                 }
-                                                                                                // The second test is on dew, the group itself, not
+                                                                                                // The second test is on directoryEntry, the group itself, not
                                                                                                 // on the member. Inside this case it is always true,
                                                                                                 // so proxyAddresses is read for every member.
-                                                                                                if (memberDE.SchemaClassName.Equals("user") || dew.SchemaClassName.Equals("group"))
+                                                                                                if (memberDE.SchemaClassName.Equals("user") || directoryEntry.SchemaClassName.Equals("group"))
                                                                                                 {
                                                                                                     foreach (Object proxies in memberDE.Properties["proxyAddresses"])
                                                                                                     {
@@ -1108,9 +1108,9 @@ namespace AlteTiaLibrary
                             {
                                 if (!DataFileHandler.bCancel)
                                 {
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
 
                                     Boolean bnoaltetia = false;
@@ -1120,7 +1120,7 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                if (directoryEntry.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                 {
                                                     bnoaltetia = true;
                                                 }
@@ -1140,7 +1140,7 @@ namespace AlteTiaLibrary
                                         bnoaltetia = true;
                                         sinfo = " or the group has already been exported";
                                     }
-                                    if (ouoption.StartsWith("Only SubOU") && !bsubou)
+                                    if (ouoption.StartsWith("Only SubOU") && !inSubOU)
                                     {
                                         bnoaltetia = true;
                                         sinfo = sinfo + " or it is not in a Sub-OU";
@@ -1187,7 +1187,7 @@ namespace AlteTiaLibrary
                                             // msExchDynamicDLFilter is read as a collection. Each
                                             // value is run as a separate search, and matches of
                                             // more than one filter are counted each time.
-                                            foreach (Object member in dew.Properties["msExchDynamicDLFilter"])
+                                            foreach (Object member in directoryEntry.Properties["msExchDynamicDLFilter"])
                                             {
                                                 if (DataFileHandler.bCancel)
                                                 {
@@ -1199,18 +1199,18 @@ namespace AlteTiaLibrary
                                                 try
                                                 {
                                                     Logger.Log(LogEintragTyp.ProcessData, threadID, 28013, "ADObjectCounter->run->case ADObjectClass.MsExchDynamicDistributionList", "DirectorySearcher Filter: " + member.ToString());
-                                                    DirectoryEntry mde = null;
+                                                    DirectoryEntry domainRoot = null;
                                                     // With no base DN set, the search starts at the root
                                                     // of the current user's domain.
-                                                    if (dew.Properties["msExchDynamicDLBaseDN"].Value == null)
+                                                    if (directoryEntry.Properties["msExchDynamicDLBaseDN"].Value == null)
                                                     {
-                                                        mde = System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain().GetDirectoryEntry();
+                                                        domainRoot = System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain().GetDirectoryEntry();
                                                     }
                                                     else
                                                     {
-                                                        mde = new DirectoryEntry(PolicyHandler.getLDAPconnection(dew.Properties["msExchDynamicDLBaseDN"].Value.ToString().Trim()));
+                                                        domainRoot = new DirectoryEntry(PolicyHandler.getLDAPconnection(directoryEntry.Properties["msExchDynamicDLBaseDN"].Value.ToString().Trim()));
                                                     }
-                                                    DirectorySearcher ds = new DirectorySearcher(mde, member.ToString());
+                                                    DirectorySearcher ds = new DirectorySearcher(domainRoot, member.ToString());
                                                     // With a limited licence, the page size is twice the
                                                     // limit. For example, a limit of 500 gives pages of
                                                     // 1000. Otherwise a very large page size is
@@ -1317,9 +1317,9 @@ namespace AlteTiaLibrary
                             {
                                 if (!DataFileHandler.bCancel)
                                 {
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
 
                                     Boolean bnoaltetia = false;
@@ -1329,7 +1329,7 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                if (directoryEntry.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                 {
                                                     bnoaltetia = true;
                                                 }
@@ -1343,10 +1343,10 @@ namespace AlteTiaLibrary
                                     {
                                     }
 
-                                    // With "Only OU", any container reached by descending (bsubou
+                                    // With "Only OU", any container reached by descending (inSubOU
                                     // true) is skipped with its whole subtree, so only the
                                     // starting level is walked.
-                                    if (ouoption.StartsWith("Only OU") && bsubou)
+                                    if (ouoption.StartsWith("Only OU") && inSubOU)
                                     {
                                         bnoaltetia = true;
                                     }
@@ -1358,10 +1358,10 @@ namespace AlteTiaLibrary
                                     else
                                     {
 
-                                        // Every child gets bsubou = true and the same OU option.
+                                        // Every child gets inSubOU = true and the same OU option.
                                         // This is what lets "Only SubOU" keep deeper objects and
                                         // "Only OU" stop at nested containers.
-                                        foreach (DirectoryEntry de in dew.Children)
+                                        foreach (DirectoryEntry de in directoryEntry.Children)
                                         {
                                             if (DataFileHandler.bCancel)
                                             {
@@ -1410,16 +1410,16 @@ namespace AlteTiaLibrary
                             break;
                         }
                     // Same rules as for containers: the "Only OU" option stops the descent, and
-                    // children inherit the option with bsubou true.
+                    // children inherit the option with inSubOU true.
                     case "organizationalUnit":
                         {
                             try
                             {
                                 if (!DataFileHandler.bCancel)
                                 {
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
 
                                     Boolean bnoaltetia = false;
@@ -1429,7 +1429,7 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                if (directoryEntry.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                 {
                                                     bnoaltetia = true;
                                                 }
@@ -1443,7 +1443,7 @@ namespace AlteTiaLibrary
                                     {
                                     }
 
-                                    if (ouoption.StartsWith("Only OU") && bsubou)
+                                    if (ouoption.StartsWith("Only OU") && inSubOU)
                                     {
                                         bnoaltetia = true;
                                     }
@@ -1455,7 +1455,7 @@ namespace AlteTiaLibrary
                                     else
                                     {
 
-                                        foreach (DirectoryEntry de in dew.Children)
+                                        foreach (DirectoryEntry de in directoryEntry.Children)
                                         {
                                             if (DataFileHandler.bCancel)
                                             {
@@ -1511,9 +1511,9 @@ namespace AlteTiaLibrary
                             {
                                 if (!DataFileHandler.bCancel)
                                 {
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
 
                                     Boolean bnoaltetia = false;
@@ -1523,7 +1523,7 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                if (directoryEntry.Properties[sMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                 {
                                                     bnoaltetia = true;
                                                 }
@@ -1537,7 +1537,7 @@ namespace AlteTiaLibrary
                                     {
                                     }
 
-                                    if (ouoption.StartsWith("Only SubOU") && !bsubou)
+                                    if (ouoption.StartsWith("Only SubOU") && !inSubOU)
                                     {
                                         bnoaltetia = true;
                                     }
@@ -1596,9 +1596,9 @@ namespace AlteTiaLibrary
             {
                 // Disposes the entry whether it was passed in by the parent or opened here. The
                 // same entry must not be used again after run().
-                if (dew != null)
+                if (directoryEntry != null)
                 {
-                    dew.Dispose();
+                    directoryEntry.Dispose();
                 }
             }
             catch (Exception ex)

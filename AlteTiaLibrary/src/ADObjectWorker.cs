@@ -33,12 +33,12 @@ namespace AlteTiaLibrary
         /// Tells whether this object lies below a sub-OU. It drives the "Only SubOU" and "Only OU"
         /// filters in run().
         /// </summary>
-        bool bsubou;
+        bool inSubOU;
         /// <summary>
         /// The bound entry. run() disposes it when finished, so one worker must not share it with
         /// another worker that outlives it.
         /// </summary>
-        DirectoryEntry dew;
+        DirectoryEntry directoryEntry;
         /// <summary>
         /// Set for groups and dynamic lists whose objectGUID was already in
         /// DataFileHandler.listExportedGroups when this worker was built. run() then skips them.
@@ -53,9 +53,9 @@ namespace AlteTiaLibrary
         {
             try
             {
-                dew = null;
+                directoryEntry = null;
                 ouoption = string.Empty;
-                bsubou = false;
+                inSubOU = false;
                 // threadID is always 0 on a new instance, so every worker takes the next value of
                 // the shared counter as its log id.
                 if (threadID == 0)
@@ -99,7 +99,7 @@ namespace AlteTiaLibrary
         /// Binds to an existing entry and turns its schema class into an ADObject. Groups and
         /// dynamic lists also get their export option here.
         /// </summary>
-        public ADObjectWorker(DirectoryEntry de, bool startingNewThread, string ouoption, bool bsubou)
+        public ADObjectWorker(DirectoryEntry de, bool startingNewThread, string ouoption, bool inSubOU)
         {
             try
             {
@@ -132,7 +132,7 @@ namespace AlteTiaLibrary
                 // Stored before the class switch because the group cases read ouoption to pick the
                 // group option.
                 this.ouoption = ouoption;
-                this.bsubou = bsubou;
+                this.inSubOU = inSubOU;
                 if (threadID == 0)
                 {
                     Logger.iThreadID++;
@@ -140,7 +140,7 @@ namespace AlteTiaLibrary
                 }
                 // Keeping the entry means run() skips the objectGUID rebind that the ADObject
                 // constructor needs.
-                dew = de;
+                directoryEntry = de;
                 
                 try
                 {
@@ -401,7 +401,7 @@ namespace AlteTiaLibrary
                     // Only workers built from an ADObject arrive here unbound. The entry is found
                     // again by objectGUID under the domain part of the DN, which gives the current
                     // DN even if the object has moved.
-                    if (dew == null)
+                    if (directoryEntry == null)
                     {
                         try
                         {
@@ -426,10 +426,10 @@ namespace AlteTiaLibrary
                             // into the empty catch, and the original DN is kept.
                             SearchResult sr = ds.FindOne();
                             string strDistinguishedName = sr.Properties["distinguishedName"][0].ToString();
-                            DirectoryEntry ode = sr.GetDirectoryEntry();
+                            DirectoryEntry objectEntry = sr.GetDirectoryEntry();
                             try
                             {
-                                string pathDistinguishedName = ode.Path;
+                                string pathDistinguishedName = objectEntry.Path;
                                 if (!string.IsNullOrEmpty(pathDistinguishedName))
                                 {
                                     if (pathDistinguishedName.StartsWith(PolicyHandler.getLDAPconnection()))
@@ -463,9 +463,9 @@ namespace AlteTiaLibrary
                             case ("user"):
                                 try
                                 {
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
                                     // abarbeiten
                                     bool noImport = false;
@@ -479,9 +479,9 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[strImportMark].Value != null)
+                                                if (directoryEntry.Properties[strImportMark].Value != null)
                                                 {
-                                                    if (dew.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                    if (directoryEntry.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                     {
                                                         noImport = true;
                                                     }
@@ -493,8 +493,8 @@ namespace AlteTiaLibrary
                                     catch (Exception) { }
                                     // With an "Only SubOU" scope, leaf objects directly in the top
                                     // OU are skipped. Only objects reached through a child OU,
-                                    // where bsubou is true, are exported.
-                                    if (ouoption.StartsWith("Only SubOU") && !bsubou) noImport = true;
+                                    // where inSubOU is true, are exported.
+                                    if (ouoption.StartsWith("Only SubOU") && !inSubOU) noImport = true;
                                     if (noImport)
                                     {
                                         Logger.Log(LogEintragTyp.Information, threadID, 22021, "ADObjectWorker->run", "This object " + adobject.name + " will not exported, because noaltetia found.", null);
@@ -509,7 +509,7 @@ namespace AlteTiaLibrary
                                                 // "CN=Person" are counted and saved. Other
                                                 // user-class objects are dropped without a log
                                                 // entry.
-                                                if (dew.Properties["objectCategory"].Value.ToString().StartsWith("CN=Person"))
+                                                if (directoryEntry.Properties["objectCategory"].Value.ToString().StartsWith("CN=Person"))
                                                 {
                                                     // Users are counted only after every filter has
                                                     // passed, unlike contacts and groups, which are
@@ -525,13 +525,13 @@ namespace AlteTiaLibrary
                                                         if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                         {
                                                             // in dem gleichen Thread durchlaufen
-                                                            ObjectSaveWorker osw = new ObjectSaveWorker(dew, false);
+                                                            ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false);
                                                             osw.save();
                                                         }
                                                         else
                                                         {
                                                             // neuer Thread
-                                                            ObjectSaveWorker osw = new ObjectSaveWorker(dew, true);
+                                                            ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, true);
                                                             // Every started thread is added to listThread so the
                                                             // caller can wait for all of them.
                                                             Thread td = new Thread(new ThreadStart(osw.save));
@@ -545,7 +545,7 @@ namespace AlteTiaLibrary
                                                         // calling thread. DoEvents keeps the window
                                                         // responsive between the long directory calls.
                                                         Application.DoEvents();
-                                                        ObjectSaveWorker osw = new ObjectSaveWorker(dew, false);
+                                                        ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false);
                                                         Application.DoEvents();
                                                         osw.save();
                                                         Application.DoEvents();
@@ -570,9 +570,9 @@ namespace AlteTiaLibrary
                                     // Contacts are counted before the opt-out and scope checks, so
                                     // skipped contacts are included in the count.
                                     DataFileHandler.iAnalysedObjects++;
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
                                     // abarbeiten;
                                     bool noImport = false;
@@ -582,9 +582,9 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[strImportMark].Value != null)
+                                                if (directoryEntry.Properties[strImportMark].Value != null)
                                                 {
-                                                    if (dew.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                    if (directoryEntry.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                     {
                                                         noImport = true;
                                                     }
@@ -594,7 +594,7 @@ namespace AlteTiaLibrary
                                         }
                                     }
                                     catch (Exception) { }
-                                    if (ouoption.StartsWith("Only SubOU") && !bsubou) noImport = true;
+                                    if (ouoption.StartsWith("Only SubOU") && !inSubOU) noImport = true;
                                     if (noImport)
                                     {
                                         Logger.Log(LogEintragTyp.Information, threadID, 22022, "ADObjectWorker->run", "This object " + adobject.name + " will not exported, because noaltetia found.", null);
@@ -608,13 +608,13 @@ namespace AlteTiaLibrary
                                                 if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                 {
                                                     // in dem gleichen Thread durchlaufen
-                                                    ObjectSaveWorker osw = new ObjectSaveWorker(dew, false);
+                                                    ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false);
                                                     osw.save();
                                                 }
                                                 else
                                                 {
                                                     // neuer Thread
-                                                    ObjectSaveWorker osw = new ObjectSaveWorker(dew, true);
+                                                    ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, true);
                                                     Thread td = new Thread(new ThreadStart(osw.save));
                                                     DataFileHandler.listThread.Add(td);
                                                     td.Start();
@@ -623,7 +623,7 @@ namespace AlteTiaLibrary
                                             else
                                             {
                                                 Application.DoEvents();
-                                                ObjectSaveWorker osw = new ObjectSaveWorker(dew, false);
+                                                ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false);
                                                 Application.DoEvents();
                                                 osw.save();
                                                 Application.DoEvents();
@@ -646,9 +646,9 @@ namespace AlteTiaLibrary
                                     // scope checks.
                                     DataFileHandler.iAnalysedObjects++;
 
-                                    if (dew == null)
+                                    if (directoryEntry == null)
                                     {
-                                        dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                        directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                     }
                                     // abarbeiten;
                                     bool noImport = false;
@@ -658,9 +658,9 @@ namespace AlteTiaLibrary
                                         {
                                             try
                                             {
-                                                if (dew.Properties[strImportMark].Value != null)
+                                                if (directoryEntry.Properties[strImportMark].Value != null)
                                                 {
-                                                    if (dew.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                    if (directoryEntry.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                     {
                                                         noImport = true;
                                                     }
@@ -679,7 +679,7 @@ namespace AlteTiaLibrary
                                         noImport = true;
                                         ngsExportedText = " or the group has already been exported";
                                     }
-                                    if (ouoption.StartsWith("Only SubOU") && !bsubou)
+                                    if (ouoption.StartsWith("Only SubOU") && !inSubOU)
                                     {
                                         noImport = true;
                                         ngsExportedText += " or it is not in a Sub-OU";
@@ -700,9 +700,9 @@ namespace AlteTiaLibrary
                                         {
                                             string GalLookupString = string.Empty;
 
-                                            if (dew.SchemaClassName.Equals("contact"))
+                                            if (directoryEntry.SchemaClassName.Equals("contact"))
                                             {
-                                                foreach (object oProxyAddress in dew.Properties["targetAddress"])
+                                                foreach (object oProxyAddress in directoryEntry.Properties["targetAddress"])
                                                 {
                                                     string proxyAddress = oProxyAddress.ToString();
                                                     // Requires more than the five characters of the
@@ -716,9 +716,9 @@ namespace AlteTiaLibrary
                                                     }
                                                 }
                                             }
-                                            if (dew.SchemaClassName.Equals("user") || dew.SchemaClassName.Equals("group") || dew.SchemaClassName.Equals("publicFolder") || dew.SchemaClassName.Equals("msExchDynamicDistributionList"))
+                                            if (directoryEntry.SchemaClassName.Equals("user") || directoryEntry.SchemaClassName.Equals("group") || directoryEntry.SchemaClassName.Equals("publicFolder") || directoryEntry.SchemaClassName.Equals("msExchDynamicDistributionList"))
                                             {
-                                                foreach (object oProxyAddress in dew.Properties["proxyAddresses"])
+                                                foreach (object oProxyAddress in directoryEntry.Properties["proxyAddresses"])
                                                 {
                                                     string proxyAddress = oProxyAddress.ToString();
                                                     if (proxyAddress.StartsWith("SMTP") && proxyAddress.Length > 5)
@@ -769,13 +769,13 @@ namespace AlteTiaLibrary
                                                                 if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                                 {
                                                                     // in dem gleichen Thread durchlaufen
-                                                                    ObjectSaveWorker osw = new ObjectSaveWorker(dew, false);
+                                                                    ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false);
                                                                     osw.save();
                                                                 }
                                                                 else
                                                                 {
                                                                     // neuer Thread
-                                                                    ObjectSaveWorker osw = new ObjectSaveWorker(dew, true);
+                                                                    ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, true);
                                                                     Thread td = new Thread(new ThreadStart(osw.save));
                                                                     DataFileHandler.listThread.Add(td);
                                                                     td.Start();
@@ -784,7 +784,7 @@ namespace AlteTiaLibrary
                                                             else
                                                             {
                                                                 Application.DoEvents();
-                                                                ObjectSaveWorker osw = new ObjectSaveWorker(dew, false);
+                                                                ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false);
                                                                 Application.DoEvents();
                                                                 osw.save();
                                                                 Application.DoEvents();
@@ -812,7 +812,7 @@ namespace AlteTiaLibrary
                                                                 // Members are read in slices because the directory
                                                                 // returns large multi-valued attributes only in
                                                                 // ranges.
-                                                                DirectorySearcher dsearcher = new DirectorySearcher(dew);
+                                                                DirectorySearcher dsearcher = new DirectorySearcher(directoryEntry);
                                                                 dsearcher.Filter = "(objectClass=*)";
                                                                 // The first request is "member;range=0-999", the
                                                                 // next is "member;range=1000-1999", and so on.
@@ -873,20 +873,20 @@ namespace AlteTiaLibrary
                                                                                                     // Each member DN gets its own entry. The member
                                                                                                     // worker owns it and disposes it at the end of its
                                                                                                     // run().
-                                                                                                    DirectoryEntry ode = new DirectoryEntry((PolicyHandler.getLDAPconnection(objLdapItem.ToString())));
+                                                                                                    DirectoryEntry objectEntry = new DirectoryEntry((PolicyHandler.getLDAPconnection(objLdapItem.ToString())));
                                                                                                     if (DataFileHandler.AlteTiaThreading)
                                                                                                     {
                                                                                                         if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                                                                         {
                                                                                                             // in dem gleichen Thread durchlaufen
-                                                                                                            ADObjectWorker adow = new ADObjectWorker(ode, false, adobject.groupOption);
-                                                                                                            adow.run();
+                                                                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, adobject.groupOption);
+                                                                                                            objectWorker.run();
                                                                                                         }
                                                                                                         else
                                                                                                         {
                                                                                                             // neuer Thread
-                                                                                                            ADObjectWorker adow = new ADObjectWorker(ode, true, adobject.groupOption);
-                                                                                                            Thread td = new Thread(new ThreadStart(adow.run));
+                                                                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, true, adobject.groupOption);
+                                                                                                            Thread td = new Thread(new ThreadStart(objectWorker.run));
                                                                                                             DataFileHandler.listThread.Add(td);
                                                                                                             td.Start();
                                                                                                         }
@@ -894,29 +894,29 @@ namespace AlteTiaLibrary
                                                                                                     else
                                                                                                     {
                                                                                                         Application.DoEvents();
-                                                                                                        ADObjectWorker adow = new ADObjectWorker(ode, false, adobject.groupOption);
+                                                                                                        ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, adobject.groupOption);
                                                                                                         Application.DoEvents();
-                                                                                                        adow.run();
+                                                                                                        objectWorker.run();
                                                                                                         Application.DoEvents();
-                                                                                                        adow = null;
+                                                                                                        objectWorker = null;
                                                                                                     }
                                                                                                 }
                                                                                                 else
                                                                                                 {
-                                                                                                    DirectoryEntry ode = new DirectoryEntry((PolicyHandler.getLDAPconnection(objLdapItem.ToString())));
+                                                                                                    DirectoryEntry objectEntry = new DirectoryEntry((PolicyHandler.getLDAPconnection(objLdapItem.ToString())));
                                                                                                     if (DataFileHandler.AlteTiaThreading)
                                                                                                     {
                                                                                                         if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                                                                         {
                                                                                                             // in dem gleichen Thread durchlaufen
-                                                                                                            ADObjectWorker adow = new ADObjectWorker(ode, false, "Only Group");
-                                                                                                            adow.run();
+                                                                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, "Only Group");
+                                                                                                            objectWorker.run();
                                                                                                         }
                                                                                                         else
                                                                                                         {
                                                                                                             // neuer Thread
-                                                                                                            ADObjectWorker adow = new ADObjectWorker(ode, true, "Only Group");
-                                                                                                            Thread td = new Thread(new ThreadStart(adow.run));
+                                                                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, true, "Only Group");
+                                                                                                            Thread td = new Thread(new ThreadStart(objectWorker.run));
                                                                                                             DataFileHandler.listThread.Add(td);
                                                                                                             td.Start();
                                                                                                         }
@@ -924,11 +924,11 @@ namespace AlteTiaLibrary
                                                                                                     else
                                                                                                     {
                                                                                                         Application.DoEvents();
-                                                                                                        ADObjectWorker adow = new ADObjectWorker(ode, false, "Only Group");
+                                                                                                        ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, "Only Group");
                                                                                                         Application.DoEvents();
-                                                                                                        adow.run();
+                                                                                                        objectWorker.run();
                                                                                                         Application.DoEvents();
-                                                                                                        adow = null;
+                                                                                                        objectWorker = null;
                                                                                                     }
                                                                                                 }
                                                                                             }
@@ -1027,7 +1027,7 @@ namespace AlteTiaLibrary
                                                         {
                                                             try
                                                             {
-                                                                DirectorySearcher dsearcher = new DirectorySearcher(dew);
+                                                                DirectorySearcher dsearcher = new DirectorySearcher(directoryEntry);
                                                                 dsearcher.Filter = "(objectClass=*)";
                                                                 UInt32 rangeStep = 1000;
                                                                 UInt32 rangeLow = 0;
@@ -1069,7 +1069,7 @@ namespace AlteTiaLibrary
                                                                                     {
                                                                                         if (!DataFileHandler.bCancel && !DataFileHandler.bLimitReached)
                                                                                         {
-                                                                                            DirectoryEntry ode = new DirectoryEntry((PolicyHandler.getLDAPconnection(objLdapItem.ToString())));
+                                                                                            DirectoryEntry objectEntry = new DirectoryEntry((PolicyHandler.getLDAPconnection(objLdapItem.ToString())));
                                                                                             // store Proxyadresses
                                                                                             try
                                                                                             {
@@ -1077,9 +1077,9 @@ namespace AlteTiaLibrary
                                                                                                 // The loop has no break, so when a member has
                                                                                                 // several matching addresses the last one is kept.
                                                                                                 // The group's own lookup above keeps the first.
-                                                                                                if (ode.SchemaClassName.Equals("contact"))
+                                                                                                if (objectEntry.SchemaClassName.Equals("contact"))
                                                                                                 {
-                                                                                                    foreach (object oProxyAddress in ode.Properties["targetAddress"])
+                                                                                                    foreach (object oProxyAddress in objectEntry.Properties["targetAddress"])
                                                                                                     {
                                                                                                         if (oProxyAddress != null && oProxyAddress.ToString().StartsWith("SMTP") && oProxyAddress.ToString().Length > 5)
                                                                                                         {
@@ -1090,9 +1090,9 @@ namespace AlteTiaLibrary
                                                                                                 // This test reads the group entry, not the member
                                                                                                 // entry. Any member of a group, whatever its class,
                                                                                                 // is therefore checked for proxyAddresses.
-                                                                                                if (ode.SchemaClassName.Equals("user") || dew.SchemaClassName.Equals("group"))
+                                                                                                if (objectEntry.SchemaClassName.Equals("user") || directoryEntry.SchemaClassName.Equals("group"))
                                                                                                 {
-                                                                                                    foreach (object oProxyAddress in ode.Properties["proxyAddresses"])
+                                                                                                    foreach (object oProxyAddress in objectEntry.Properties["proxyAddresses"])
                                                                                                     {
                                                                                                         if (oProxyAddress != null && oProxyAddress.ToString().StartsWith("SMTP") && oProxyAddress.ToString().Length > 5)
                                                                                                         {
@@ -1126,14 +1126,14 @@ namespace AlteTiaLibrary
                                                                                                         if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                                                                         {
                                                                                                             // in dem gleichen Thread durchlaufen
-                                                                                                            ADObjectWorker adow = new ADObjectWorker(ode, false, adobject.groupOption);
-                                                                                                            adow.run();
+                                                                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, adobject.groupOption);
+                                                                                                            objectWorker.run();
                                                                                                         }
                                                                                                         else
                                                                                                         {
                                                                                                             // neuer Thread
-                                                                                                            ADObjectWorker adow = new ADObjectWorker(ode, true, adobject.groupOption);
-                                                                                                            Thread td = new Thread(new ThreadStart(adow.run));
+                                                                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, true, adobject.groupOption);
+                                                                                                            Thread td = new Thread(new ThreadStart(objectWorker.run));
                                                                                                             DataFileHandler.listThread.Add(td);
                                                                                                             td.Start();
                                                                                                         }
@@ -1141,9 +1141,9 @@ namespace AlteTiaLibrary
                                                                                                     else
                                                                                                     {
                                                                                                         Application.DoEvents();
-                                                                                                        ADObjectWorker adow = new ADObjectWorker(ode, false, adobject.groupOption);
+                                                                                                        ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, adobject.groupOption);
                                                                                                         Application.DoEvents();
-                                                                                                        adow.run();
+                                                                                                        objectWorker.run();
                                                                                                         Application.DoEvents();
                                                                                                     }
                                                                                                 }
@@ -1154,14 +1154,14 @@ namespace AlteTiaLibrary
                                                                                                         if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                                                                         {
                                                                                                             // in dem gleichen Thread durchlaufen
-                                                                                                            ADObjectWorker adow = new ADObjectWorker(ode, false, "Only Group");
-                                                                                                            adow.run();
+                                                                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, "Only Group");
+                                                                                                            objectWorker.run();
                                                                                                         }
                                                                                                         else
                                                                                                         {
                                                                                                             // neuer Thread
-                                                                                                            ADObjectWorker adow = new ADObjectWorker(ode, true, "Only Group");
-                                                                                                            Thread td = new Thread(new ThreadStart(adow.run));
+                                                                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, true, "Only Group");
+                                                                                                            Thread td = new Thread(new ThreadStart(objectWorker.run));
                                                                                                             DataFileHandler.listThread.Add(td);
                                                                                                             td.Start();
                                                                                                         }
@@ -1169,9 +1169,9 @@ namespace AlteTiaLibrary
                                                                                                     else
                                                                                                     {
                                                                                                         Application.DoEvents();
-                                                                                                        ADObjectWorker adow = new ADObjectWorker(ode, false, "Only Group");
+                                                                                                        ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, "Only Group");
                                                                                                         Application.DoEvents();
-                                                                                                        adow.run();
+                                                                                                        objectWorker.run();
                                                                                                         Application.DoEvents();
                                                                                                     }
                                                                                                 }
@@ -1243,13 +1243,13 @@ namespace AlteTiaLibrary
                                                                 if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                                 {
                                                                     // in dem gleichen Thread durchlaufen
-                                                                    ObjectSaveWorker osw = new ObjectSaveWorker(dew, false, strProxyAddressCache);
+                                                                    ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false, strProxyAddressCache);
                                                                     osw.save();
                                                                 }
                                                                 else
                                                                 {
                                                                     // neuer Thread
-                                                                    ObjectSaveWorker osw = new ObjectSaveWorker(dew, true, strProxyAddressCache);
+                                                                    ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, true, strProxyAddressCache);
                                                                     Thread td = new Thread(new ThreadStart(osw.save));
                                                                     DataFileHandler.listThread.Add(td);
                                                                     td.Start();
@@ -1258,7 +1258,7 @@ namespace AlteTiaLibrary
                                                             else
                                                             {
                                                                 Application.DoEvents();
-                                                                ObjectSaveWorker osw = new ObjectSaveWorker(dew, false, strProxyAddressCache);
+                                                                ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false, strProxyAddressCache);
                                                                 Application.DoEvents();
                                                                 osw.save();
                                                                 Application.DoEvents();
@@ -1292,9 +1292,9 @@ namespace AlteTiaLibrary
                                 {
                                     if (!DataFileHandler.bCancel && !DataFileHandler.bLimitReached)
                                     {
-                                        if (dew == null)
+                                        if (directoryEntry == null)
                                         {
-                                            dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                            directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                         }
                                         // abarbeiten;
                                         bool noImport = false;
@@ -1304,9 +1304,9 @@ namespace AlteTiaLibrary
                                             {
                                                 try
                                                 {
-                                                    if (dew.Properties[strImportMark].Value != null)
+                                                    if (directoryEntry.Properties[strImportMark].Value != null)
                                                     {
-                                                        if (dew.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                        if (directoryEntry.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                         {
                                                             noImport = true;
                                                         }
@@ -1322,7 +1322,7 @@ namespace AlteTiaLibrary
                                             noImport = true;
                                             ngsExportedText = " or the group has already been exported";
                                         }
-                                        if (ouoption.StartsWith("Only SubOU") && !bsubou)
+                                        if (ouoption.StartsWith("Only SubOU") && !inSubOU)
                                         {
                                             noImport = true;
                                             ngsExportedText += " or it is not in a Sub-OU";
@@ -1372,7 +1372,7 @@ namespace AlteTiaLibrary
                                                 // Dynamic lists have no member attribute. Each
                                                 // stored filter is run as a search, and each hit is
                                                 // handled like a group member.
-                                                foreach (object oQuery in dew.Properties["msExchDynamicDLFilter"])
+                                                foreach (object oQuery in directoryEntry.Properties["msExchDynamicDLFilter"])
                                                 {
                                                     try
                                                     {
@@ -1381,18 +1381,18 @@ namespace AlteTiaLibrary
                                                             Logger.Log(LogEintragTyp.ProcessData, threadID, 22013, "ADObjectWorker->run->case ADObjectClass.MsExchDynamicDistributionList",
                                                                 "DirectorySearcher Filter: " + oQuery.ToString(),
                                                                 null);
-                                                            DirectoryEntry basisde;
+                                                            DirectoryEntry searchRoot;
                                                             // Without a base DN, the search starts at the domain
                                                             // of the running account.
-                                                            if (dew.Properties["msExchDynamicDLBaseDN"].Value == null)
+                                                            if (directoryEntry.Properties["msExchDynamicDLBaseDN"].Value == null)
                                                             {
-                                                                basisde = System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain().GetDirectoryEntry();
+                                                                searchRoot = System.DirectoryServices.ActiveDirectory.Domain.GetCurrentDomain().GetDirectoryEntry();
                                                             }
                                                             else
                                                             {
-                                                                basisde = new DirectoryEntry(PolicyHandler.getLDAPconnection(dew.Properties["msExchDynamicDLBaseDN"].Value.ToString().Trim()));
+                                                                searchRoot = new DirectoryEntry(PolicyHandler.getLDAPconnection(directoryEntry.Properties["msExchDynamicDLBaseDN"].Value.ToString().Trim()));
                                                             }
-                                                            DirectorySearcher ds = new DirectorySearcher(basisde, oQuery.ToString());
+                                                            DirectorySearcher ds = new DirectorySearcher(searchRoot, oQuery.ToString());
                                                             if (DataFileHandler.licIsLimitedNumber)
                                                             {
                                                                 // With a limited licence, the page size is twice the
@@ -1416,7 +1416,7 @@ namespace AlteTiaLibrary
                                                                 {
                                                                     if (!DataFileHandler.bCancel && !DataFileHandler.bLimitReached)
                                                                     {
-                                                                        DirectoryEntry ode = sr.GetDirectoryEntry();
+                                                                        DirectoryEntry objectEntry = sr.GetDirectoryEntry();
                                                                         if (bForceGroupOnly)
                                                                         {
                                                                             if (DataFileHandler.AlteTiaThreading)
@@ -1424,14 +1424,14 @@ namespace AlteTiaLibrary
                                                                                 if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                                                 {
                                                                                     // in dem gleichen Thread durchlaufen
-                                                                                    ADObjectWorker adow = new ADObjectWorker(ode, false, adobject.groupOption);
-                                                                                    adow.run();
+                                                                                    ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, adobject.groupOption);
+                                                                                    objectWorker.run();
                                                                                 }
                                                                                 else
                                                                                 {
                                                                                     // neuer Thread
-                                                                                    ADObjectWorker adow = new ADObjectWorker(ode, true, adobject.groupOption);
-                                                                                    Thread td = new Thread(new ThreadStart(adow.run));
+                                                                                    ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, true, adobject.groupOption);
+                                                                                    Thread td = new Thread(new ThreadStart(objectWorker.run));
                                                                                     DataFileHandler.listThread.Add(td);
                                                                                     td.Start();
                                                                                 }
@@ -1439,9 +1439,9 @@ namespace AlteTiaLibrary
                                                                             else
                                                                             {
                                                                                 Application.DoEvents();
-                                                                                ADObjectWorker adow = new ADObjectWorker(ode, false, adobject.groupOption);
+                                                                                ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, adobject.groupOption);
                                                                                 Application.DoEvents();
-                                                                                adow.run();
+                                                                                objectWorker.run();
                                                                                 Application.DoEvents();
                                                                             }
                                                                         }
@@ -1452,14 +1452,14 @@ namespace AlteTiaLibrary
                                                                                 if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                                                 {
                                                                                     // in dem gleichen Thread durchlaufen
-                                                                                    ADObjectWorker adow = new ADObjectWorker(ode, false, "Only Group");
-                                                                                    adow.run();
+                                                                                    ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, "Only Group");
+                                                                                    objectWorker.run();
                                                                                 }
                                                                                 else
                                                                                 {
                                                                                     // neuer Thread
-                                                                                    ADObjectWorker adow = new ADObjectWorker(ode, true, "Only Group");
-                                                                                    Thread td = new Thread(new ThreadStart(adow.run));
+                                                                                    ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, true, "Only Group");
+                                                                                    Thread td = new Thread(new ThreadStart(objectWorker.run));
                                                                                     DataFileHandler.listThread.Add(td);
                                                                                     td.Start();
                                                                                 }
@@ -1467,9 +1467,9 @@ namespace AlteTiaLibrary
                                                                             else
                                                                             {
                                                                                 Application.DoEvents();
-                                                                                ADObjectWorker adow = new ADObjectWorker(ode, false, "Only Group");
+                                                                                ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, "Only Group");
                                                                                 Application.DoEvents();
-                                                                                adow.run();
+                                                                                objectWorker.run();
                                                                                 Application.DoEvents();
                                                                             }
                                                                         }
@@ -1507,13 +1507,13 @@ namespace AlteTiaLibrary
                                                             if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                             {
                                                                 // in dem gleichen Thread durchlaufen
-                                                                ObjectSaveWorker osw = new ObjectSaveWorker(dew, false, "Only Group");
+                                                                ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false, "Only Group");
                                                                 osw.save();
                                                             }
                                                             else
                                                             {
                                                                 // neuer Thread
-                                                                ObjectSaveWorker osw = new ObjectSaveWorker(dew, true, "Only Group");
+                                                                ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, true, "Only Group");
                                                                 Thread td = new Thread(new ThreadStart(osw.save));
                                                                 DataFileHandler.listThread.Add(td);
                                                                 td.Start();
@@ -1522,7 +1522,7 @@ namespace AlteTiaLibrary
                                                         else
                                                         {
                                                             Application.DoEvents();
-                                                            ObjectSaveWorker osw = new ObjectSaveWorker(dew, false, "Only Group");
+                                                            ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false, "Only Group");
                                                             Application.DoEvents();
                                                             osw.save();
                                                             Application.DoEvents();
@@ -1553,9 +1553,9 @@ namespace AlteTiaLibrary
                                 {
                                     if (!DataFileHandler.bCancel && !DataFileHandler.bLimitReached)
                                     {
-                                        if (dew == null)
+                                        if (directoryEntry == null)
                                         {
-                                            dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                            directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                         }
                                         // abarbeiten;
                                         bool noImport = false;
@@ -1565,9 +1565,9 @@ namespace AlteTiaLibrary
                                             {
                                                 try
                                                 {
-                                                    if (dew.Properties[strImportMark].Value != null)
+                                                    if (directoryEntry.Properties[strImportMark].Value != null)
                                                     {
-                                                        if (dew.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                        if (directoryEntry.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                         {
                                                             noImport = true;
                                                         }
@@ -1580,7 +1580,7 @@ namespace AlteTiaLibrary
                                         // With an "Only OU" scope, a container already below a
                                         // sub-OU is not opened, so the walk stays at the first
                                         // level.
-                                        if (ouoption.StartsWith("Only OU") && bsubou) noImport = true;
+                                        if (ouoption.StartsWith("Only OU") && inSubOU) noImport = true;
                                         if (noImport)
                                         {
                                             Logger.Log(LogEintragTyp.Information, threadID, 22025, "ADObjectWorker->run", "This object " + adobject.name + " will not exported, because noaltetia found.", null);
@@ -1589,7 +1589,7 @@ namespace AlteTiaLibrary
                                         {
                                             // The items of Children are handed to child workers,
                                             // which dispose them at the end of their run().
-                                            foreach (DirectoryEntry ode in dew.Children)
+                                            foreach (DirectoryEntry objectEntry in directoryEntry.Children)
                                             {
                                                 if (DataFileHandler.bCancel || DataFileHandler.bLimitReached)
                                                 {
@@ -1602,14 +1602,14 @@ namespace AlteTiaLibrary
                                                         if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                         {
                                                             // in dem gleichen Thread durchlaufen
-                                                            ADObjectWorker adow = new ADObjectWorker(ode, false, ouoption, true);
-                                                            adow.run();
+                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, ouoption, true);
+                                                            objectWorker.run();
                                                         }
                                                         else
                                                         {
                                                             // neuer Thread
-                                                            ADObjectWorker adow = new ADObjectWorker(ode, true, ouoption, true);
-                                                            Thread td = new Thread(new ThreadStart(adow.run));
+                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, true, ouoption, true);
+                                                            Thread td = new Thread(new ThreadStart(objectWorker.run));
                                                             DataFileHandler.listThread.Add(td);
                                                             td.Start();
                                                         }
@@ -1617,8 +1617,8 @@ namespace AlteTiaLibrary
                                                     else
                                                     {
                                                         // in dem gleichen Thread durchlaufen
-                                                        ADObjectWorker adow = new ADObjectWorker(ode, false, ouoption, true);
-                                                        adow.run();
+                                                        ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, ouoption, true);
+                                                        objectWorker.run();
                                                     }
                                                 }
                                             }
@@ -1640,9 +1640,9 @@ namespace AlteTiaLibrary
                                 {
                                     if (!DataFileHandler.bCancel && !DataFileHandler.bLimitReached)
                                     {
-                                        if (dew == null)
+                                        if (directoryEntry == null)
                                         {
-                                            dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                            directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                         }
                                         // abarbeiten;
                                         bool noImport = false;
@@ -1652,9 +1652,9 @@ namespace AlteTiaLibrary
                                             {
                                                 try
                                                 {
-                                                    if (dew.Properties[strImportMark].Value != null)
+                                                    if (directoryEntry.Properties[strImportMark].Value != null)
                                                     {
-                                                        if (dew.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                        if (directoryEntry.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                         {
                                                             noImport = true;
                                                         }
@@ -1666,14 +1666,14 @@ namespace AlteTiaLibrary
                                         catch (Exception) { }
                                         // Same rule as for containers: with "Only OU", sub-OUs are
                                         // not descended into.
-                                        if (ouoption.StartsWith("Only OU") && bsubou) noImport = true;
+                                        if (ouoption.StartsWith("Only OU") && inSubOU) noImport = true;
                                         if (noImport)
                                         {
                                             Logger.Log(LogEintragTyp.Information, threadID, 22026, "ADObjectWorker->run", "This object " + adobject.name + " will not exported, because noaltetia found.", null);
                                         }
                                         else
                                         {
-                                            foreach (DirectoryEntry ode in dew.Children)
+                                            foreach (DirectoryEntry objectEntry in directoryEntry.Children)
                                             {
                                                 if (DataFileHandler.bCancel || DataFileHandler.bLimitReached)
                                                 {
@@ -1681,7 +1681,7 @@ namespace AlteTiaLibrary
                                                 }
                                                 else
                                                 {
-                                                    bool bsouou = false;
+                                                    bool childInSubOU = false;
                                                     if (!DataFileHandler.bCancel && !DataFileHandler.bLimitReached)
                                                     {
                                                         if (DataFileHandler.AlteTiaThreading)
@@ -1691,30 +1691,30 @@ namespace AlteTiaLibrary
                                                                 // A child OU is marked as a sub-OU. Other children
                                                                 // inherit this OU's flag, so leaves inside a sub-OU
                                                                 // pass the "Only SubOU" filter.
-                                                                if (ode.SchemaClassName.Equals("organizationalUnit"))
+                                                                if (objectEntry.SchemaClassName.Equals("organizationalUnit"))
                                                                 {
-                                                                    bsouou = true;
+                                                                    childInSubOU = true;
                                                                 }
                                                                 else
                                                                 {
-                                                                    bsouou = bsubou;
+                                                                    childInSubOU = inSubOU;
                                                                 }
                                                                 // in dem gleichen Thread durchlaufen
-                                                                ADObjectWorker adow = new ADObjectWorker(ode, false, ouoption, bsouou);
-                                                                adow.run();
+                                                                ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, ouoption, childInSubOU);
+                                                                objectWorker.run();
                                                             }
                                                             else
                                                             {
-                                                                if (ode.SchemaClassName.Equals("organizationalUnit"))
+                                                                if (objectEntry.SchemaClassName.Equals("organizationalUnit"))
                                                                 {
-                                                                    bsouou = true;
+                                                                    childInSubOU = true;
                                                                 }
                                                                 else
                                                                 {
-                                                                    bsouou = bsubou;
+                                                                    childInSubOU = inSubOU;
                                                                 }
-                                                                ADObjectWorker adow = new ADObjectWorker(ode, true, ouoption, bsouou);
-                                                                Thread td = new Thread(new ThreadStart(adow.run));
+                                                                ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, true, ouoption, childInSubOU);
+                                                                Thread td = new Thread(new ThreadStart(objectWorker.run));
                                                                 DataFileHandler.listThread.Add(td);
                                                                 td.Start();
                                                             }
@@ -1722,17 +1722,17 @@ namespace AlteTiaLibrary
                                                         else
                                                         {
                                                             Application.DoEvents();
-                                                            if (ode.SchemaClassName.Equals("organizationalUnit"))
+                                                            if (objectEntry.SchemaClassName.Equals("organizationalUnit"))
                                                             {
-                                                                bsouou = true;
+                                                                childInSubOU = true;
                                                             }
                                                             else
                                                             {
-                                                                bsouou = bsubou;
+                                                                childInSubOU = inSubOU;
                                                             }
-                                                            ADObjectWorker adow = new ADObjectWorker(ode, false, ouoption, bsouou);
+                                                            ADObjectWorker objectWorker = new ADObjectWorker(objectEntry, false, ouoption, childInSubOU);
                                                             Application.DoEvents();
-                                                            adow.run();
+                                                            objectWorker.run();
                                                             Application.DoEvents();
                                                         }
                                                     }
@@ -1759,9 +1759,9 @@ namespace AlteTiaLibrary
                                         // Public folders are counted before the opt-out and scope
                                         // checks.
                                         DataFileHandler.iAnalysedObjects++;
-                                        if (dew == null)
+                                        if (directoryEntry == null)
                                         {
-                                            dew = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
+                                            directoryEntry = new DirectoryEntry(PolicyHandler.getLDAPconnection(adobject.distinguishedName));
                                         }
                                         // abarbeiten;
                                         bool noImport = false;
@@ -1771,9 +1771,9 @@ namespace AlteTiaLibrary
                                             {
                                                 try
                                                 {
-                                                    if (dew.Properties[strImportMark].Value != null)
+                                                    if (directoryEntry.Properties[strImportMark].Value != null)
                                                     {
-                                                        if (dew.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
+                                                        if (directoryEntry.Properties[strImportMark].Value.ToString().ToLower().Contains("noaltetia"))
                                                         {
                                                             noImport = true;
                                                         }
@@ -1785,7 +1785,7 @@ namespace AlteTiaLibrary
                                         catch (Exception) { }
                                         // Public folders follow the same "Only SubOU" rule as
                                         // users and contacts.
-                                        if (ouoption.StartsWith("Only SubOU") && !bsubou) noImport = true;
+                                        if (ouoption.StartsWith("Only SubOU") && !inSubOU) noImport = true;
                                         if (noImport)
                                         {
                                             Logger.Log(LogEintragTyp.Information, threadID, 22021, "ADObjectWorker->run", "This object " + adobject.name + " will not exported, because noaltetia found.", null);
@@ -1801,13 +1801,13 @@ namespace AlteTiaLibrary
                                                         if (DataFileHandler.iThreadCount >= DataFileHandler.iMaxThreads)
                                                         {
                                                             // in dem gleichen Thread durchlaufen
-                                                            ObjectSaveWorker osw = new ObjectSaveWorker(dew, false);
+                                                            ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false);
                                                             osw.save();
                                                         }
                                                         else
                                                         {
                                                             // neuer Thread
-                                                            ObjectSaveWorker osw = new ObjectSaveWorker(dew, true);
+                                                            ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, true);
                                                             Thread td = new Thread(new ThreadStart(osw.save));
                                                             DataFileHandler.listThread.Add(td);
                                                             td.Start();
@@ -1816,7 +1816,7 @@ namespace AlteTiaLibrary
                                                     else
                                                     {
                                                         Application.DoEvents();
-                                                        ObjectSaveWorker osw = new ObjectSaveWorker(dew, false);
+                                                        ObjectSaveWorker osw = new ObjectSaveWorker(directoryEntry, false);
                                                         Application.DoEvents();
                                                         osw.save();
                                                         Application.DoEvents();
@@ -1857,7 +1857,7 @@ namespace AlteTiaLibrary
             {
                 // Disposes the bound entry on every path. An entry passed into the constructor
                 // must not be used by the caller after run().
-                if (dew != null) dew.Dispose();
+                if (directoryEntry != null) directoryEntry.Dispose();
             }
             catch (Exception) { }
         }
