@@ -581,7 +581,7 @@ namespace AlteTia
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString()
+                MessageBox.Show(ex.Message
                     , Application.ProductName
                     , MessageBoxButtons.OK
                     , MessageBoxIcon.Error);

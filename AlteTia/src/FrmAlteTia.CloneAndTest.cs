@@ -49,7 +49,7 @@ namespace AlteTia
                     {
                         // The viewer's error text is kept so that, if Notepad also fails, one
                         // message reports both failures.
-                        sData = "Cannot open AlteTiaLogViewer.\n\n" + ex.Message.ToString() + "\n\n";
+                        sData = "Cannot open AlteTiaLogViewer.\n\n" + ex.Message + "\n\n";
                         bOpenLog = true;
                     }
                 }
@@ -70,7 +70,7 @@ namespace AlteTia
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(sData + "Cannot open notepad.\n\n" + ex.Message.ToString(), "Error");
+                        MessageBox.Show(sData + "Cannot open notepad.\n\n" + ex.Message, "Error");
                     }
                 }
             }

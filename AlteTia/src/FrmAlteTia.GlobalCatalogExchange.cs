@@ -432,7 +432,7 @@ namespace AlteTia
 				}
 				catch (Exception ex)
 				{
-					MessageBox.Show(ex.Message.ToString(),  Application.ProductName.ToString());
+					MessageBox.Show(ex.Message,  Application.ProductName.ToString());
 					// A failure part way through drops the half-built tree, so the next enable
 					// tries again from scratch.
 					this.advTreeADGlobalCatalog.Nodes.Clear();
@@ -477,7 +477,7 @@ namespace AlteTia
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message.ToString(),  Application.ProductName,  MessageBoxButtons.OK,  MessageBoxIcon.Hand);
+				MessageBox.Show(ex.Message,  Application.ProductName,  MessageBoxButtons.OK,  MessageBoxIcon.Hand);
 			}
 		}
 		private void uncheckNodes(Node node)

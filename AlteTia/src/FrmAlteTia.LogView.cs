@@ -252,7 +252,7 @@ namespace AlteTia {
             catch (Exception ex) {
                 // If the file cannot be opened or read, the error text goes into the policy-name
                 // slot. The direction slot stays null.
-                policyNameAndDirection[0] = "Error: " + (ex.InnerException ?? ex).Message.ToString();
+                policyNameAndDirection[0] = "Error: " + (ex.InnerException ?? ex).Message;
             }
             finally {
                 // Each close has its own catch, because reader or stream is still null when

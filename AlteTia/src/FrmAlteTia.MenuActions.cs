@@ -109,7 +109,7 @@ namespace AlteTia
             {
                 // Errors are never thrown to the caller. The caller receives the error text in
                 // place of a summary, so it cannot tell a failure apart from real content.
-                summary = "readMessageSummary() Exception: " + (ex.InnerException != null ? ex.InnerException.Message.ToString() : ex.Message.ToString());
+                summary = "readMessageSummary() Exception: " + (ex.InnerException != null ? ex.InnerException.Message : ex.Message);
             }
             finally
             {
@@ -441,7 +441,7 @@ namespace AlteTia
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message.ToString(), "AlteTia Export Configuration", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(ex.Message, "AlteTia Export Configuration", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #region btnHBActionImportConfig_Click
@@ -487,7 +487,7 @@ namespace AlteTia
                         }
                         catch (Exception ex)
                         {
-                            System.Windows.Forms.MessageBox.Show(ex.Message.ToString().Replace("/", "\\"), "AlteTia Import Configuration", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            System.Windows.Forms.MessageBox.Show(ex.Message.Replace("/", "\\"), "AlteTia Import Configuration", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
                 }
@@ -593,7 +593,7 @@ namespace AlteTia
                         }
                         catch (Exception ex)
                         {
-                            System.Windows.Forms.MessageBox.Show(ex.Message.ToString().Replace("/", "\\"), "AlteTia Import Status", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            System.Windows.Forms.MessageBox.Show(ex.Message.Replace("/", "\\"), "AlteTia Import Status", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
                 }

@@ -774,7 +774,7 @@ namespace AlteTia
                                     }
                                     catch (Exception ex)
                                     {
-                                        MessageBox.Show("Error reading start time " + s.ToString() + ": " + ex.Message.ToString(),
+                                        MessageBox.Show("Error reading start time " + s.ToString() + ": " + ex.Message,
                                                             Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
 
@@ -1027,7 +1027,7 @@ namespace AlteTia
                                         ReportData.Rows.Add(new object[]
                                         {
                                             "errors",
-                                            "Log file is currently used by another instance. Error " + progressTrace + ": " + ex.Message.ToString(),
+                                            "Log file is currently used by another instance. Error " + progressTrace + ": " + ex.Message,
                                             dir.FullName.ToString(),
                                             "",
                                             Starttime,

@@ -99,7 +99,7 @@ namespace AlteTia
             }
             catch ( Exception ex )
             {
-                MessageBox.Show(ex.Message.ToString(), "AlteTia Service Control");
+                MessageBox.Show(ex.Message, "AlteTia Service Control");
             }
         }
 
@@ -362,7 +362,7 @@ namespace AlteTia
             }
             catch ( Exception ex )
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
             return bret;

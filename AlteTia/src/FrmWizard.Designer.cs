@@ -620,7 +620,7 @@ public partial class FrmWizard : MetroForm
 		}
 		catch (Exception ex)
 		{
-			MessageBox.Show(ex.Message.ToString());
+			MessageBox.Show(ex.Message);
 		}
 		try
 		{
@@ -636,13 +636,13 @@ public partial class FrmWizard : MetroForm
 				}
 				catch (Exception ex3)
 				{
-					MessageBox.Show(ex3.Message.ToString());
+					MessageBox.Show(ex3.Message);
 				}
 			}
 		}
 		catch (Exception ex2)
 		{
-			MessageBox.Show(ex2.Message.ToString());
+			MessageBox.Show(ex2.Message);
 		}
 		try
 		{

@@ -815,7 +815,7 @@ namespace AlteTia
                         msg = "\n\nSending mail to " + policy.MailTo + " successful.";
                     }
                     catch (Exception excep)
-                    { MessageBox.Show("Error sending mail. \n\n" + info + "\n\n T06a:" + excep.Message.ToString(), "Error"); }
+                    { MessageBox.Show("Error sending mail. \n\n" + info + "\n\n T06a:" + excep.Message, "Error"); }
                 }
 
                 // get info about current user
@@ -832,7 +832,7 @@ namespace AlteTia
                 MessageBox.Show("Logon Exchange Mailbox " + s + " successful." + msg + "", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception exc)
-            { MessageBox.Show(info + "\n\n T06b:" + exc.Message.ToString()); }
+            { MessageBox.Show(info + "\n\n T06b:" + exc.Message); }
         }
 
         /// <summary>
@@ -891,7 +891,7 @@ namespace AlteTia
                         msg = "\n\nSending mail to " + policy.LogsTo + " successful.";
                     }
                     catch (Exception excep)
-                    { MessageBox.Show("Error sending mail. \n\n" + info + "\n\n T06a:" + excep.Message.ToString(), "Error"); }
+                    { MessageBox.Show("Error sending mail. \n\n" + info + "\n\n T06a:" + excep.Message, "Error"); }
                 }
 
                 // get info about current user
@@ -906,7 +906,7 @@ namespace AlteTia
                 MessageBox.Show("Logon Exchange Mailbox " + s + " successful." + msg + "", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception exc)
-            { MessageBox.Show(info + "\n\n T06b:" + exc.Message.ToString()); }
+            { MessageBox.Show(info + "\n\n T06b:" + exc.Message); }
         }
 
         /// <summary>
@@ -1168,7 +1168,7 @@ namespace AlteTia
                     try
                     { info = info + "\n\n MAPI user: " + sess.CurrentUser.NTAccountName; infoDone = infoDone + "\n\n MAPI user: " + sess.CurrentUser.NTAccountName; }
                     catch (Exception excep)
-                    { info = info + "\n\n T12:" + excep.Message.ToString(); }
+                    { info = info + "\n\n T12:" + excep.Message; }
 
                     bool retrieved; retrieved = false;
                     // Every store is searched and the loop does not stop at the first match. An
@@ -1194,12 +1194,12 @@ namespace AlteTia
                                         infoDone = infoDone + "\n\n PublicFolder: SCHEDULE+ FREE BUSY found.";
                                         ok = true;
                                     }
-                                    catch (Exception excep) { info = info + "\n\n T12a:" + excep.Message.ToString(); }
+                                    catch (Exception excep) { info = info + "\n\n T12a:" + excep.Message; }
                                 }
-                                catch (Exception excep) { info = info + "\n\n T12b:" + excep.Message.ToString(); }
+                                catch (Exception excep) { info = info + "\n\n T12b:" + excep.Message; }
                             }
                         }
-                        catch (Exception excep) { info = info + "\n\n T12c:" + excep.Message.ToString(); }
+                        catch (Exception excep) { info = info + "\n\n T12c:" + excep.Message; }
                     }
 
                     // retrieved tracks only the non-IPM root. "not available" means that root was
@@ -1208,7 +1208,7 @@ namespace AlteTia
                     if (!retrieved) { info = info + "\n\n PublicFolder not available."; infoDone = infoDone + "\n\n PublicFolder not available."; }
                 }
             }
-            catch (Exception exc) { info = info + "\n\n T10:" + exc.Message.ToString(); }
+            catch (Exception exc) { info = info + "\n\n T10:" + exc.Message; }
             if (ok)
                 MessageBox.Show(infoDone);
             else
@@ -1238,7 +1238,7 @@ namespace AlteTia
                     try
                     { info = info + "\n\n MAPI user: " + sess.CurrentUser.NTAccountName; infoDone = infoDone + "\n\n MAPI user: " + sess.CurrentUser.NTAccountName; }
                     catch (Exception excep)
-                    { info = info + "\n\n T12:" + excep.Message.ToString(); }
+                    { info = info + "\n\n T12:" + excep.Message; }
 
                     bool retrieved; retrieved = false;
                     foreach (Redemption.RDOStore store in sess.Stores)
@@ -1258,18 +1258,18 @@ namespace AlteTia
                                         infoDone = infoDone + "\n\n PublicFolder: SCHEDULE+ FREE BUSY found.";
                                         ret = true;
                                     }
-                                    catch (Exception excep) { info = info + "\n\n T12a:" + excep.Message.ToString(); }
+                                    catch (Exception excep) { info = info + "\n\n T12a:" + excep.Message; }
                                 }
-                                catch (Exception excep) { info = info + "\n\n T12b:" + excep.Message.ToString(); }
+                                catch (Exception excep) { info = info + "\n\n T12b:" + excep.Message; }
                             }
                         }
-                        catch (Exception excep) { info = info + "\n\n T12c:" + excep.Message.ToString(); }
+                        catch (Exception excep) { info = info + "\n\n T12c:" + excep.Message; }
                     }
 
                     if (!retrieved) { info = info + "\n\n PublicFolder not available."; infoDone = infoDone + "\n\n PublicFolder not available."; }
                 }
             }
-            catch (Exception exc) { info = info + "\n\n T10:" + exc.Message.ToString(); }
+            catch (Exception exc) { info = info + "\n\n T10:" + exc.Message; }
             return ret;
         }
 
@@ -1305,7 +1305,7 @@ namespace AlteTia
                     catch (Exception e)
                     {
                         ret = false;
-                        MessageBox.Show(e.Message.ToString(), "Error deleting file", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(e.Message, "Error deleting file", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
@@ -1326,7 +1326,7 @@ namespace AlteTia
             catch (Exception e)
             {
                 ret = false;
-                MessageBox.Show(e.Message.ToString(), "Error deleting file.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e.Message, "Error deleting file.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return ret;

@@ -785,7 +785,7 @@ namespace AlteTia
                     catch (Exception exec)
                     {
                         ret = false;
-                        MessageBox.Show(exec.Message.ToString(), "Error deleting file", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(exec.Message, "Error deleting file", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
@@ -806,7 +806,7 @@ namespace AlteTia
             catch (Exception exec)
             {
                 ret = false;
-                MessageBox.Show(exec.Message.ToString(), "Error deleting file.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(exec.Message, "Error deleting file.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return ret;
         }

@@ -148,7 +148,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = xNode.InnerText.ToString();
+                        strProperty = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -175,7 +175,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             // The empty-value substitute here is "extensionAttribute9", while the
                             // getter has no default for this key. Storing exactly that string over
                             // an empty element therefore counts as "no change", and nothing is
@@ -216,7 +216,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = xNode.InnerText.ToString();
+                        strProperty = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -245,7 +245,7 @@ namespace AlteTiaLibrary
                         {
                             try
                             {
-                                strOldKeyValue = xNode.InnerText.ToString();
+                                strOldKeyValue = xNode.InnerText;
                                 // Empty text is treated as the getter's default. Assigning
                                 // "extensionAttribute9" to a missing or empty element therefore
                                 // leaves Saved alone and writes nothing, and the getter keeps
@@ -301,7 +301,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = xNode.InnerText.ToString();
+                        strProperty = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -330,7 +330,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = "extensionAttribute10";
@@ -372,7 +372,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        String temp = xNode.InnerText.ToString();
+                        String temp = xNode.InnerText;
                         // Compares against true.ToString(), which is "True", without ignoring
                         // case. Text like "true" written by hand therefore reads as false, unlike
                         // MarkChange and MarkCreate, which lower-case first.
@@ -407,7 +407,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = false.ToString();
@@ -445,7 +445,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        String temp = xNode.InnerText.ToString();
+                        String temp = xNode.InnerText;
                         if (temp.ToLower().Equals("true"))
                         {
                             bProperty = true;
@@ -475,7 +475,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = false.ToString();
@@ -511,7 +511,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        String temp = xNode.InnerText.ToString();
+                        String temp = xNode.InnerText;
                         if (temp.ToLower().Equals("true"))
                         {
                             bProperty = true;
@@ -541,7 +541,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = false.ToString();
@@ -578,7 +578,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = xNode.InnerText.ToString();
+                        strProperty = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -607,7 +607,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = "extensionAttribute11";
@@ -681,7 +681,7 @@ namespace AlteTiaLibrary
                         }
                         else
                         {
-                            strKeyValue = mynode.Attributes["autodiscovermanual"].Value.ToString();
+                            strKeyValue = mynode.Attributes["autodiscovermanual"].Value;
                             if (strKeyValue.ToLower().Equals("true"))
                             {
                                 bProperty = true;
@@ -711,7 +711,7 @@ namespace AlteTiaLibrary
                             // Reading a missing attribute throws and leaves the old value as "".
                             // Setting false on a fresh node is therefore still a change and is
                             // written.
-                            strOldKeyValue = mynode.Attributes["autodiscovermanual"].Value.ToString();
+                            strOldKeyValue = mynode.Attributes["autodiscovermanual"].Value;
                         }
                         catch (Exception) { }
                         if (!strKeyValue.Equals(strOldKeyValue))
@@ -747,7 +747,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = xNode.InnerText.ToString();
+                        strProperty = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -778,7 +778,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                         }
                         catch (Exception)
                         { }
@@ -815,7 +815,7 @@ namespace AlteTiaLibrary
                         }
                         else
                         {
-                            strKeyValue = mynode.Attributes["noexchangeonlyadprep"].Value.ToString();
+                            strKeyValue = mynode.Attributes["noexchangeonlyadprep"].Value;
                             if (strKeyValue.ToLower().Equals("true"))
                             {
                                 bProperty = true;
@@ -842,7 +842,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = mynode.Attributes["noexchangeonlyadprep"].Value.ToString();
+                            strOldKeyValue = mynode.Attributes["noexchangeonlyadprep"].Value;
                         }
                         catch (Exception) { }
                         if (!strKeyValue.Equals(strOldKeyValue))
@@ -898,7 +898,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = xNode.InnerText.ToString();
+                        strProperty = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -926,7 +926,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                         }
                         catch (Exception)
                         { }
@@ -960,7 +960,7 @@ namespace AlteTiaLibrary
                     if (xNode != null)
                     {
                         //Unverschlüsseln
-                        strProperty = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(xNode.InnerText.ToString()), null, DataProtectionScope.LocalMachine));
+                        strProperty = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(xNode.InnerText), null, DataProtectionScope.LocalMachine));
                     }
                 }
                 catch (Exception)
@@ -989,7 +989,7 @@ namespace AlteTiaLibrary
                         try
                         {
                             //Entschlüsseln
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             // Decrypts the old value so the comparison is done on plaintext. Each
                             // Protect call gives different ciphertext, so comparing the base64
                             // strings would always look like a change.
@@ -1035,7 +1035,7 @@ namespace AlteTiaLibrary
                         }
                         else
                         {
-                            strKeyValue = mynode.Attributes["usingeoformailing"].Value.ToString();
+                            strKeyValue = mynode.Attributes["usingeoformailing"].Value;
                             if (strKeyValue.ToLower().Equals("true"))
                             {
                                 bProperty = true;
@@ -1062,7 +1062,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = mynode.Attributes["usingeoformailing"].Value.ToString();
+                            strOldKeyValue = mynode.Attributes["usingeoformailing"].Value;
                         }
                         catch (Exception) { }
                         if (!strKeyValue.Equals(strOldKeyValue))
@@ -1098,7 +1098,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strKeyValue = xNode.InnerText.ToString();
+                        strKeyValue = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -1135,7 +1135,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = "0";
@@ -1173,7 +1173,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strKeyValue = xNode.InnerText.ToString();
+                        strKeyValue = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -1208,7 +1208,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = "0";
@@ -1246,7 +1246,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strKeyValue = xNode.InnerText.ToString();
+                        strKeyValue = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -1285,7 +1285,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = "0";
@@ -1322,7 +1322,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strKeyValue = xNode.InnerText.ToString();
+                        strKeyValue = xNode.InnerText;
                     }
                 }
                 catch (Exception)
@@ -1358,7 +1358,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 // The "7" here must match the getter's default. Otherwise setting
@@ -1400,7 +1400,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
+                        strProperty = HttpUtility.HtmlDecode(xNode.InnerText);
                     }
                 }
                 catch (Exception)
@@ -1434,7 +1434,7 @@ namespace AlteTiaLibrary
                         {
                             // Decoded before comparing, so the plain new value is compared with
                             // plain text and not with its HTML-encoded form.
-                            strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
+                            strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText);
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = (Path.GetDirectoryName(Application.CommonAppDataPath) + @"\log files");
@@ -1476,7 +1476,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
+                        strProperty = HttpUtility.HtmlDecode(xNode.InnerText);
                     }
                 }
                 catch (Exception)
@@ -1502,7 +1502,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
+                            strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText);
                         }
                         catch (Exception)
                         {
@@ -1535,7 +1535,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
+                        strProperty = HttpUtility.HtmlDecode(xNode.InnerText);
                     }
                 }
                 catch (Exception)
@@ -1561,7 +1561,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
+                            strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText);
                         }
                         catch (Exception)
                         {
@@ -1597,7 +1597,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        String temp = xNode.InnerText.ToString();
+                        String temp = xNode.InnerText;
                         if (temp.ToLower().Equals("true") && !String.IsNullOrEmpty(GlobalCatalogName) )
                         {
                             bProperty = true;
@@ -1627,7 +1627,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = xNode.InnerText.ToString();
+                            strOldKeyValue = xNode.InnerText;
                             if (String.IsNullOrEmpty(strOldKeyValue))
                             {
                                 strOldKeyValue = false.ToString();
@@ -1670,7 +1670,7 @@ namespace AlteTiaLibrary
                     XmlNode xNode = xmlDoc.SelectSingleNode(strKeyPath);
                     if (xNode != null)
                     {
-                        strProperty = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
+                        strProperty = HttpUtility.HtmlDecode(xNode.InnerText);
                     }
                 }
                 catch (Exception)
@@ -1696,7 +1696,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText.ToString());
+                            strOldKeyValue = HttpUtility.HtmlDecode(xNode.InnerText);
                         }
                         catch (Exception)
                         {

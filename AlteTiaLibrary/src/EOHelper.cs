@@ -756,7 +756,7 @@ namespace AlteTiaLibrary
                     }
                     catch (Exception ex)
                     {
-                        strErrorMessage = strErrorMessage + "\n\nError reading config file.\n\nT07:" + ex.Message.ToString();
+                        strErrorMessage = strErrorMessage + "\n\nError reading config file.\n\nT07:" + ex.Message;
                     }
                     strErrorMessage = strErrorMessage + "\n\nUser:" + username;
                     try
@@ -787,7 +787,7 @@ namespace AlteTiaLibrary
                         }
                         catch (Exception ex)
                         {
-                            strErrorMessage = strErrorMessage + "\n\nError getting Exchange Online connection.\n\nT06:" + ex.Message.ToString();
+                            strErrorMessage = strErrorMessage + "\n\nError getting Exchange Online connection.\n\nT06:" + ex.Message;
                             bTestFailed = true;
                         }
                     }
@@ -820,7 +820,7 @@ namespace AlteTiaLibrary
                         }
                         catch (Exception ex)
                         {
-                            strErrorMessage = strErrorMessage + "\n\nError getting Exchange Online connection.\n\nT06:" + ex.Message.ToString();
+                            strErrorMessage = strErrorMessage + "\n\nError getting Exchange Online connection.\n\nT06:" + ex.Message;
                             bTestFailed = true;
                         }
                     }
@@ -854,7 +854,7 @@ namespace AlteTiaLibrary
                             }
                             catch (Exception ex)
                             {
-                                strErrorMessage = strErrorMessage + "\n\nError reading config file.\n\nT07:" + ex.Message.ToString();
+                                strErrorMessage = strErrorMessage + "\n\nError reading config file.\n\nT07:" + ex.Message;
                             }
                             if (bNoExchangeOnlyADPrep)
                             {
@@ -883,7 +883,7 @@ namespace AlteTiaLibrary
                                         }
                                         catch (Exception ex)
                                         {
-                                            strErrorMessage = strErrorMessage + "\n\nError getting Exchange Online connection.\n\nT06:" + ex.Message.ToString();
+                                            strErrorMessage = strErrorMessage + "\n\nError getting Exchange Online connection.\n\nT06:" + ex.Message;
                                             bTestFailed = true;
                                         }
                                     }
@@ -926,7 +926,7 @@ namespace AlteTiaLibrary
                         }
                         catch (Exception ex)
                         {
-                            strErrorMessage = strErrorMessage + "\n\nError getting Exchange On-Premises connection.\n\nT08:" + ex.Message.ToString();
+                            strErrorMessage = strErrorMessage + "\n\nError getting Exchange On-Premises connection.\n\nT08:" + ex.Message;
                             strErrorMessage = strErrorMessage + "\n\nNote:\nIn some Exchange configuration the AlteTia Autodiscover method may return the wrong URL.\nTo function properly, AlteTia needs the Exchange Webservice URL from the CAS server.\nIn this case, please close the message, select “AlteTia” in the left hand side menu, and then select the “Exchange”-tab. Using “Manual setting” and clicking the search button will retrieve the URL shown in the message box. \nAfter that, please alter the URL to match the example below: \nhttps://casserver.domain.local/EWS/Exchange.asmx\nand click save.";
                         }
                     }
@@ -950,7 +950,7 @@ namespace AlteTiaLibrary
                 }
                 catch (Exception ex)
                 {
-                    strErrorMessage = strErrorMessage + "\n\nError getting inbox.\n\nT09:" + ex.Message.ToString();
+                    strErrorMessage = strErrorMessage + "\n\nError getting inbox.\n\nT09:" + ex.Message;
                     bTestFailed = true;
                 }
                 Application.DoEvents();
@@ -961,7 +961,7 @@ namespace AlteTiaLibrary
             }
             catch (Exception ex)
             {
-                strErrorMessage = strErrorMessage + "\n\nError getting Exchange connection.\n\nT10:" + ex.Message.ToString();
+                strErrorMessage = strErrorMessage + "\n\nError getting Exchange connection.\n\nT10:" + ex.Message;
             }
             Application.DoEvents();
             return returnValue;
@@ -1021,13 +1021,13 @@ namespace AlteTiaLibrary
                     }
                     catch (Exception ex)
                     {
-                        strErrorMessage = strErrorMessage + "\n\nError sending mail. \n\n" + ex.Message.ToString();
+                        strErrorMessage = strErrorMessage + "\n\nError sending mail. \n\n" + ex.Message;
                     }
                 }
             }
             catch (Exception ex)
             {
-                strErrorMessage = strErrorMessage + "\n\nError testing via email. \n\n" + ex.Message.ToString();
+                strErrorMessage = strErrorMessage + "\n\nError testing via email. \n\n" + ex.Message;
             }
             strErrorMessage = strErrorMessage + strMessage;
             return returnValue;
@@ -1075,13 +1075,13 @@ namespace AlteTiaLibrary
                     }
                     catch (Exception ex)
                     {
-                        strErrorMessage = strErrorMessage + "\n\nError sending mail. \n\n" + ex.Message.ToString();
+                        strErrorMessage = strErrorMessage + "\n\nError sending mail. \n\n" + ex.Message;
                     }
                 }
             }
             catch (Exception ex)
             {
-                strErrorMessage = strErrorMessage + "\n\nError testing status notification mail. \n\n" + ex.Message.ToString();
+                strErrorMessage = strErrorMessage + "\n\nError testing status notification mail. \n\n" + ex.Message;
             }
             strErrorMessage = strErrorMessage + strMessage;
             return returnValue;

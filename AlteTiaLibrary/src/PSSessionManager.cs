@@ -850,23 +850,23 @@ namespace AlteTiaLibrary
                                 Application.DoEvents();
                                 // Angle brackets and NUL characters are removed from the text
                                 // added to errorMessage. The log entry keeps the raw message text.
-                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.ErrorDetails.Message.ToString().Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
+                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.ErrorDetails.Message.Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
                                     + "\n";
                                 errorMessage = errorMessage + (er.ErrorDetails.RecommendedAction.ToString().Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
                                     + "\n\n";
                                 Logger.Log(errorNotificationLevel, threadID, 33029,
                                     "PSSessionManager->invokeFunction",
-                                    "PowerShell error during script." + er.ErrorDetails.Message.ToString()
+                                    "PowerShell error during script." + er.ErrorDetails.Message
                                     + " " + er.ErrorDetails.RecommendedAction.ToString() + " " + errordetails, null);
                             }
                             
                             if (er.Exception != null)
                             {
-                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.Exception.Message.ToString().Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
+                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.Exception.Message.Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
                                     + "\n\n";
                                 Logger.Log(errorNotificationLevel, threadID, 33030,
                                     "PSSessionManager->invokeFunction",
-                                    "PowerShell error during script." + er.Exception.Message.ToString()
+                                    "PowerShell error during script." + er.Exception.Message
                                     + " " + errordetails, null);
                             }
 
@@ -986,18 +986,18 @@ namespace AlteTiaLibrary
                             if (er.ErrorDetails != null)
                             {
                                 Application.DoEvents();
-                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.ErrorDetails.Message.ToString().Replace("<", "").Replace(">", ""))
+                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.ErrorDetails.Message.Replace("<", "").Replace(">", ""))
                                     + "\n";
                                 errorMessage = errorMessage + (er.ErrorDetails.RecommendedAction.ToString().Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
                                     + "\n\n";
                                 Logger.Log(errorNotificationLevel, threadID, 33029,
                                     "PSSessionManager->invokeFunction",
-                                    "PowerShell error during script." + er.ErrorDetails.Message.ToString()
+                                    "PowerShell error during script." + er.ErrorDetails.Message
                                     + " " + er.ErrorDetails.RecommendedAction.ToString() + " " + errordetails, null);
                             }
                             if (er.Exception != null)
                             {
-                                errorMessage = errorMessage + "Creating object failed: \n" + (er.Exception.Message.ToString().Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
+                                errorMessage = errorMessage + "Creating object failed: \n" + (er.Exception.Message.Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
                                     + "\n\n";
                                 // Compares only the text before the first comma of
                                 // FullyQualifiedErrorId, lower-cased, against fixed ids. Example:
@@ -1007,7 +1007,7 @@ namespace AlteTiaLibrary
                                 {
                                     Logger.Log(LogEintragTyp.Warning, threadID, 33049,
                                     "PSSessionManager->invokeFunction",
-                                    "Object email-address is already in use. " + er.Exception.Message.ToString()
+                                    "Object email-address is already in use. " + er.Exception.Message
                                     + " " + errordetails, null);
                                     objectAlreadyExists = true;
                                 }
@@ -1015,7 +1015,7 @@ namespace AlteTiaLibrary
                                 {
                                     Logger.Log(LogEintragTyp.Warning, threadID, 33050,
                                     "PSSessionManager->invokeFunction",
-                                    "Object DistinguishedName is already in use. " + er.Exception.Message.ToString()
+                                    "Object DistinguishedName is already in use. " + er.Exception.Message
                                     + " " + errordetails, null);
                                     objectAlreadyExists = true;
                                 }
@@ -1023,7 +1023,7 @@ namespace AlteTiaLibrary
                                 {
                                     Logger.Log(LogEintragTyp.Warning, threadID, 33045,
                                     "PSSessionManager->invokeFunction",
-                                    "Object already exists, but isn't flagged for AlteTia access." + er.Exception.Message.ToString()
+                                    "Object already exists, but isn't flagged for AlteTia access." + er.Exception.Message
                                     + " " + errordetails, null);
                                     objectAlreadyExists = true;
                                 }
@@ -1032,7 +1032,7 @@ namespace AlteTiaLibrary
                                 { //ADObjectAlreadyExistsException, OperationStopped
                                     Logger.Log(LogEintragTyp.Warning, threadID, 33046,
                                     "PSSessionManager->invokeFunction",
-                                    "Object already exists, but isn't flagged for AlteTia access." + er.Exception.Message.ToString()
+                                    "Object already exists, but isn't flagged for AlteTia access." + er.Exception.Message
                                     + " " + errordetails, null);
                                     objectAlreadyExists = true;
                                 }
@@ -1040,7 +1040,7 @@ namespace AlteTiaLibrary
                                 { //ProxyAddressExistsException
                                     Logger.Log(LogEintragTyp.Warning, threadID, 33052,
                                     "PSSessionManager->invokeFunction",
-                                    "Object's proxy address already exists." + er.Exception.Message.ToString()
+                                    "Object's proxy address already exists." + er.Exception.Message
                                     + " " + errordetails, null);
                                     objectAlreadyExists = true;
                                 }
@@ -1048,7 +1048,7 @@ namespace AlteTiaLibrary
                                 {
                                     Logger.Log(errorNotificationLevel, threadID, 33047,
                                     "PSSessionManager->invokeFunction",
-                                    "PowerShell error during script." + er.Exception.Message.ToString()
+                                    "PowerShell error during script." + er.Exception.Message
                                     + " " + errordetails, null);
                                 }
                             }
@@ -1149,13 +1149,13 @@ namespace AlteTiaLibrary
                             if (er.ErrorDetails != null)
                             {
                                 Application.DoEvents();
-                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.ErrorDetails.Message.ToString().Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
+                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.ErrorDetails.Message.Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
                                     + "\n";
                                 errorMessage = errorMessage + (er.ErrorDetails.RecommendedAction.ToString().Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
                                     + "\n\n";
                                 Logger.Log(LogEintragTyp.Error, threadID, 33051,
                                     "PSSessionManager->invokeFunction",
-                                    "PowerShell error during script." + er.ErrorDetails.Message.ToString()
+                                    "PowerShell error during script." + er.ErrorDetails.Message
                                     + " " + er.ErrorDetails.RecommendedAction.ToString() + " " + errordetails, null);
                                 // ErrorDetails is preferred over Exception. Each record adds at
                                 // most one to iErrors, and a record with neither adds nothing.
@@ -1163,11 +1163,11 @@ namespace AlteTiaLibrary
                             }
                             else if (er.Exception != null)
                             {
-                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.Exception.Message.ToString().Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
+                                errorMessage = errorMessage + "PowerShell error during script. \n" + (er.Exception.Message.Replace("<", "").Replace(">", "").Replace(((Char)0).ToString(), ""))
                                     + "\n\n";
                                 Logger.Log(LogEintragTyp.Error, threadID, 33052,
                                     "PSSessionManager->invokeFunction",
-                                    "PowerShell error during script." + er.Exception.Message.ToString()
+                                    "PowerShell error during script." + er.Exception.Message
                                     + " " + errordetails, null);
                                 DataFileHandler.iErrors++;
                             }

@@ -60,7 +60,7 @@ namespace AlteTiaLibrary
                         // read as false.
                         if (nEncryption.Attributes.Count > 0)
                         {
-                            enabled = nEncryption.Attributes["enabled"].Value.ToString();
+                            enabled = nEncryption.Attributes["enabled"].Value;
                             if (enabled.ToLower().Equals(@"true"))
                             {
                                 enryptionEnabled = true;
@@ -98,7 +98,7 @@ namespace AlteTiaLibrary
                         {
                             // The first set on a node that has no "enabled" attribute throws here.
                             // That is logged and counted, then the attribute is written anyway.
-                            enabled = nEncryption.Attributes["enabled"].Value.ToString();
+                            enabled = nEncryption.Attributes["enabled"].Value;
                         }
                         catch (Exception ex)
                         {
@@ -139,7 +139,7 @@ namespace AlteTiaLibrary
                     {
                         // A missing "key" attribute throws, is logged, and yields "". Encrypt and
                         // decrypt then report that no key was found.
-                        encryptionKey = nEncryption.Attributes["key"].Value.ToString();
+                        encryptionKey = nEncryption.Attributes["key"].Value;
                     }
                 }
                 catch (Exception ex)
@@ -164,7 +164,7 @@ namespace AlteTiaLibrary
                         {
                             // A missing attribute is expected on the first set and is ignored here
                             // without logging.
-                            key = nEncryption.Attributes["key"].Value.ToString();
+                            key = nEncryption.Attributes["key"].Value;
                         }
                         catch (Exception)
                         {
@@ -1028,7 +1028,7 @@ namespace AlteTiaLibrary
                         {
                             if (n.Attributes[@"ImportAllFilesInFolder"] != null)
                             {
-                                enabled = n.Attributes[@"ImportAllFilesInFolder"].Value.ToString();
+                                enabled = n.Attributes[@"ImportAllFilesInFolder"].Value;
                                 if (enabled.ToLower().Equals(@"true"))
                                 {
                                     allFilesinFolder = true;
@@ -1064,7 +1064,7 @@ namespace AlteTiaLibrary
                             // When the attribute is missing, for example on the first set, this
                             // read throws. That error is logged and counted even though the value
                             // is then written normally.
-                            enabled = n.Attributes[@"ImportAllFilesInFolder"].Value.ToString();
+                            enabled = n.Attributes[@"ImportAllFilesInFolder"].Value;
                         }
                         catch (Exception ex)
                         {
@@ -1107,7 +1107,7 @@ namespace AlteTiaLibrary
 
                     if (ndManual != null)
                     {
-                        manFile = ndManual.InnerText.ToString();
+                        manFile = ndManual.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -1143,7 +1143,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            sAttrManFile = ndManual.InnerText.ToString();
+                            sAttrManFile = ndManual.InnerText;
                         }
                         catch (Exception ex)
                         {

@@ -423,7 +423,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(sXPath);
                     if (node != null)
                     {
-                        retValue = node.InnerText.ToString();
+                        retValue = node.InnerText;
                     }
                 }
                 catch (Exception e)
@@ -457,7 +457,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            curValue = node.InnerText.ToString();
+                            curValue = node.InnerText;
                         }
                         catch (Exception e)
                         {
@@ -496,7 +496,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(sXPath);
                     if (node != null)
                     {
-                        retValue = node.InnerText.ToString();
+                        retValue = node.InnerText;
                     }
                 }
                 catch (Exception e)
@@ -526,7 +526,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            curValue = node.InnerText.ToString();
+                            curValue = node.InnerText;
                         }
                         catch (Exception e)
                         {
@@ -565,7 +565,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(sXPath);
                     if (node != null)
                     {
-                        retValue = Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(System.Convert.FromBase64String(node.InnerText.ToString()), null, System.Security.Cryptography.DataProtectionScope.LocalMachine));
+                        retValue = Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(System.Convert.FromBase64String(node.InnerText), null, System.Security.Cryptography.DataProtectionScope.LocalMachine));
                     }
                 }
                 catch (Exception e)
@@ -595,7 +595,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            curValue = node.InnerText.ToString();
+                            curValue = node.InnerText;
                             // The comparison is made on the decrypted plaintext. DPAPI output
                             // differs on every Protect call, so comparing ciphertext would mark
                             // the policy changed on every set. If decryption fails, curValue keeps
@@ -641,7 +641,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(sXPath);
                     if (node != null)
                     {
-                        retValue = node.InnerText.ToString();
+                        retValue = node.InnerText;
                     }
                 }
                 catch (Exception e)
@@ -671,7 +671,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            curValue = node.InnerText.ToString();
+                            curValue = node.InnerText;
                         }
                         catch (Exception e)
                         {
@@ -708,7 +708,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(sXPath);
                     if (node != null)
                     {
-                        retValue = node.InnerText.ToString();
+                        retValue = node.InnerText;
                     }
                 }
                 catch (Exception e)
@@ -738,7 +738,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            curValue = node.InnerText.ToString();
+                            curValue = node.InnerText;
                         }
                         catch (Exception e)
                         {
@@ -774,7 +774,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(sXPath);
                     if (node != null)
                     {
-                        retValue = node.InnerText.ToString();
+                        retValue = node.InnerText;
                     }
                 }
                 catch (Exception e)
@@ -804,7 +804,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            curValue = node.InnerText.ToString();
+                            curValue = node.InnerText;
                         }
                         catch (Exception e)
                         {
@@ -837,7 +837,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(sXPath);
                     if (node != null)
                     {
-                        retValue = node.InnerText.ToString();
+                        retValue = node.InnerText;
                     }
                 }
                 catch (Exception e)
@@ -867,7 +867,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            curValue = node.InnerText.ToString();
+                            curValue = node.InnerText;
                         }
                         catch (Exception e)
                         {
@@ -903,7 +903,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(sXPath);
                     if (node != null)
                     {
-                        retValue = Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(System.Convert.FromBase64String(node.InnerText.ToString()), null, System.Security.Cryptography.DataProtectionScope.LocalMachine));
+                        retValue = Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(System.Convert.FromBase64String(node.InnerText), null, System.Security.Cryptography.DataProtectionScope.LocalMachine));
                     }
                 }
                 catch (Exception e)
@@ -933,7 +933,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            curValue = node.InnerText.ToString();
+                            curValue = node.InnerText;
                             curValue = Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(System.Convert.FromBase64String(curValue), null, System.Security.Cryptography.DataProtectionScope.LocalMachine));
                         }
                         catch (Exception e)

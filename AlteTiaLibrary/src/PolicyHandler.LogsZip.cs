@@ -231,7 +231,7 @@ namespace AlteTiaLibrary
                             // A missing attribute throws a NullReferenceException. The empty catch
                             // below turns that into the default of false, without logging it or
                             // counting an error.
-                            strWert = xmlNode.Attributes["send"].Value.ToString();
+                            strWert = xmlNode.Attributes["send"].Value;
                             
                             if (strWert.ToLower().Equals("true"))
                             {
@@ -271,7 +271,7 @@ namespace AlteTiaLibrary
                             // Before the attribute is first written, this read fails. The failure
                             // is logged and counted in iErrors, so the first time the option is
                             // set, the error counter goes up.
-                            sOldValue = xmlNode.Attributes["send"].Value.ToString();
+                            sOldValue = xmlNode.Attributes["send"].Value;
                         }
                         catch (Exception ex)
                         {
@@ -316,7 +316,7 @@ namespace AlteTiaLibrary
                     XmlNode xmlNode = xmlDoc.SelectSingleNode(xpLogs);
                     if (xmlNode != null)
                     {
-                        strRueckgabe = xmlNode.InnerText.ToString();
+                        strRueckgabe = xmlNode.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -359,7 +359,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldValue = xmlNode.InnerText.ToString();
+                            strOldValue = xmlNode.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -405,7 +405,7 @@ namespace AlteTiaLibrary
                     XmlNode xmlNode = xmlDoc.SelectSingleNode(xpLogs);
                     if (xmlNode != null)
                     {
-                        strRueckgabe = xmlNode.InnerText.ToString();
+                        strRueckgabe = xmlNode.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -440,7 +440,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strOldValue = xmlNode.InnerText.ToString();
+                            strOldValue = xmlNode.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -481,7 +481,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strWert = xmlNode.Attributes["sendonlyonerror"].Value.ToString();
+                            strWert = xmlNode.Attributes["sendonlyonerror"].Value;
 
                             if (strWert.ToLower().Equals("true"))
                             {
@@ -518,7 +518,7 @@ namespace AlteTiaLibrary
                         {
                             // Before the first write, this read fails and is logged and counted as
                             // an error, the same way as LogsSend.
-                            sOldValue = xmlNode.Attributes["sendonlyonerror"].Value.ToString();
+                            sOldValue = xmlNode.Attributes["sendonlyonerror"].Value;
                         }
                         catch (Exception ex)
                         {
@@ -593,7 +593,7 @@ namespace AlteTiaLibrary
                         }
                         else if (xmlNode.Attributes["compress"] != null)
                         {
-                            strWert = xmlNode.Attributes["compress"].Value.ToString();
+                            strWert = xmlNode.Attributes["compress"].Value;
 
                             if (strWert.ToLower().Equals("true"))
                             {
@@ -627,7 +627,7 @@ namespace AlteTiaLibrary
                         {
                             // The first write fails this read, and that is logged and counted in
                             // iErrors, just as for the log options.
-                            sOldValue = xmlNode.Attributes["compress"].Value.ToString();
+                            sOldValue = xmlNode.Attributes["compress"].Value;
                         }
                         catch (Exception ex)
                         {
@@ -1303,7 +1303,7 @@ namespace AlteTiaLibrary
             }
             catch (Exception ex)
             {
-                Logger.Log(LogEintragTyp.Warning, threadID, 15628, "PolicyHandler->entpacken", "Cannot delete AlteTia temp directory. " + ex.Message.ToString(), ex);
+                Logger.Log(LogEintragTyp.Warning, threadID, 15628, "PolicyHandler->entpacken", "Cannot delete AlteTia temp directory. " + ex.Message, ex);
             }
 
             #endregion cleaning up

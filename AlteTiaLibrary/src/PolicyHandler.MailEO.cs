@@ -142,7 +142,7 @@ namespace AlteTiaLibrary
                     }
                     if (node != null)
                     {
-                        if (node.InnerText.ToString().ToLower().Equals("true")) bret = true;
+                        if (node.InnerText.ToLower().Equals("true")) bret = true;
                         else bret = false;
                     }
                 }
@@ -171,7 +171,7 @@ namespace AlteTiaLibrary
                     }
                     if (node != null)
                     {
-                        try { oldval = node.InnerText.ToString(); }
+                        try { oldval = node.InnerText; }
                         catch (Exception ex)
                         {
                             Logger.Log(LogEintragTyp.Error, threadID, 15622, "PolicyHandler->MailManualSetting->set", "Error getting manual setting.", ex);
@@ -203,7 +203,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(strXpath);
                     if (node != null)
                     {
-                        strret = node.InnerText.ToString();
+                        strret = node.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -231,7 +231,7 @@ namespace AlteTiaLibrary
                     }
                     if (node != null)
                     {
-                        try { oldval = node.InnerText.ToString(); }
+                        try { oldval = node.InnerText; }
                         catch (Exception ex)
                         {
                             Logger.Log(LogEintragTyp.Error, threadID, 15175, "PolicyHandler->MailSubject->set", "Error getting mail subject.", ex);
@@ -259,7 +259,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(strXpath);
                     if (node != null)
                     {
-                        strret = node.InnerText.ToString();
+                        strret = node.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -287,7 +287,7 @@ namespace AlteTiaLibrary
                     }
                     if (node != null)
                     {
-                        try { oldval = node.InnerText.ToString(); }
+                        try { oldval = node.InnerText; }
                         catch (Exception ex)
                         {
                             Logger.Log(LogEintragTyp.Error, threadID, 15178, "PolicyHandler->MailTo->set", "Error getting mail to.", ex);
@@ -342,7 +342,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(strXpath);
                     if (node != null)
                     {
-                        strret = node.InnerText.ToString();
+                        strret = node.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -370,7 +370,7 @@ namespace AlteTiaLibrary
                     }
                     if (node != null)
                     {
-                        try { oldval = node.InnerText.ToString(); }
+                        try { oldval = node.InnerText; }
                         catch (Exception ex)
                         {
                             Logger.Log(LogEintragTyp.Error, threadID, 15760, "PolicyHandler->EOUserId->set", "Error getting user id.", ex);
@@ -403,7 +403,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(strXpath);
                     if (node != null)
                     {
-                        strret = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(node.InnerText.ToString()), null, DataProtectionScope.LocalMachine));
+                        strret = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(node.InnerText), null, DataProtectionScope.LocalMachine));
                     }
                 }
                 catch (Exception ex)
@@ -433,7 +433,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            oldval = node.InnerText.ToString();
+                            oldval = node.InnerText;
                             oldval = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(oldval), null, DataProtectionScope.LocalMachine));
                         }
                         catch (Exception ex)
@@ -496,7 +496,7 @@ namespace AlteTiaLibrary
                     }
                     if (node != null)
                     {
-                        try { oldval = node.InnerText.ToString(); }
+                        try { oldval = node.InnerText; }
                         catch (Exception ex)
                         {
                             Logger.Log(LogEintragTyp.Error, threadID, 15766, "PolicyHandler->EOSelectedObjects->set", "Error getting selected objects.", ex);

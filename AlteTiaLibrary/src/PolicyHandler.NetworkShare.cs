@@ -359,7 +359,7 @@ namespace AlteTiaLibrary
                     if (node != null)
                     {
                         // A missing path element reads as an empty string, not null.
-                        path = node.InnerText.ToString();
+                        path = node.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -395,7 +395,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strContent = node.InnerText.ToString();
+                            strContent = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -434,7 +434,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(strPath);
                     if (node != null)
                     {
-                        part = node.InnerText.ToString();
+                        part = node.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -467,7 +467,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strContent = node.InnerText.ToString();
+                            strContent = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -506,7 +506,7 @@ namespace AlteTiaLibrary
                     XmlNode node = this.xmlDoc.SelectSingleNode(strPath);
                     if (node != null)
                     {
-                        username = node.InnerText.ToString();
+                        username = node.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -539,7 +539,7 @@ namespace AlteTiaLibrary
                     {
                         try
                         {
-                            strContent = node.InnerText.ToString();
+                            strContent = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -581,7 +581,7 @@ namespace AlteTiaLibrary
                         // account on this machine can decrypt it, but another machine cannot. A
                         // policy file copied elsewhere therefore logs an error here and returns an
                         // empty password.
-                        pw = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(node.InnerText.ToString()), null, DataProtectionScope.LocalMachine));
+                        pw = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(node.InnerText), null, DataProtectionScope.LocalMachine));
                     }
                 }
                 catch (Exception ex)
@@ -618,7 +618,7 @@ namespace AlteTiaLibrary
                             // The old value is decrypted before comparing, because Protect gives
                             // different ciphertext each time for the same text. Comparing
                             // ciphertext would mark the policy unsaved on every write.
-                            strContent = node.InnerText.ToString();
+                            strContent = node.InnerText;
                             // If decryption fails, strContent keeps the raw element text. The
                             // comparison below then almost always differs, so the password is
                             // protected again under this machine's key.

@@ -1098,15 +1098,15 @@ namespace AlteTiaLibrary
                     // and an error is logged.
                     for (int i = 0; i < Node.ChildNodes.Count; i++)
                     {
-                        string exchangeProperty = Node.ChildNodes[i].Attributes[0].Value.ToString();
-                        string source = Node.ChildNodes[i].Attributes[1].Value.ToString();
-                        string type = Node.ChildNodes[i].Attributes[2].Value.ToString();
-                        string searchValue = Node.ChildNodes[i].Attributes[3].Value.ToString();
-                        string replaceValue = Node.ChildNodes[i].Attributes[4].Value.ToString();
+                        string exchangeProperty = Node.ChildNodes[i].Attributes[0].Value;
+                        string source = Node.ChildNodes[i].Attributes[1].Value;
+                        string type = Node.ChildNodes[i].Attributes[2].Value;
+                        string searchValue = Node.ChildNodes[i].Attributes[3].Value;
+                        string replaceValue = Node.ChildNodes[i].Attributes[4].Value;
                         string replaceWith = string.Empty;
                         if (Node.ChildNodes[i].Attributes.Count > 5)
                         {
-                            replaceWith = Node.ChildNodes[i].Attributes[5].Value.ToString();
+                            replaceWith = Node.ChildNodes[i].Attributes[5].Value;
                         }
 
                         propertiesList.Add(new ADPropertyImport(exchangeProperty, source, type, searchValue, replaceValue, replaceWith)); 
@@ -1200,7 +1200,7 @@ namespace AlteTiaLibrary
                     {
                         // A missing node or a missing attribute makes the getter return false,
                         // with nothing logged.
-                        string strObjImportProxyAddresses = Node.Attributes["addSecondarySmtpAddress"].Value.ToString();
+                        string strObjImportProxyAddresses = Node.Attributes["addSecondarySmtpAddress"].Value;
                         try
                         {
                             // Convert.ToBoolean accepts "True" or "true" in any case. Any other
@@ -1234,7 +1234,7 @@ namespace AlteTiaLibrary
                         {
                             // A missing attribute is logged as an error on the first write, before
                             // the attribute is then created below.
-                            oldImportAddSecondarySmtpAddress = Node.Attributes["addSecondarySmtpAddress"].Value.ToString();
+                            oldImportAddSecondarySmtpAddress = Node.Attributes["addSecondarySmtpAddress"].Value;
                         }
                         catch (Exception e)
                         {
@@ -1279,15 +1279,15 @@ namespace AlteTiaLibrary
                     // reading there.
                     for (int i = 0; i < Node.ChildNodes.Count; i++)
                     {
-                        string exchangeProperty = Node.ChildNodes[i].Attributes[0].Value.ToString();
-                        string source = Node.ChildNodes[i].Attributes[1].Value.ToString();
-                        string type = Node.ChildNodes[i].Attributes[2].Value.ToString();
-                        string searchValue = Node.ChildNodes[i].Attributes[3].Value.ToString();
-                        string replaceValue = Node.ChildNodes[i].Attributes[4].Value.ToString();
+                        string exchangeProperty = Node.ChildNodes[i].Attributes[0].Value;
+                        string source = Node.ChildNodes[i].Attributes[1].Value;
+                        string type = Node.ChildNodes[i].Attributes[2].Value;
+                        string searchValue = Node.ChildNodes[i].Attributes[3].Value;
+                        string replaceValue = Node.ChildNodes[i].Attributes[4].Value;
                         string replaceWith = string.Empty;
                         if (Node.ChildNodes[i].Attributes.Count > 5)
                         {
-                            replaceWith = Node.ChildNodes[i].Attributes[5].Value.ToString();
+                            replaceWith = Node.ChildNodes[i].Attributes[5].Value;
                         }
 
                         propertiesList.Add(new ADPropertyImport(exchangeProperty, source, type, searchValue, replaceValue, replaceWith));

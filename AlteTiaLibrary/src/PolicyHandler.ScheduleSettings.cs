@@ -381,7 +381,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        iHour = Convert.ToInt32(node.InnerText.ToString());
+                        iHour = Convert.ToInt32(node.InnerText);
                     }
 
                 }
@@ -426,7 +426,7 @@ namespace AlteTiaLibrary
                         {
                             // The current text is read through InnerText and written back the same
                             // way. Markup in the value is escaped rather than parsed.
-                            sHour = node.InnerText.ToString();
+                            sHour = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -468,7 +468,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        iMinutes = Convert.ToInt32(node.InnerText.ToString());
+                        iMinutes = Convert.ToInt32(node.InnerText);
                     }
 
                 }
@@ -511,7 +511,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sMinutes = node.InnerText.ToString();
+                            sMinutes = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -553,7 +553,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        iHour = Convert.ToInt32(node.InnerText.ToString());
+                        iHour = Convert.ToInt32(node.InnerText);
                     }
 
                 }
@@ -598,7 +598,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sHour = node.InnerText.ToString();
+                            sHour = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -639,7 +639,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        iMinutes = Convert.ToInt32(node.InnerText.ToString());
+                        iMinutes = Convert.ToInt32(node.InnerText);
                     }
 
                 }
@@ -682,7 +682,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sMinutes = node.InnerText.ToString();
+                            sMinutes = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -726,7 +726,7 @@ namespace AlteTiaLibrary
                     {
                         // Read with InnerText and written with InnerText, so the value round-trips
                         // as plain text.
-                        sMultiTimes = node.InnerText.ToString();
+                        sMultiTimes = node.InnerText;
                     }
 
                 }
@@ -771,7 +771,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sMultiTimes = node.InnerText.ToString();
+                            sMultiTimes = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -860,7 +860,7 @@ namespace AlteTiaLibrary
                             // written with InnerXml. A value containing child elements or escaped
                             // characters never compares equal, so each such set clears Saved
                             // again.
-                            sMonthly = node.InnerText.ToString();
+                            sMonthly = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -927,7 +927,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        iHour = Convert.ToInt32(node.InnerText.ToString());
+                        iHour = Convert.ToInt32(node.InnerText);
                     }
 
                 }
@@ -970,7 +970,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sHour = node.InnerText.ToString();
+                            sHour = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -1011,7 +1011,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        iMinutes = Convert.ToInt32(node.InnerText.ToString());
+                        iMinutes = Convert.ToInt32(node.InnerText);
                     }
 
                 }
@@ -1054,7 +1054,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sMinutes = node.InnerText.ToString();
+                            sMinutes = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -1095,7 +1095,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        iHour = Convert.ToInt32(node.InnerText.ToString());
+                        iHour = Convert.ToInt32(node.InnerText);
                     }
 
                 }
@@ -1140,7 +1140,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sHour = node.InnerText.ToString();
+                            sHour = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -1182,7 +1182,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        iMinutes = Convert.ToInt32(node.InnerText.ToString());
+                        iMinutes = Convert.ToInt32(node.InnerText);
                     }
 
                 }
@@ -1225,7 +1225,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sMinutes = node.InnerText.ToString();
+                            sMinutes = node.InnerText;
                         }
                         catch (Exception ex)
                         {
@@ -1267,7 +1267,7 @@ namespace AlteTiaLibrary
                     XmlNode node = xmlDoc.SelectSingleNode(xPath);
                     if (node != null)
                     {
-                        sMultiTimes = node.InnerText.ToString();
+                        sMultiTimes = node.InnerText;
                     }
 
                 }
@@ -1310,7 +1310,7 @@ namespace AlteTiaLibrary
                         // get current value
                         try
                         {
-                            sMultiTimes = node.InnerText.ToString();
+                            sMultiTimes = node.InnerText;
                         }
                         catch (Exception ex)
                         {

@@ -119,7 +119,7 @@ namespace AlteTiaLibrary
             {
                 System.Diagnostics.EventLog.WriteEntry("AlteTia", "PolicyHandler PolicyHandler.PolicyHandler() " +
                                   "\n\n" +
-                                  "Exception: " + ee.Message.ToString() + "\n\n" +
+                                  "Exception: " + ee.Message + "\n\n" +
                                   "Stack: " + ee.StackTrace, System.Diagnostics.EventLogEntryType.Error);
 
             }
@@ -155,7 +155,7 @@ namespace AlteTiaLibrary
                     System.Diagnostics.EventLog.WriteEntry("AlteTia", "PolicyHandler PolicyHandler.PolicyHandler(string xmlFileName) 1" +
                                   "\n\n" +
                                   "xmlFileName: " + xmlFileName + "  \n\n" +
-                                  "Exception: " + ee.Message.ToString() + "\n\n" +
+                                  "Exception: " + ee.Message + "\n\n" +
                                   "Stack: " + ee.StackTrace, System.Diagnostics.EventLogEntryType.Error);
 
                 }
@@ -165,7 +165,7 @@ namespace AlteTiaLibrary
                 System.Diagnostics.EventLog.WriteEntry("AlteTia", "PolicyHandler PolicyHandler.PolicyHandler(string xmlFileName) 2"+
                                   "\n\n" +
                                   "xmlFileName: "+xmlFileName+"  \n\n"+
-                                  "Exception: "+ee.Message.ToString()+"\n\n"+
+                                  "Exception: "+ee.Message+"\n\n"+
                                   "Stack: "+ee.StackTrace, System.Diagnostics.EventLogEntryType.Error);
                 
             }
@@ -214,7 +214,7 @@ namespace AlteTiaLibrary
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(e.Message.ToString(), "Error");
+                    MessageBox.Show(e.Message, "Error");
                 }
                                 
                 try
@@ -226,7 +226,7 @@ namespace AlteTiaLibrary
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(e.Message.ToString(), "Error");
+                    MessageBox.Show(e.Message, "Error");
                 }
                 
                 try
@@ -238,7 +238,7 @@ namespace AlteTiaLibrary
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(e.Message.ToString(), "Error");
+                    MessageBox.Show(e.Message, "Error");
                 }
                 try
                 {
@@ -249,13 +249,13 @@ namespace AlteTiaLibrary
                 }
                 catch (Exception e)
                 {
-                    MessageBox.Show(e.Message.ToString(), "Error");
+                    MessageBox.Show(e.Message, "Error");
                 }
 
             }
             catch (Exception e)
             {
-                MessageBox.Show(e.Message.ToString(), "Folders");
+                MessageBox.Show(e.Message, "Folders");
             }
         }
 

@@ -28,7 +28,7 @@ namespace AlteTiaLibrary
                     // and counted in DataFileHandler.iErrors, and setvalue stays true so the
                     // attribute is created below. The first write of every flag therefore raises
                     // one logged error.
-                    if (theNode.Attributes["createsourcedomainou"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["createsourcedomainou"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -72,7 +72,7 @@ namespace AlteTiaLibrary
 
                     // The comparison is case-sensitive against "True", so a hand-edited value like
                     // "true" in the policy file reads as false.
-                    if (theNode.Attributes["createsourcedomainou"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["createsourcedomainou"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -98,7 +98,7 @@ namespace AlteTiaLibrary
                 string readValueString = string.Empty;
                 try
                 {
-                    readValueString = theNode.Attributes["createsourcedomainouattribute"].Value.ToString();
+                    readValueString = theNode.Attributes["createsourcedomainouattribute"].Value;
                 }
                 catch (Exception)
                 {
@@ -129,7 +129,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    rtnValue = theNode.Attributes["createsourcedomainouattribute"].Value.ToString();
+                    rtnValue = theNode.Attributes["createsourcedomainouattribute"].Value;
                 }
                 catch (Exception)
                 {
@@ -165,7 +165,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["createtargetaddress"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["createtargetaddress"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -199,7 +199,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    if (theNode.Attributes["createtargetaddress"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["createtargetaddress"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -226,7 +226,7 @@ namespace AlteTiaLibrary
                 string readValueString = string.Empty;
                 try
                 {
-                    readValueString = theNode.Attributes["createtargetaddressvalue"].Value.ToString();
+                    readValueString = theNode.Attributes["createtargetaddressvalue"].Value;
                 }
                 catch (Exception)
                 {
@@ -258,7 +258,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    rtnValue = theNode.Attributes["createtargetaddressvalue"].Value.ToString();
+                    rtnValue = theNode.Attributes["createtargetaddressvalue"].Value;
                 }
                 catch (Exception)
                 {
@@ -282,7 +282,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["createsmtpaddress"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["createsmtpaddress"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -316,7 +316,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    if (theNode.Attributes["createsmtpaddress"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["createsmtpaddress"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -341,7 +341,7 @@ namespace AlteTiaLibrary
                 string readValueString = string.Empty;
                 try
                 {
-                    readValueString = theNode.Attributes["createsmtpaddressvalue"].Value.ToString();
+                    readValueString = theNode.Attributes["createsmtpaddressvalue"].Value;
                 }
                 catch (Exception)
                 {
@@ -370,7 +370,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    rtnValue = theNode.Attributes["createsmtpaddressvalue"].Value.ToString();
+                    rtnValue = theNode.Attributes["createsmtpaddressvalue"].Value;
                 }
                 catch (Exception)
                 {
@@ -394,7 +394,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["createmailaddress"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["createmailaddress"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -428,7 +428,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    if (theNode.Attributes["createmailaddress"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["createmailaddress"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -454,7 +454,7 @@ namespace AlteTiaLibrary
                 string readValueString = string.Empty;
                 try
                 {
-                    readValueString = theNode.Attributes["createmailaddressvalue"].Value.ToString();
+                    readValueString = theNode.Attributes["createmailaddressvalue"].Value;
                 }
                 catch (Exception)
                 {
@@ -483,7 +483,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    rtnValue = theNode.Attributes["createmailaddressvalue"].Value.ToString();
+                    rtnValue = theNode.Attributes["createmailaddressvalue"].Value;
                 }
                 catch (Exception)
                 {
@@ -507,7 +507,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["addsuffixmailnickname"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["addsuffixmailnickname"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -541,7 +541,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    if (theNode.Attributes["addsuffixmailnickname"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["addsuffixmailnickname"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -567,7 +567,7 @@ namespace AlteTiaLibrary
                 string readValueString = string.Empty;
                 try
                 {
-                    readValueString = theNode.Attributes["addsuffixmailnicknamevalue"].Value.ToString();
+                    readValueString = theNode.Attributes["addsuffixmailnicknamevalue"].Value;
                 }
                 catch (Exception)
                 {
@@ -597,7 +597,7 @@ namespace AlteTiaLibrary
                 try
                 {
                     XmlNode theNode = getNodeProperty();
-                    rtnValue = theNode.Attributes["addsuffixmailnicknamevalue"].Value.ToString();
+                    rtnValue = theNode.Attributes["addsuffixmailnicknamevalue"].Value;
                 }
                 catch (Exception)
                 {
@@ -621,7 +621,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["hidefromgal"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["hidefromgal"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -656,7 +656,7 @@ namespace AlteTiaLibrary
                 {
                     XmlNode theNode = getNodeProperty();
 
-                    if (theNode.Attributes["hidefromgal"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["hidefromgal"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -681,7 +681,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["syncgroup"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["syncgroup"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -716,7 +716,7 @@ namespace AlteTiaLibrary
                 {
                     XmlNode theNode = getNodeProperty();
 
-                    if (theNode.Attributes["syncgroup"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["syncgroup"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -743,7 +743,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["syncgrouptype"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["syncgrouptype"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -778,7 +778,7 @@ namespace AlteTiaLibrary
                 {
                     XmlNode theNode = getNodeProperty();
 
-                    rtnValue  = theNode.Attributes["syncgrouptype"].Value.ToString();
+                    rtnValue  = theNode.Attributes["syncgrouptype"].Value;
                 }
                 catch (Exception)
                 {
@@ -801,7 +801,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["syncgroupasgroup"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["syncgroupasgroup"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -836,7 +836,7 @@ namespace AlteTiaLibrary
                 {
                     XmlNode theNode = getNodeProperty();
 
-                    if (theNode.Attributes["syncgroupasgroup"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["syncgroupasgroup"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -861,7 +861,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["usemapirichtextformat"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["usemapirichtextformat"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -896,7 +896,7 @@ namespace AlteTiaLibrary
                 {
                     XmlNode theNode = getNodeProperty();
 
-                    if (theNode.Attributes["usemapirichtextformat"].Value.ToString().Equals(true.ToString()))
+                    if (theNode.Attributes["usemapirichtextformat"].Value.Equals(true.ToString()))
                     {
                         rtnValue = true;
                     }
@@ -922,7 +922,7 @@ namespace AlteTiaLibrary
                 bool setvalue = true;
                 try
                 {
-                    if (theNode.Attributes["usemapirichtextformatvalue"].Value.ToString().Equals(valueString))
+                    if (theNode.Attributes["usemapirichtextformatvalue"].Value.Equals(valueString))
                     {
                         setvalue = false;
                     }
@@ -957,7 +957,7 @@ namespace AlteTiaLibrary
                 {
                     XmlNode theNode = getNodeProperty();
 
-                    rtnValue = theNode.Attributes["usemapirichtextformatvalue"].Value.ToString();
+                    rtnValue = theNode.Attributes["usemapirichtextformatvalue"].Value;
                     
                    }
                 catch (Exception)

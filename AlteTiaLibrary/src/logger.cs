@@ -465,7 +465,7 @@ namespace AlteTiaLibrary
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Cannot generate timestamp. " + ex.Message.ToString());
+                Console.WriteLine("Cannot generate timestamp. " + ex.Message);
             }
 
             return strLogEntriy;

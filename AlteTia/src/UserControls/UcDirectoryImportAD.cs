@@ -387,7 +387,7 @@ namespace AlteTia.UserControls
                 catch (Exception exception)
                 {
                     // On failure the dialog still opens, only without address lists populated.
-                    MessageBox.Show("No Address Lists available.\n\n" + exception.Message.ToString(), "AlteTia", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("No Address Lists available.\n\n" + exception.Message, "AlteTia", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 settings.Loading = false;
                 settings.ShowDialog();
