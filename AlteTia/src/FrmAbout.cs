@@ -32,7 +32,7 @@ namespace AlteTia
             /// </summary>
             this.Text = Application.ProductName;
 
-            this.lblText01.Text = Application.ProductName.ToString() + " Version " + Application.ProductVersion.ToString();
+            this.lblText01.Text = Application.ProductName + " Version " + Application.ProductVersion;
             this.lblText02.Text = Global.AssemblyInfo.Copyright.ToString().Replace("&", "&&").Replace("Copyright © ","").Trim()+".";
             // The licence is read while the form is being built, so the text box is filled before
             // the dialog first shows.

@@ -432,7 +432,7 @@ namespace AlteTia
 				}
 				catch (Exception ex)
 				{
-					MessageBox.Show(ex.Message,  Application.ProductName.ToString());
+					MessageBox.Show(ex.Message,  Application.ProductName);
 					// A failure part way through drops the half-built tree, so the next enable
 					// tries again from scratch.
 					this.advTreeADGlobalCatalog.Nodes.Clear();

@@ -492,8 +492,8 @@ namespace AlteTia
         // General page forward. Edits made after that are not copied by this handler.
         if (e.OldPage == wpGeneral && e.PageChangeSource == eWizardPageChangeSource.NextButton)
         {
-          policy.PolicyName = txtGeneralPolicyName.Text.ToString();
-          policy.Description = txtGeneralDescription.Text.ToString();
+          policy.PolicyName = txtGeneralPolicyName.Text;
+          policy.Description = txtGeneralDescription.Text;
           policy.Enabled = chkGeneralEnabled.Checked;
           e.NewPage = wpFinish;
           // The finish page reuses step 9, the same step number as General, so there is no

@@ -959,18 +959,18 @@ namespace AlteTiaLibrary
                     switch (objClass)
                     {
                         case "user":
-                            adObjectClass = "user".ToString();
+                            adObjectClass = "user";
                             break;
                         case "group":
-                            adObjectClass = "group".ToString();
+                            adObjectClass = "group";
                             break;
                         case "contact":
-                            adObjectClass = "contact".ToString();
+                            adObjectClass = "contact";
                             break;
                     }
                 }
 
-                if (adObjectClass.Equals("contact".ToString()))
+                if (adObjectClass.Equals("contact"))
                 {
                     List<String> propTargetAddress = getPropertiesValue("targetAddress");
                     foreach (String value in propTargetAddress)

@@ -290,7 +290,7 @@ namespace AlteTiaLibrary
                                 case "Guid":
                                 case "DateTime":
                                     alist = new ArrayList();
-                                    alist.Add((object)psObjectProperty.Value);
+                                    alist.Add(psObjectProperty.Value);
                                     break;
                                 default:
                                     // Multi-valued properties are expected as a PSObject around an
@@ -310,7 +310,7 @@ namespace AlteTiaLibrary
                 catch (Exception exp)
                 {
                     alist = new ArrayList();
-                    alist.Add((object)psObjectProperty.Value);
+                    alist.Add(psObjectProperty.Value);
                 }
                 try
                 {

@@ -1525,10 +1525,10 @@ namespace AlteTiaLibrary
                         {
                             // psCredentials is non-null here, because connectToRemotePowerShell
                             // returns true only after its null-credential check passed.
-                            message = "Connected to Remote PowerShell successfully \nused Username: " + psCredentials.UserName.ToString() + "\n\n" + errorMessage;
+                            message = "Connected to Remote PowerShell successfully \nused Username: " + psCredentials.UserName + "\n\n" + errorMessage;
                             Logger.Log(LogEintragTyp.Information, threadID, 33034,
                                 "PSSessionManager->testPSCredentials",
-                                "Connected to Remote PowerShell successfully \nused Username: " + psCredentials.UserName.ToString() + "\n\n" + errorMessage
+                                "Connected to Remote PowerShell successfully \nused Username: " + psCredentials.UserName + "\n\n" + errorMessage
 , null);
                         }
                     }

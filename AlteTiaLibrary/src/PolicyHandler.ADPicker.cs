@@ -521,7 +521,7 @@ namespace AlteTiaLibrary
             }
             catch (Exception exc)
             {
-                System.Windows.Forms.MessageBox.Show(exc.Message, Application.ProductName.ToString());
+                System.Windows.Forms.MessageBox.Show(exc.Message, Application.ProductName);
             }
 
             return aDObjects;
@@ -565,7 +565,7 @@ namespace AlteTiaLibrary
             {
                 // The message box here and in ADRoot assumes a UI thread with a running Windows
                 // Forms application.
-                System.Windows.Forms.MessageBox.Show("Domain " + ssForest + " not found. " + exc.Message, System.Windows.Forms.Application.ProductName.ToString());
+                System.Windows.Forms.MessageBox.Show("Domain " + ssForest + " not found. " + exc.Message, System.Windows.Forms.Application.ProductName);
             }
 
             return lstForestData;

@@ -1318,7 +1318,7 @@ namespace AlteTiaLibrary
         /// </summary>
         private string ckeckFileType(string ppstrFilename)
         {
-            var ret = (string)null;
+            string ret = null;
             try
             {
                 string strFilename = ppstrFilename;

@@ -153,7 +153,7 @@ namespace AlteTiaLibrary
             {
                 // Each diagnostic line has its own try so that one unavailable value only drops
                 // that line from the log.
-                Logger.Log(LogEintragTyp.System, threadID, 15383, "PolicyHandler->doAction", "Product: " + Application.ProductName.ToString() + "  " + Application.ProductVersion.ToString());
+                Logger.Log(LogEintragTyp.System, threadID, 15383, "PolicyHandler->doAction", "Product: " + Application.ProductName + "  " + Application.ProductVersion);
             }
             catch (Exception) { }
             try
@@ -270,7 +270,7 @@ namespace AlteTiaLibrary
 
             try
             {
-                Logger.Log(LogEintragTyp.System, threadID, 15450, "PolicyHandler->doAction", "Current User: " + System.Environment.UserName.ToString());
+                Logger.Log(LogEintragTyp.System, threadID, 15450, "PolicyHandler->doAction", "Current User: " + System.Environment.UserName);
             }
             catch (Exception) { }
 

@@ -99,7 +99,7 @@ namespace AlteTiaLibrary
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error creating the directory '" + logfolder + "': " + ex.Message, Application.ProductName.ToString() + " Logger");
+                        MessageBox.Show("Error creating the directory '" + logfolder + "': " + ex.Message, Application.ProductName + " Logger");
                     }
                 }
 

@@ -267,7 +267,7 @@ namespace AlteTia.UserControls
                     }
                     else
                     {
-                        eoObjectSettings.RecipientTypes.RemoveAt(eoObjectSettings.RecipientTypes.FindIndex(delegate(EOObjectSettingsRecipientType s) { return s.Type == item.SubItems[1].Text.ToString(); }));
+                        eoObjectSettings.RecipientTypes.RemoveAt(eoObjectSettings.RecipientTypes.FindIndex(delegate(EOObjectSettingsRecipientType s) { return s.Type == item.SubItems[1].Text; }));
                     }
                     itemsToRemove.Add(item);
                 }
