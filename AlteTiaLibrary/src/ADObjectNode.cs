@@ -1146,7 +1146,7 @@ namespace AlteTiaLibrary
             try
             {
                 List<String> distinguishedNames = getPropertiesValue("distinguishedName");
-                String distinguishedName = (String)distinguishedNames[0];
+                String distinguishedName = distinguishedNames[0];
                 if (!String.IsNullOrEmpty(distinguishedName))
                 {
                     domain = distinguishedName.Substring(distinguishedName.ToLower().IndexOf("dc="));
@@ -1171,7 +1171,7 @@ namespace AlteTiaLibrary
             try
             {
                 List<String> distinguishedNames = getPropertiesValue("distinguishedName");
-                cn = (String)distinguishedNames[0];
+                cn = distinguishedNames[0];
                 if (cn.ToLower().IndexOf("dc=") > 0)
                 {
                     cn = cn.Substring(0, cn.ToLower().IndexOf("dc="));

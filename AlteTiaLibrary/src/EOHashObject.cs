@@ -76,7 +76,7 @@ namespace AlteTiaLibrary
                     // should be only on string
                     if (proplist.Count == 1)
                     {
-                        string p = (string)proplist[0];
+                        string p = proplist[0];
                         if (!string.IsNullOrEmpty(p))
                         {
                             string[] split = p.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
@@ -160,7 +160,7 @@ namespace AlteTiaLibrary
                 List<string> strDN = DistinguishedName.PropertyValue;
                 if (strDN.Count == 1)
                 {
-                    string dn = (string)strDN[0];
+                    string dn = strDN[0];
                     strCN = EOProperties.getCanonicalName(dn);
                 }
             }
@@ -176,7 +176,7 @@ namespace AlteTiaLibrary
                 List<string> strClass = DistinguishedName.PropertyValue;
                 if (strClass.Count == 1)
                 {
-                    strDN = (string)strClass[0];
+                    strDN = strClass[0];
                     if (string.IsNullOrEmpty(strDN))
                     {
                         strDN = string.Empty;
