@@ -280,8 +280,7 @@ namespace AlteTiaLibrary
         /// </summary>
         public string getSourceDomainPropertyEO()
         {
-            string strEO = EOProperties.getEOProperty(SourceDomainProperty);
-            return strEO;
+            return EOProperties.getEOProperty(SourceDomainProperty);
         }
 
 
@@ -354,8 +353,7 @@ namespace AlteTiaLibrary
 
         public string getMarkPropertyEO()
         {
-            string strEO = EOProperties.getEOProperty(MarkProperty);
-            return strEO;
+            return EOProperties.getEOProperty(MarkProperty);
         }
 
         /// <summary>
@@ -630,8 +628,7 @@ namespace AlteTiaLibrary
         }
         public string getExchangeOnlinePropertyEO()
         {
-            string strEO = EOProperties.getEOProperty(ExchangeOnlineProperty);
-            return strEO;
+            return EOProperties.getEOProperty(ExchangeOnlineProperty);
         }
 
         /// <summary>

@@ -1093,13 +1093,7 @@ namespace AlteTiaLibrary
         /// </summary>
         public List<EODisplayObject> getEODisplayObjectList(ref PolicyHandler policy, List<string> ObjectTypes, int resultSize, string searchName = "", List<string> searchProperties = null)
         {
-            List<string> objectTypes = ObjectTypes;
-            int resultSizeInt = resultSize;
-            string searchNameString = searchName;
-            List<string> searchPropertiesList = searchProperties;
-            List<EODisplayObject> eoDisplayObjectList = this.PSFunctions.getEODisplayObjectsByIdentity(ref policy, objectTypes, resultSizeInt, searchNameString, searchPropertiesList);
-
-            return eoDisplayObjectList;
+            return this.PSFunctions.getEODisplayObjectsByIdentity(ref policy, ObjectTypes, resultSize, searchName, searchProperties);
         }
 
         public EORecipientCountResults countSynchronizeableEOObjects(PolicyHandler policy)

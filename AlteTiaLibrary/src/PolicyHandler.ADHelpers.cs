@@ -921,8 +921,7 @@ namespace AlteTiaLibrary
 
         public static string getLDAPconnection()
         {
-            string strLDAP = "LDAP://";
-            return strLDAP;
+            return "LDAP://";
         }
 
         /// <summary>

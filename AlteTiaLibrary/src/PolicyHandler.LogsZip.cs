@@ -1321,7 +1321,6 @@ namespace AlteTiaLibrary
             string ret = null;
             try
             {
-                string strFilename = ppstrFilename;
                 System.IO.FileStream oStream = null;
                 // The markers must appear within the first 100 bytes. A longer XML header would
                 // push them out, and the file would then be taken for a zip.
@@ -1330,7 +1329,7 @@ namespace AlteTiaLibrary
                 {
                     // FileMode.Open with no FileAccess given asks for read/write access. A
                     // read-only file or a locked file therefore fails here and comes back as null.
-                    oStream = new System.IO.FileStream(strFilename, System.IO.FileMode.Open);
+                    oStream = new System.IO.FileStream(ppstrFilename, System.IO.FileMode.Open);
                     byte[] buffer = new byte[iSize];
 
                     oStream.Position = 0;
