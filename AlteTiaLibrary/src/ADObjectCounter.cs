@@ -711,10 +711,6 @@ namespace AlteTiaLibrary
                                                                         ds.PropertiesToLoad.Clear();
                                                                         ds.PropertiesToLoad.Add(atrName);
                                                                         SearchResult result = ds.FindOne();
-                                                                    // The searcher is disposed right after each query,
-                                                                    // although the loop goes on to reuse it for the next
-                                                                    // slice.
-                                                                    ds.Dispose();
 
                                                                     // The result only contains the requested name when
                                                                     // the slice ends exactly at re. For the last slice,
@@ -832,6 +828,7 @@ namespace AlteTiaLibrary
                                                                         break;
                                                                     }
                                                                 } while (!bflag);
+                                                                ds.Dispose();
                                                             }
                                                             catch (Exception ex)
                                                             {
@@ -889,7 +886,6 @@ namespace AlteTiaLibrary
                                                                     ds.PropertiesToLoad.Clear();
                                                                     ds.PropertiesToLoad.Add(atrName);
                                                                     SearchResult result = ds.FindOne();
-                                                                    ds.Dispose();
 
                                                                     if (result.Properties.Contains(atrName))
                                                                     {
@@ -1056,6 +1052,7 @@ namespace AlteTiaLibrary
                                                                     break;
                                                                 }
                                                             } while (!bflag);
+                                                            ds.Dispose();
                                                         }
                                                         catch (Exception ex)
                                                         {

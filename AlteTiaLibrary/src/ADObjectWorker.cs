@@ -845,9 +845,6 @@ namespace AlteTiaLibrary
                                                                         dsearcher.PropertiesToLoad.Clear();
                                                                         dsearcher.PropertiesToLoad.Add(propToRetrieve);
                                                                         SearchResult sr = dsearcher.FindOne();
-                                                                        // The searcher is disposed after every slice. Later
-                                                                        // slices still use the same object.
-                                                                        dsearcher.Dispose();
                                                                         // The result holds the slice under the requested
                                                                         // name only while a full 1000 values remain. For
                                                                         // example, with 2500 members the slices 0-999 and
@@ -990,6 +987,7 @@ namespace AlteTiaLibrary
                                                                         breakDo = true;
                                                                     }
                                                                 } while (!breakDo);
+                                                                dsearcher.Dispose();
                                                             }
                                                             catch (Exception membres)
                                                             {
@@ -1054,7 +1052,6 @@ namespace AlteTiaLibrary
                                                                         dsearcher.PropertiesToLoad.Clear();
                                                                         dsearcher.PropertiesToLoad.Add(propToRetrieve);
                                                                         SearchResult sr = dsearcher.FindOne();
-                                                                        dsearcher.Dispose();
                                                                         if (sr.Properties.Contains(propToRetrieve))
                                                                         {
                                                                             foreach (object objLdapItem in sr.Properties[propToRetrieve])
@@ -1215,6 +1212,7 @@ namespace AlteTiaLibrary
                                                                     }
                                                                     else { breakDo = true; }
                                                                 } while (!breakDo);
+                                                                dsearcher.Dispose();
                                                             }
                                                             catch (Exception membres)
                                                             {
