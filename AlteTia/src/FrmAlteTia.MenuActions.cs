@@ -481,9 +481,8 @@ namespace AlteTia
                                 continue;
                             }
                             // A failure on one entry shows its message and the loop goes on with
-                            // the rest. Extract fails by default if the target file already
-                            // exists.
-                            entry.Extract(userPath);
+                            // the rest. A file that already exists is replaced.
+                            entry.Extract(userPath, ExtractExistingFileAction.OverwriteSilently);
                         }
                         catch (Exception ex)
                         {

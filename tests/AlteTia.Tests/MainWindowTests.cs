@@ -378,6 +378,7 @@ namespace AlteTia.Tests
         public void ConfigurationIsExportedAndImported()
         {
             string path = writePolicy(name);
+            string changed = writePolicy(name + " changed");
             string zip = Path.Combine(Path.GetTempPath(), name + ".zip");
             files.Add(zip);
             form = Gui.OpenMainWindow();
@@ -390,15 +391,19 @@ namespace AlteTia.Tests
             }
 
             File.Delete(path);
+            PolicyHandler edited = new PolicyHandler(changed);
+            edited.Description = "changed after the export";
+            Assert.True(edited.save());
             Gui.Call(form, "getPolicies");
             Assert.Null(listItem(path));
-            // the files that exist already are reported and left as they are
             messageAnswer = "OK";
             answered.Clear();
             click("btnHBActionImportConfig_Click");
             Assert.True(File.Exists(path));
             Assert.Equal(name, new PolicyHandler(path).PolicyName);
             Assert.NotNull(listItem(path));
+            // the files that exist already are replaced by the imported ones
+            Assert.Equal("written by the test", new PolicyHandler(changed).Description);
         }
 
         [Fact]
