@@ -1891,7 +1891,7 @@ namespace AlteTiaLibrary
                     // and such an entry is skipped here.
                     if (attachment != null)
                     {
-                        FileStream fStream = new FileStream(filename, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                        FileStream fStream = new FileStream(filename, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                         attachment.Load(fStream);
                         fStream.Close();
                         Logger.Log(LogEintragTyp.ProcessData, threadID, 30046, "EOHelper->saveAttachment", "Attachment " + attachmentName + " saved as " + filename + ".", null);

@@ -303,6 +303,15 @@ namespace AlteTia.Tests
                 Assert.Single(mail.SelectNodes("/item/attachment"));
             }
 
+            // longer files of the same names, left by an earlier run
+            foreach (XmlDocument mail in inbox)
+            {
+                string body = mail.SelectSingleNode("/item/body").InnerText;
+                string part = body.Substring(body.IndexOf("#file#") + 6, body.IndexOf("#end#") - body.IndexOf("#file#") - 6);
+                string left = Path.Combine(Path.GetTempPath(), "AlteTia" + Path.GetFileNameWithoutExtension(part));
+                Directory.CreateDirectory(left);
+                File.WriteAllText(Path.Combine(left, part), new string('x', 300000));
+            }
             PolicyHandler import = newPolicy(DirectionType.importEO, ImportUser, ImportPassword);
             Assert.Equal(text, receiveDataFile(import));
             Assert.Equal(0, DataFileHandler.iErrors);
