@@ -927,10 +927,11 @@ namespace AlteTiaLibrary
         #region Delete temp files
 
         /// <summary>
-        /// Removes every file in the current user's temp folder with one of the listed extensions,
-        /// whoever created it. It also removes every subfolder whose name starts with "altetia",
-        /// including its contents. Each failure is ignored, so files that are locked or in use
-        /// simply stay.
+        /// Removes the files in the current user's temp folder with one of the listed extensions
+        /// whose names start with "tmp", as the names of the temporary files this program makes
+        /// (Path.GetTempFileName) and of the files named after them do. It also removes every
+        /// subfolder whose name starts with "altetia", including its contents. Each failure is
+        /// ignored, so files that are locked or in use simply stay.
         /// </summary>
         public void deleteTempDataFiles()
         {
@@ -938,7 +939,7 @@ namespace AlteTiaLibrary
             {
                 string tempPath = Path.GetTempPath();
                 System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(tempPath);
-                FileInfo[] files = di.GetFiles();
+                FileInfo[] files = di.GetFiles("tmp*");
 
                 for (int i = 0; i < files.Length; i++)
                 {

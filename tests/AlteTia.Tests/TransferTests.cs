@@ -292,9 +292,14 @@ namespace AlteTia.Tests
             string inbox = Path.Combine(folder, "in");
             Directory.CreateDirectory(inbox);
 
+            // another program's file in the temp folder
+            string other = Path.Combine(Path.GetTempPath(), "notes-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(other, "<notes/>");
             PolicyHandler export = newPolicy(DirectionType.exportEO, TransferType.manual);
             export.manual = Path.Combine(inbox, "first.xml");
             runClean(export);
+            Assert.True(File.Exists(other));
+            File.Delete(other);
             string first = File.ReadAllText(export.manual);
             Assert.StartsWith("<xmlobjects>", first);
             Assert.Contains("anna.berg@contoso.onmicrosoft.com", first);
