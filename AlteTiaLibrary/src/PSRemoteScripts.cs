@@ -1199,8 +1199,8 @@ namespace AlteTiaLibrary
 
         /// <summary>
         /// Same rendering as modifySingleObject, but for one given property and values against an
-        /// explicit DistinguishedName. A null value list or empty property name returns an empty
-        /// string.
+        /// explicit DistinguishedName. A null value list, an empty property name or a property
+        /// without a set-function returns an empty string.
         /// </summary>
         public static String modifySinglePropertyOfSingleObject(string propertyName, List<string> propertyValue, string objectDN, ref PolicyHandler policy, EOObjectSettingsRecipientType eoObjSettingsRecType)
         {
@@ -1271,11 +1271,11 @@ namespace AlteTiaLibrary
                     #endregion
 
                     #region get function calls with require params
+                    // A property without a set-function gives no line, as in modifySingleObject.
+                    if (!string.IsNullOrEmpty(tempDefinition.FunctionName))
                     {
                         try
                         {
-                            // When no set-function was found, the line is still built with an
-                            // empty function name.
                             strPropName = tempDefinition.FunctionName;
                             strPropName = strPropName + " -Identity \"" + escapePSString(strObjectIdentity) + "\"";
 

@@ -265,6 +265,16 @@ namespace AlteTia.Tests
         }
 
         [Fact]
+        public void SourceDomainPropertyWithoutASetCmdletGivesNoScriptLine()
+        {
+            PolicyHandler policy = new PolicyHandler();
+            EOObjectSettingsRecipientType contact = new EOObjectSettingsRecipientType("MailContact");
+            Assert.StartsWith("set-mailcontact -Identity \"CN=Peter Holm\" -CustomAttribute10 \"contoso\"",
+                PSRemoteScripts.modifySinglePropertyOfSingleObject("CustomAttribute10", new List<string> { "contoso" }, "CN=Peter Holm", ref policy, contact));
+            Assert.Equal(string.Empty, PSRemoteScripts.modifySinglePropertyOfSingleObject("Name", new List<string> { "Peter Holm" }, "CN=Peter Holm", ref policy, contact));
+        }
+
+        [Fact]
         public void ImportFromTwoSourceDomainsFindsWhatItCreatedBefore()
         {
             string dataFile = Path.Combine(folder, "transfer.xml");
